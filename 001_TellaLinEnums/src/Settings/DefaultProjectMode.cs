@@ -1,0 +1,9 @@
+namespace TellaLin.Enums.Settings {
+    /// <summary>
+    /// LastUsedProject is the zero default.
+    /// </summary>
+    public enum DefaultProjectMode {
+        LastUsedProject,
+        UserDefinedProject
+    }
+}

@@ -1,0 +1,15 @@
+using TellaLin.ClientInterfaces.Core;
+using TellaLin.UIDataModel.Settings;
+
+namespace TellaLin.ClientInterfaces.SyncService
+{
+    /// <summary>
+    /// Loads and saves the sync options.
+    /// </summary>
+    public interface ITpSyncSettingsProvider: ITellaLinService
+    {
+        IRegSyncSettings LoadSyncSettings();
+
+        void SaveSyncSettings(IRegSyncSettings settings);
+    }
+}

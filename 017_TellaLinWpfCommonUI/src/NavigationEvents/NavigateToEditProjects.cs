@@ -1,0 +1,6 @@
+namespace TellaLin.Wpf.Common.UI.NavigationEvents
+{
+    public class NavigateToEditProjects
+    {
+    }
+}
