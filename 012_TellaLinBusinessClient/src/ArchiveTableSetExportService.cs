@@ -66,15 +66,15 @@ namespace TellaLin.Business.Client
             {
                 switch (archiveColumn)
                 {
-                    case ArchiveTableSetColumns.Type:
+                    case ArchiveTableSetColumns.Usage:
                         // Any usage other than check-in, check-out or entrance is written as "--"
                         // so the column is never left out.
                         switch (archive.Usage)
                         {
-                            case Datafox.DataAccessLayer.Database.TimeEntryUsage.CheckIn:
+                            case Datafox.DataAccessLayer.Database.TimeEntryUsage.Start:
                                 value.Add(ArchiveTableSetResource.CheckIn);
                                 break;
-                            case Datafox.DataAccessLayer.Database.TimeEntryUsage.CheckOut:
+                            case Datafox.DataAccessLayer.Database.TimeEntryUsage.End:
                                 value.Add(ArchiveTableSetResource.CheckOut);
                                 break;
                             case Datafox.DataAccessLayer.Database.TimeEntryUsage.Entrance:
@@ -91,7 +91,7 @@ namespace TellaLin.Business.Client
                         value.Add(archive.TransponderId);
                         break;
 
-                    case ArchiveTableSetColumns.LogedTimeTransponder:
+                    case ArchiveTableSetColumns.LoggedTime:
                         // Times follow the current UI culture, so the same booking reads
                         // differently on machines with different language settings.
                         value.Add(archive.LoggedTime.ToString(Thread.CurrentThread.CurrentUICulture));
@@ -101,7 +101,7 @@ namespace TellaLin.Business.Client
                         value.Add(archive.SaveAsName);
                         break;
 
-                    case ArchiveTableSetColumns.ProcessedTimeInDatabase:
+                    case ArchiveTableSetColumns.Processed:
                         // A booking not yet processed gives an empty cell, keeping later columns
                         // in place.
                         value.Add(archive.Processed == null ? string.Empty : archive.Processed.Value.ToString(Thread.CurrentThread.CurrentUICulture));
@@ -115,7 +115,7 @@ namespace TellaLin.Business.Client
                         value.Add(archive.Error);
                         break;
 
-                    case ArchiveTableSetColumns.SerialNumber:
+                    case ArchiveTableSetColumns.SerialNr:
                         value.Add(archive.SerialNr);
                         break;
 

@@ -5,7 +5,7 @@ using System.Collections;
 using PrilaVia;
 using PrilaVia.Utils;
 using PrilaVia.Utils.IoC;
-using TellaLin.ClientInterfaces.Core;
+using TellaLin.Interfaces.Core;
 using PrilaVia.Data.Xml;
 using PrilaVia.Data.Util;
 using PrilaVia.Model.PublicHolidays;

@@ -14,7 +14,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows;
 using TellaLin.Business.Client.Registry;
-using TellaLin.ClientInterfaces.Core;
+using TellaLin.Interfaces.Core;
 using TellaLin.Core.Services;
 using TellaLin.Core.Services.ProjectService.Dto;
 using TellaLin.Dao.Api.Entity;
@@ -52,6 +52,8 @@ namespace TellaLin.Business.Client
         #endregion
 
         #region properties
+
+        public ConnectionFailed OnConnectionFailed { get; set; }
 
         protected string StartUpPath
         {

@@ -84,7 +84,7 @@ namespace TellaLin.Business.Client
                         result.Add(customer.EMailAddress);
                         break;
 
-                    case CustomerColumn.PostalAdress:
+                    case CustomerColumn.PostalAddress:
                         // This writes an empty string back onto the customer when the address was
                         // null, so the passed-in object is changed by exporting.
                         customer.PostalAddress = customer.PostalAddress ?? string.Empty;
@@ -102,7 +102,7 @@ namespace TellaLin.Business.Client
                         result.Add(customer.MobileNumber);
                         break;
 
-                    case CustomerColumn.Faxnumber:
+                    case CustomerColumn.FaxNumber:
                         result.Add(customer.FaxNumber);
                         break;
 
@@ -180,7 +180,7 @@ namespace TellaLin.Business.Client
                     case CustomerColumn.EMailAddress:
                         result.EMailAddress = values[counter];
                         break;
-                    case CustomerColumn.PostalAdress:
+                    case CustomerColumn.PostalAddress:
                         // Undoes the export joining; any ", " that was part of the original text
                         // also becomes a line break.
                         result.PostalAddress = values[counter].Replace(", ", "\n");
@@ -191,7 +191,7 @@ namespace TellaLin.Business.Client
                     case CustomerColumn.MobileNumber:
                         result.MobileNumber = values[counter];
                         break;
-                    case CustomerColumn.Faxnumber:
+                    case CustomerColumn.FaxNumber:
                         result.FaxNumber = values[counter];
                         break;
                     case CustomerColumn.Notes:

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using TellaLin.Business.Client.Localization;
 using TellaLin.Business.Client.Registry;
-using TellaLin.ClientInterfaces.Core;
+using TellaLin.Interfaces.Core;
 using TellaLin.ClientInterfaces.LocalizationProvider;
 using TellaLin.Dao.Api.Entity;
 using TellaLin.Dao.Localization;

@@ -81,7 +81,7 @@ namespace TellaLin.Business.Client
             {
                 case ProjectColumn.ProjectId:
                     return ProjectTaskResource.ProjectId;
-                case ProjectColumn.ProjectName:
+                case ProjectColumn.ProjectDescription:
                     return ProjectTaskResource.ProjectDescription;
                 case ProjectColumn.ProjectLifeCycle:
                     return ProjectTaskResource.ProjectLifeCycle;
@@ -107,7 +107,7 @@ namespace TellaLin.Business.Client
                     return ProjectTaskResource.CustomerName;
                 case ProjectColumn.ProjectState:
                     return ProjectTaskResource.ProjectState;
-                case ProjectColumn.ProjectStateDescription:
+                case ProjectColumn.StateDescription:
                     return ProjectTaskResource.StateDescription;
                 case ProjectColumn.InheritCommonTasks:
                     return ProjectTaskResource.InheritCommonTasks;
@@ -133,11 +133,11 @@ namespace TellaLin.Business.Client
                     return ProjectTaskResource.YellowTrafficLight;
                 case ProjectColumn.RedTrafficLight:
                     return ProjectTaskResource.RedTrafficLight;
-                case ProjectColumn.ParentProject:
+                case ProjectColumn.ParentProjectId:
                     return ProjectTaskResource.ParentProjectId;
                 case ProjectColumn.ProjectOwner:
                     return ProjectTaskResource.ProjectOwner;
-                case ProjectColumn.ProjectAvailability:
+                case ProjectColumn.ProjectAvailibility:
                     return ProjectTaskResource.ProjectAvailibility;
                 default:
                     throw new ArgumentOutOfRangeException("columnEnum", columnEnum, null);
@@ -175,7 +175,7 @@ namespace TellaLin.Business.Client
                     case ProjectColumn.ProjectId:
                         list.Add(project.ProjectName);
                         break;
-                    case ProjectColumn.ProjectName:
+                    case ProjectColumn.ProjectDescription:
                         list.Add(project.ProjectDescription);
                         break;
                     case ProjectColumn.ProjectLifeCycle:
@@ -184,7 +184,7 @@ namespace TellaLin.Business.Client
                         // only reads back correctly under a UI culture with the same resources.
                         switch (project.ProjectLifeCycle)
                         {
-                            case ProjectLifeCycle.InPlanning:
+                            case ProjectLifeCycle.Planning:
                                 list.Add(ProjectTaskResource.LifeCycle_InPlanning);
                                 break;
                             case ProjectLifeCycle.Active:
@@ -274,7 +274,7 @@ namespace TellaLin.Business.Client
                                 throw new ArgumentOutOfRangeException();
                         }
                         break;
-                    case ProjectColumn.ProjectStateDescription:
+                    case ProjectColumn.StateDescription:
                         list.Add(project.ProjectStateDescription);
                         break;
                     case ProjectColumn.InheritCommonTasks:
@@ -354,10 +354,10 @@ namespace TellaLin.Business.Client
                     case ProjectColumn.RedTrafficLight:
                         list.Add(project.RedTrafficLight.ToString("N2"));
                         break;
-                    case ProjectColumn.ParentProject:
+                    case ProjectColumn.ParentProjectId:
                         list.Add(project.ParentProjectName);
                         break;
-                    case ProjectColumn.ProjectAvailability:
+                    case ProjectColumn.ProjectAvailibility:
                         switch (project.ProjectAvailability)
                         {
                             case ProjectAvailability.AvailableForAll:
@@ -420,7 +420,7 @@ namespace TellaLin.Business.Client
                 RoundPrecisionInMinutes = 1,
                 Rounding = Rounding.NotRounded,
                 IsOrderBased = false,
-                ProjectLifeCycle = ProjectLifeCycle.InPlanning,
+                ProjectLifeCycle = ProjectLifeCycle.Planning,
                 YellowTrafficLight = 1.00,
                 RedTrafficLight = 2.00
             };
@@ -446,7 +446,7 @@ namespace TellaLin.Business.Client
                     case ProjectColumn.ProjectId:
                         projectDto.ProjectName = valueColumnsArray[columNumber];
                         break;
-                    case ProjectColumn.ProjectName:
+                    case ProjectColumn.ProjectDescription:
                         projectDto.ProjectDescription = valueColumnsArray[columNumber];
                         break;
                     case ProjectColumn.ProjectLifeCycle:
@@ -456,7 +456,7 @@ namespace TellaLin.Business.Client
                         // the later test would win.
                         if (valueColumnsArray[columNumber].Equals(ProjectTaskResource.LifeCycle_InPlanning, StringComparison.CurrentCultureIgnoreCase))
                         {
-                            projectDto.ProjectLifeCycle = ProjectLifeCycle.InPlanning;
+                            projectDto.ProjectLifeCycle = ProjectLifeCycle.Planning;
                         }
 
                         if (valueColumnsArray[columNumber].Equals(ProjectTaskResource.LifeCylce_Active, StringComparison.CurrentCultureIgnoreCase))
@@ -573,7 +573,7 @@ namespace TellaLin.Business.Client
                         }
 
                         break;
-                    case ProjectColumn.ProjectStateDescription:
+                    case ProjectColumn.StateDescription:
                         projectDto.ProjectStateDescription = valueColumnsArray[columNumber];
                         break;
                     case ProjectColumn.InheritCommonTasks:
@@ -723,7 +723,7 @@ namespace TellaLin.Business.Client
                         }
 
                         break;
-                    case ProjectColumn.ProjectAvailability:
+                    case ProjectColumn.ProjectAvailibility:
                         if (valueColumnsArray[columNumber].Equals(ProjectTaskResource.AvailableForAll, StringComparison.CurrentCultureIgnoreCase))
                         {
                             projectDto.ProjectAvailability = ProjectAvailability.AvailableForAll;
@@ -740,7 +740,7 @@ namespace TellaLin.Business.Client
                         }
 
                         break;
-                    case ProjectColumn.ParentProject:
+                    case ProjectColumn.ParentProjectId:
                         projectDto.ParentProjectName = valueColumnsArray[columNumber];
                         break;
                     case ProjectColumn.ProjectOwner:

@@ -4,7 +4,7 @@ namespace TellaLin.Business.Client
     using System.Collections.Generic;
     using System.Linq;
     using PrilaVia.Utils.IoC;
-    using TellaLin.ClientInterfaces.CoreService;
+    using TellaLin.Interfaces.Core;
     using TellaLin.ClientInterfaces.ExportService;
     using TellaLin.Core.Services.ProjectService.Dto;
     using TellaLin.Enums.Settings;
@@ -62,7 +62,7 @@ namespace TellaLin.Business.Client
                 case ProjectTaskColumn.TaskName:
                     return Business.Client.Resources.ProjectTaskResource.TaskName;
 
-                case ProjectTaskColumn.TaskBooking:
+                case ProjectTaskColumn.BookedAs:
                     return Business.Client.Resources.ProjectTaskResource.TaskBooking;
 
                 case ProjectTaskColumn.CostFactor:
@@ -112,17 +112,17 @@ namespace TellaLin.Business.Client
                         list.Add(task.TaskDescription);
                         break;
 
-                    case ProjectTaskColumn.TaskBooking:
+                    case ProjectTaskColumn.BookedAs:
                         // Each booking type is written as its localized caption; ImportFromLine
                         // compares against the same captions, so the two switches must stay in
                         // step. Unknown types export as an empty cell, which imports back as
                         // WorkTime.
                         switch (task.Usage)
                         {
-                            case TimeEntryType.WorkTime:
+                            case TimeEntryType.Worktime:
                                 list.Add(Business.Client.Resources.ProjectTaskResource.WorkTime);
                                 break;
-                            case TimeEntryType.DrivingTime:
+                            case TimeEntryType.Driving:
                                 list.Add(Business.Client.Resources.ProjectTaskResource.DrivingTime);
                                 break;
                             case TimeEntryType.Leave:
@@ -134,7 +134,7 @@ namespace TellaLin.Business.Client
                             case TimeEntryType.SicknessNotPaid:
                                 list.Add(Business.Client.Resources.ProjectTaskResource.SicknessNotPaid);
                                 break;
-                            case TimeEntryType.OvertimeCompensation:
+                            case TimeEntryType.TakenOvertime:
                                 list.Add(Business.Client.Resources.ProjectTaskResource.OvertimeCompensation);
                                 break;
                             case TimeEntryType.SpecialLeave:
@@ -189,7 +189,7 @@ namespace TellaLin.Business.Client
             var projectTask = new ProjectTaskDto
             {
                 CostFactor = 1,
-                Usage = TimeEntryType.WorkTime
+                Usage = TimeEntryType.Worktime
             };
             for (var i = 0; i < length; i++)
             {
@@ -212,16 +212,16 @@ namespace TellaLin.Business.Client
                         projectTask.TaskDescription = valueArray[i];
                         break;
 
-                    case ProjectTaskColumn.TaskBooking:
+                    case ProjectTaskColumn.BookedAs:
                         // The checks are not exclusive; if two captions are equal in a culture,
                         // the later check wins. Text matching no caption leaves Usage unchanged.
                         if (valueArray[i].Equals(Business.Client.Resources.ProjectTaskResource.WorkTime, StringComparison.CurrentCultureIgnoreCase))
                         {
-                            projectTask.Usage = TimeEntryType.WorkTime;
+                            projectTask.Usage = TimeEntryType.Worktime;
                         }
                         if (valueArray[i].Equals(Business.Client.Resources.ProjectTaskResource.DrivingTime, StringComparison.CurrentCultureIgnoreCase))
                         {
-                            projectTask.Usage = TimeEntryType.DrivingTime;
+                            projectTask.Usage = TimeEntryType.Driving;
                         }
                         if (valueArray[i].Equals(Business.Client.Resources.ProjectTaskResource.Leave, StringComparison.CurrentCultureIgnoreCase))
                         {
@@ -237,7 +237,7 @@ namespace TellaLin.Business.Client
                         }
                         if (valueArray[i].Equals(Business.Client.Resources.ProjectTaskResource.OvertimeCompensation, StringComparison.CurrentCultureIgnoreCase))
                         {
-                            projectTask.Usage = TimeEntryType.OvertimeCompensation;
+                            projectTask.Usage = TimeEntryType.TakenOvertime;
                         }
                         if (valueArray[i].Equals(Business.Client.Resources.ProjectTaskResource.SpecialLeave, StringComparison.CurrentCultureIgnoreCase))
                         {

@@ -5,7 +5,7 @@ namespace TellaLin.Business.Client
     using System.Linq;
     using System.Threading;
     using PrilaVia.Utils.IoC;
-    using TellaLin.ClientInterfaces.CoreService;
+    using TellaLin.Interfaces.Core;
     using TellaLin.ClientInterfaces.ExportService;
     using TellaLin.Core.Services.ProjectService.Dto;
     using TellaLin.Enums.Settings;
@@ -65,7 +65,7 @@ namespace TellaLin.Business.Client
                 case ProjectUserRelationColumn.CustomerName:
                     return Business.Client.Resources.ProjectTaskResource.CustomerName;
 
-                case ProjectUserRelationColumn.MaxWorkingTime:
+                case ProjectUserRelationColumn.ScheduledWork:
                     return Business.Client.Resources.ProjectTaskResource.MaxWorkingTime;
 
                 case ProjectUserRelationColumn.PricePerHour:
@@ -114,8 +114,8 @@ namespace TellaLin.Business.Client
                         list.Add(userRelation.SaveAsName);
                         break;
                     case ProjectUserRelationColumn.UserRights:
-                        // Several rights collapse to the same caption, e.g. Assigned, Accountant
-                        // and TimeAdministrator all export as ProjectLead, so the exported text
+                        // Several rights collapse to the same caption, e.g. Full, HumanResource
+                        // and Admin all export as ProjectLead, so the exported text
                         // cannot tell them apart. A rights value outside these cases throws and
                         // aborts the whole export.
                         switch (userRelation.UserRights)
@@ -123,19 +123,19 @@ namespace TellaLin.Business.Client
                             case Enums.Users.UserRights.None:
                                 list.Add(Business.Client.Resources.ProjectTaskResource.NoAccess);
                                 break;
-                            case Enums.Users.UserRights.ModifyOwnTimeBookings:
+                            case Enums.Users.UserRights.View:
                                 list.Add(Business.Client.Resources.ProjectTaskResource.StaffMember);
                                 break;
-                            case Enums.Users.UserRights.ReviewAndModifyOtherUsersTimeBookings:
+                            case Enums.Users.UserRights.Edit:
                                 list.Add(Business.Client.Resources.ProjectTaskResource.StaffMember);
                                 break;
-                            case Enums.Users.UserRights.Assigned:
+                            case Enums.Users.UserRights.Full:
                                 list.Add(Business.Client.Resources.ProjectTaskResource.ProjectLead);
                                 break;
-                            case Enums.Users.UserRights.Accountant:
+                            case Enums.Users.UserRights.HumanResource:
                                 list.Add(Business.Client.Resources.ProjectTaskResource.ProjectLead);
                                 break;
-                            case Enums.Users.UserRights.TimeAdministrator:
+                            case Enums.Users.UserRights.Admin:
                                 list.Add(Business.Client.Resources.ProjectTaskResource.ProjectLead);
                                 break;
                             default:
@@ -148,7 +148,7 @@ namespace TellaLin.Business.Client
                     case ProjectUserRelationColumn.CustomerName:
                         list.Add(userRelation.CustomerName);
                         break;
-                    case ProjectUserRelationColumn.MaxWorkingTime:
+                    case ProjectUserRelationColumn.ScheduledWork:
                         // A null value exports as an empty cell, which imports back as null
                         // because empty cells are skipped.
                         list.Add(userRelation.MaxWorkingTime.HasValue ? userRelation.MaxWorkingTime.Value.ToString("N2") : string.Empty);
@@ -224,7 +224,7 @@ namespace TellaLin.Business.Client
                         projectTask.CustomerName = valueArray[i];
                         break;
 
-                    case ProjectUserRelationColumn.MaxWorkingTime:
+                    case ProjectUserRelationColumn.ScheduledWork:
                         double maxTime;
                         // A cell that fails to parse in the current culture sets null rather than
                         // keeping a previous value.

@@ -5,7 +5,7 @@ using PrilaVia.Utils.IoC;
 using TellaLin.Business.Client.Localization;
 using TellaLin.Business.Client.Resources;
 using TellaLin.ClientInterfaces;
-using TellaLin.ClientInterfaces.Core;
+using TellaLin.Interfaces.Core;
 using TellaLin.ClientInterfaces.ExportService;
 using TellaLin.Core.Services.ProjectService.Dto;
 using TellaLin.Enums.Settings;
@@ -36,7 +36,7 @@ namespace TellaLin.Business.Client
                     return ProjectTaskResource.TaskId;
                 case TaskColumn.TaskName:
                     return ProjectTaskResource.TaskName;
-                case TaskColumn.TaskBooking:
+                case TaskColumn.BookedAs:
                     return ProjectTaskResource.TaskBooking;
                 case TaskColumn.CostFactor:
                     return ProjectTaskResource.CostFactor; 
@@ -69,13 +69,13 @@ namespace TellaLin.Business.Client
                     case TaskColumn.TaskName:
                         returnList.Add(task.TaskDescription);
                         break;
-                    case TaskColumn.TaskBooking:
+                    case TaskColumn.BookedAs:
                         switch (task.Usage)
                         {
-                            case TimeEntryType.WorkTime:
+                            case TimeEntryType.Worktime:
                                 returnList.Add(ProjectTaskResource.WorkTime);
                                 break;
-                            case TimeEntryType.DrivingTime:
+                            case TimeEntryType.Driving:
                                 returnList.Add(ProjectTaskResource.DrivingTime);
                                 break;
                             case TimeEntryType.Leave:
@@ -87,7 +87,7 @@ namespace TellaLin.Business.Client
                             case TimeEntryType.SicknessNotPaid:
                                 returnList.Add(ProjectTaskResource.SicknessNotPaid);
                                 break;
-                            case TimeEntryType.OvertimeCompensation:
+                            case TimeEntryType.TakenOvertime:
                                 returnList.Add(ProjectTaskResource.OvertimeCompensation);
                                 break;
                             case TimeEntryType.SpecialLeave:
@@ -127,7 +127,7 @@ namespace TellaLin.Business.Client
 
             // Defaults apply when a column is missing, empty or unmatched: work time and a cost
             // factor of 1.
-            TaskDto taskDto = new TaskDto {Usage = TimeEntryType.WorkTime, CostFactor = 1};
+            TaskDto taskDto = new TaskDto {Usage = TimeEntryType.Worktime, CostFactor = 1};
             for (int i = 0; i < count; i++)
             {
                 // Empty cells keep the default instead of overwriting it.
@@ -141,15 +141,15 @@ namespace TellaLin.Business.Client
                     case TaskColumn.TaskName:
                         taskDto.TaskDescription = values[i];
                         break;
-                    case TaskColumn.TaskBooking:
+                    case TaskColumn.BookedAs:
                         // Comparison is against localized names, ignoring case; text matching none
                         // leaves the usage unchanged.
-                        if (values[i].Equals(ProjectTaskResource.WorkTime, StringComparison.CurrentCultureIgnoreCase)) taskDto.Usage = TimeEntryType.WorkTime;
-                        if (values[i].Equals(ProjectTaskResource.DrivingTime, StringComparison.CurrentCultureIgnoreCase)) taskDto.Usage = TimeEntryType.DrivingTime;
+                        if (values[i].Equals(ProjectTaskResource.WorkTime, StringComparison.CurrentCultureIgnoreCase)) taskDto.Usage = TimeEntryType.Worktime;
+                        if (values[i].Equals(ProjectTaskResource.DrivingTime, StringComparison.CurrentCultureIgnoreCase)) taskDto.Usage = TimeEntryType.Driving;
                         if (values[i].Equals(ProjectTaskResource.Leave, StringComparison.CurrentCultureIgnoreCase)) taskDto.Usage = TimeEntryType.Leave;
                         if (values[i].Equals(ProjectTaskResource.Sickness, StringComparison.CurrentCultureIgnoreCase)) taskDto.Usage = TimeEntryType.Sickness;
                         if (values[i].Equals(ProjectTaskResource.SicknessNotPaid, StringComparison.CurrentCultureIgnoreCase)) taskDto.Usage = TimeEntryType.SicknessNotPaid;
-                        if (values[i].Equals(ProjectTaskResource.OvertimeCompensation, StringComparison.CurrentCultureIgnoreCase)) taskDto.Usage = TimeEntryType.OvertimeCompensation;
+                        if (values[i].Equals(ProjectTaskResource.OvertimeCompensation, StringComparison.CurrentCultureIgnoreCase)) taskDto.Usage = TimeEntryType.TakenOvertime;
                         if (values[i].Equals(ProjectTaskResource.SpecialLeave, StringComparison.CurrentCultureIgnoreCase)) taskDto.Usage = TimeEntryType.SpecialLeave;
                         break;
                     case TaskColumn.CostFactor:

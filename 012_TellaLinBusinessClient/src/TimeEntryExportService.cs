@@ -97,22 +97,22 @@ namespace TellaLin.Business.Client
             result.Add(timeEntry.LogonTime.Date.ToShortDateString());
             break;
 
-          case TimeSheetColumn.WeekDay:
+          case TimeSheetColumn.Day:
             result.Add(Reader.GetRegisteredString(this, timeEntry.LogonTime.Date.DayOfWeek));
             break;
 
-          case TimeSheetColumn.IsPaid:
+          case TimeSheetColumn.Paid:
             result.Add(
               timeEntry.IsPaid
                  ? Reader.GetRegisteredString(this, TimeSheetResources.Yes)
                  : Reader.GetRegisteredString(this, TimeSheetResources.No));
             break;
 
-          case TimeSheetColumn.TaskName:
+          case TimeSheetColumn.Task:
             result.Add(timeEntry.TaskName);
             break;
 
-          case TimeSheetColumn.TaskNameId:
+          case TimeSheetColumn.TaskId:
             result.Add(timeEntry.TaskNameId);
             break;
 
@@ -132,19 +132,18 @@ namespace TellaLin.Business.Client
             result.Add(timeEntry.ProjectDescription);
             break;
 
-          // The ProjectId column is filled from ProjectDisplayName, not from an id property.
-          case TimeSheetColumn.ProjectId:
-            result.Add(timeEntry.ProjectDisplayName);
+          case TimeSheetColumn.Project:
+            result.Add(timeEntry.ProjectName);
             break;
 
-          // Usages ordered at or after Management carry no clock times, so a single space keeps
+          // Usages ordered at or after Leave carry no clock times, so a single space keeps
           // the cell present but blank.
-          case TimeSheetColumn.LogonTime:
-            result.Add(timeEntry.Usage < TimeEntryUsage.Management ? timeEntry.LogonTime.ToShortTimeString() : " ");
+          case TimeSheetColumn.Start:
+            result.Add(timeEntry.Usage < Enums.TimeEntries.TimeEntryType.Leave ? timeEntry.LogonTime.ToShortTimeString() : " ");
             break;
 
-          case TimeSheetColumn.LogoffTime:
-            if (timeEntry.Usage < TimeEntryUsage.Management)
+          case TimeSheetColumn.End:
+            if (timeEntry.Usage < Enums.TimeEntries.TimeEntryType.Leave)
             {
               // An empty logoff time, meaning the entry is still open, is written as "---" rather
               // than as a midnight time.
@@ -158,7 +157,7 @@ namespace TellaLin.Business.Client
 
             break;
 
-          case TimeSheetColumn.WorkTime:
+          case TimeSheetColumn.Worktime:
             // An active entry reports its running worktime instead of the stored WorkTime100, so
             // the export reflects time up to now.
             activeTimeEntry = timeEntry as IActiveTimeEntry;
@@ -177,30 +176,30 @@ namespace TellaLin.Business.Client
 
             break;
 
-          case TimeSheetColumn.BreakTime:
+          case TimeSheetColumn.Break:
             result.Add(
               TimeEntryHelper.ToString(
                 timeEntry.BreakTime100, viewingSystem, "h", false));
 
             break;
 
-          case TimeSheetColumn.LeaveTime:
+          case TimeSheetColumn.Leave:
             result.Add(
               TimeEntryHelper.ToString(timeEntry.Leave100, viewingSystem, "h", false));
             break;
 
-          case TimeSheetColumn.TakenOvertime:
+          case TimeSheetColumn.Overtime:
             result.Add(
               TimeEntryHelper.ToString(
                 timeEntry.TakenOvertime100, viewingSystem, "h", false));
             break;
 
-          case TimeSheetColumn.SickLeave:
+          case TimeSheetColumn.Sick:
             result.Add(
               TimeEntryHelper.ToString(timeEntry.Sick100, viewingSystem, "h", false));
             break;
 
-          case TimeSheetColumn.DrivingTime:
+          case TimeSheetColumn.Journey:
             result.Add(
               TimeEntryHelper.ToString(
                 timeEntry.DrivingTime100, viewingSystem, "h", false));
@@ -228,7 +227,7 @@ namespace TellaLin.Business.Client
                 : Reader.GetRegisteredString(this, TimeSheetResources.No));
             break;
 
-          case TimeSheetColumn.CreatedAt:
+          case TimeSheetColumn.Created:
             // Active entries have no creation, change or user audit data, so the four audit
             // columns get a single space for them.
             if (!(timeEntry is IActiveTimeEntry))
@@ -260,7 +259,7 @@ namespace TellaLin.Business.Client
 
             break;
 
-          case TimeSheetColumn.ChangedAt:
+          case TimeSheetColumn.LastUpdate:
             if (!(timeEntry is IActiveTimeEntry))
             {
               // A last update within the tolerance of 5 passed to EqualsCreated counts as no
@@ -278,7 +277,7 @@ namespace TellaLin.Business.Client
 
             break;
 
-          case TimeSheetColumn.ChangedBy:
+          case TimeSheetColumn.LastUpdateBy:
             if (!(timeEntry is IActiveTimeEntry))
             {
               ICoreUser user = timeEntry.LastUpdateByUser;
@@ -385,7 +384,7 @@ namespace TellaLin.Business.Client
             }
 
             throw new FormatException("Format Exception: " + value);
-          case TimeSheetColumn.IsPaid:
+          case TimeSheetColumn.Paid:
             // Flag values are upper-cased before lookup, so TrueStrings must hold upper-case
             // entries; any other text reads as false.
             returnValue.IsPaid = TrueStrings.Contains(value.ToUpperInvariant());
@@ -399,13 +398,13 @@ namespace TellaLin.Business.Client
           case TimeSheetColumn.ProjectDescription:
             returnValue.ProjectDescription = value;
             continue;
-          case TimeSheetColumn.TaskNameId:
+          case TimeSheetColumn.TaskId:
             returnValue.TaskNameId = value;
             continue;
           case TimeSheetColumn.TaskDescription:
             returnValue.TaskDescription = value;
             continue;
-          case TimeSheetColumn.LogonTime:
+          case TimeSheetColumn.Start:
             DateTime logon;
             if (DateTime.TryParse(value, out logon))
             {
@@ -421,7 +420,7 @@ namespace TellaLin.Business.Client
             }
 
             continue;
-          case TimeSheetColumn.LogoffTime:
+          case TimeSheetColumn.End:
             DateTime logoff;
             if (DateTime.TryParse(value, out logoff))
             {
@@ -447,7 +446,7 @@ namespace TellaLin.Business.Client
             }
 
             continue;
-          case TimeSheetColumn.BreakTime:
+          case TimeSheetColumn.Break:
             // Cuts a unit suffix after the first space, so "0.5 h" is read as "0.5". A leading
             // space gives index 0 and is kept as is.
             if (value.IndexOf(' ') > 0)

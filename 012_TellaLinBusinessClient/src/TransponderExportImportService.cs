@@ -67,17 +67,17 @@ namespace TellaLin.Business.Client
             {
                 switch (column)
                 {
-                    case TransponderColumn.LoginName:
+                    case TransponderColumn.LogonName:
                         // The login name and display name are read through User, so a transponder
                         // whose User is null throws a NullReferenceException on these columns.
                         lines.Add(transponder.User.LogonName);
                         break;
 
-                    case TransponderColumn.DisplayName:
+                    case TransponderColumn.UserName:
                         lines.Add(transponder.User.UserName);
                         break;
 
-                    case TransponderColumn.ChipReaderId:
+                    case TransponderColumn.TransponderId:
                         lines.Add(transponder.TransponderId);
                         break;
 
@@ -117,8 +117,8 @@ namespace TellaLin.Business.Client
             int columnLength = Math.Min(headerColumnCollection.Length, valueColumnCollection.Length);
 
             // User is created up front so the name columns can be assigned without null checks,
-            // and Context marks the result as a record to insert.
-            TransponderDto newTransponder = new TransponderDto { ValidPzeMasters = null, User = new UserProfileDto(), Context = ValidFor.Insert };
+            // and with no device selected, Context makes it valid on every device.
+            TransponderDto newTransponder = new TransponderDto { ValidPzeMasters = null, User = new UserProfileDto(), Context = ValidFor.ValidForAll };
 
             for (int i = 0; i < columnLength; i++)
             {
@@ -128,15 +128,15 @@ namespace TellaLin.Business.Client
                 {
                     switch (headerColumnCollection[i])
                     {
-                        case TransponderColumn.LoginName:
+                        case TransponderColumn.LogonName:
                             newTransponder.User.LogonName = valueColumnCollection[i];
                             break;
 
-                        case TransponderColumn.DisplayName:
+                        case TransponderColumn.UserName:
                             newTransponder.User.UserName = valueColumnCollection[i];
                             break;
 
-                        case TransponderColumn.ChipReaderId:
+                        case TransponderColumn.TransponderId:
                             newTransponder.TransponderId = valueColumnCollection[i];
                             break;
 

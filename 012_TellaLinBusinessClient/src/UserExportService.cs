@@ -64,11 +64,11 @@ namespace TellaLin.Business.Client
                 // all, and every later value moves one position left of its header.
                 switch (column)
                 {
-                    case UserColumn.LoginName:
+                    case UserColumn.LogonName:
                         lines.Add(user.LogonName);
                         break;
 
-                    case UserColumn.Password:
+                    case UserColumn.Md5PassHash:
                         // Only whether a hash exists is exported: the output is a fixed mask when
                         // one exists and an empty string when none exists.
                         if (!string.IsNullOrEmpty(user.Md5PassHash))
@@ -83,41 +83,41 @@ namespace TellaLin.Business.Client
 
                         break;
 
-                    case UserColumn.DisplayName:
+                    case UserColumn.UserName:
                         lines.Add(user.UserName);
                         break;
 
-                    case UserColumn.SupervisorMode:
+                    case UserColumn.Rights:
                         // The rights value is turned into localized text through the registered
                         // resources of this service, not through the enum's name.
                         lines.Add(Reader.GetRegisteredString(this, user.Rights));
                         break;
 
-                    case UserColumn.SelfEmployed:
+                    case UserColumn.IsSelfEmployed:
                         lines.Add(Reader.GetRegisteredString(this, user.SelfEmployed ? Resources.Yes : Resources.No));
                         break;
 
-                    case UserColumn.OvertimeType:
+                    case UserColumn.IsOvertimeRestricted:
                         // Any cut mode other than None is written as Yes, so the exact mode cannot
                         // be recovered from this column.
                         lines.Add(Reader.GetRegisteredString(this, user.DefaultOvertimeCutMode == OvertimeCutMode.None ? Resources.No : Resources.Yes));
                         break;
 
-                    case UserColumn.PaidOvertime:
+                    case UserColumn.IsOvertimePaid:
                         lines.Add(Reader.GetRegisteredString(this, user.DefaultIsPaidOvertimeCalculated ? Resources.Yes : Resources.No));
                         break;
 
-                    case UserColumn.OvertimeAtStartOfYear:
+                    case UserColumn.PreviousOvertime:
                         // The fixed format "0.00" always gives two decimals, for example 12.5
                         // becomes "12.50"; the decimal separator follows the current culture.
                         lines.Add(ToString(user.PreviousOvertime));
                         break;
 
-                    case UserColumn.SickdaysAtStartOfYear:
+                    case UserColumn.PreviousSickDays:
                         lines.Add(ToString(user.PreviousSickdays));
                         break;
 
-                    case UserColumn.StartOfWork:
+                    case UserColumn.DefaultBeginOfWork:
                         // The short time format follows the current culture, so the same time may
                         // export as "08:00" or "8:00 AM".
                         lines.Add(user.DefaultBeginOfWork.ToShortTimeString());

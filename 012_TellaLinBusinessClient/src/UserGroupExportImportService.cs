@@ -66,13 +66,13 @@ namespace TellaLin.Business.Client
                         lines.Add(userGroupMember.GroupName);
                         break;
 
-                    case UserGroupColumns.LogonName:
+                    case UserGroupColumns.SaveAsName:
                         // The logon name column is filled from SaveAsName, and import writes it
                         // back to the same property, so both directions stay paired.
                         lines.Add(userGroupMember.SaveAsName);
                         break;
 
-                    case UserGroupColumns.GroupLeadIndicator:
+                    case UserGroupColumns.IsAssistant:
                         // The group lead column is exported from IsAssistant as localized Yes or
                         // No text; on import this text is matched against TrueStrings.
                         lines.Add(Reader.GetRegisteredString(this, userGroupMember.IsAssistant ? Resources.Yes : Resources.No));
@@ -131,11 +131,11 @@ namespace TellaLin.Business.Client
                             usergroup.GroupName = valueColumnCollection[i];
                             break;
 
-                        case UserGroupColumns.LogonName:
+                        case UserGroupColumns.SaveAsName:
                             usergroup.SaveAsName = valueColumnCollection[i];
                             break;
 
-                        case UserGroupColumns.GroupLeadIndicator:
+                        case UserGroupColumns.IsAssistant:
                             // The value is upper-cased with the invariant culture before the
                             // lookup, so the match ignores case; any text not found in TrueStrings
                             // becomes false, and no error is raised.

@@ -71,24 +71,21 @@ namespace TellaLin.Business.Client
                         lines.Add(userProfileData.Profile.LogonName);
                         break;
 
-                    case UserProfileColumn.PasswordSet:
+                    case UserProfileColumn.Password:
                         // Only whether a password is set is exported, as localized Yes or No text;
                         // the password itself never appears in the output.
                         lines.Add(Reader.GetRegisteredString(this, userProfileData.IsPasswordSet ? Resources.Yes : Resources.No));
                         break;
 
-                    case UserProfileColumn.DisplayName:
+                    case UserProfileColumn.UserName:
                         lines.Add(userProfileData.Profile.UserName);
                         break;
 
                     case UserProfileColumn.Email:
-                        // Export reads the email from Details, but import writes it to
-                        // Profile.Email, so an exported email does not come back into the same
-                        // property.
                         lines.Add(userProfileData.Details.Email);
                         break;
 
-                    case UserProfileColumn.UserRight:
+                    case UserProfileColumn.Rights:
                         lines.Add(Reader.GetRegisteredString(this, userProfileData.Rights.UserRights));
                         break;
 
@@ -96,7 +93,7 @@ namespace TellaLin.Business.Client
                         lines.Add(userProfileData.Details.PersonnelNumber);
                         break;
 
-                    case UserProfileColumn.USWeekyWorktime:
+                    case UserProfileColumn.ChargingJourneyTime:
                         // The "N2" format uses the current culture's group and decimal separators,
                         // for example 1234.5 becomes "1,234.50" in en-US. Import uses
                         // double.TryParse with the same culture, so the value round-trips only
@@ -104,13 +101,13 @@ namespace TellaLin.Business.Client
                         lines.Add(userProfileData.Details.ChargingJourneyTime.ToString("N2"));
                         break;
 
-                    case UserProfileColumn.HolidayCountry:
+                    case UserProfileColumn.Country:
                         // A missing country or region is written as an empty string, and import
                         // skips empty cells, so it keeps the empty DTO created there.
                         lines.Add(userProfileData.Details.Country != null ? userProfileData.Details.Country.Name : string.Empty);
                         break;
 
-                    case UserProfileColumn.HolidayRegion:
+                    case UserProfileColumn.Region:
                         lines.Add(userProfileData.Details.Region != null ? userProfileData.Details.Region.Name : string.Empty);
                         break;
 
@@ -118,7 +115,7 @@ namespace TellaLin.Business.Client
                         lines.Add(Reader.GetRegisteredString(this, userProfileData.Details.WorkContract));
                         break;
 
-                    case UserProfileColumn.OvertimeCalculationType:
+                    case UserProfileColumn.OvertimeCutMode:
                         lines.Add(Reader.GetRegisteredString(this, userProfileData.Details.OvertimeCutMode));
                         break;
 
@@ -126,11 +123,11 @@ namespace TellaLin.Business.Client
                         lines.Add(userProfileData.Details.OvertimeStartsAt.ToString("N2"));
                         break;
 
-                    case UserProfileColumn.MaxOvertime:
+                    case UserProfileColumn.MaximumOvertime:
                         lines.Add(userProfileData.Details.MaximumOvertime.ToString("N2"));
                         break;
 
-                    case UserProfileColumn.OvertimeAboveLimitPaid:
+                    case UserProfileColumn.IsOvertimeAboveLimitPaid:
                         lines.Add(Reader.GetRegisteredString(this, userProfileData.Details.IsOvertimeAboveLimitPaid ? Resources.Yes : Resources.No));
                         break;
 
@@ -154,11 +151,11 @@ namespace TellaLin.Business.Client
                         lines.Add(userProfileData.Defaults.PreviousSickdays.ToString("N2"));
                         break;
 
-                    case UserProfileColumn.AdditionalLeaveAsDays:
+                    case UserProfileColumn.PreviousLeaveAsDays:
                         // With AnnualLeaveTime the column holds annual plus additional leave, for
                         // example 30 + 5 = 35. Otherwise it holds the remaining leave days. Import
                         // reverses this split.
-                        lines.Add((userProfileData.Defaults.LeaveSettting == LeaveSettting.AnnualLeaveTime ? userProfileData.Details.AnnualLeaveAsDays + userProfileData.Defaults.AdditionalLeaveAsDays : userProfileData.Defaults.RemainingLeaveAsDays).ToString("G"));
+                        lines.Add((userProfileData.Defaults.LeaveSettting == LeaveSettting.TakeAsOffset ? userProfileData.Details.AnnualLeaveAsDays + userProfileData.Defaults.AdditionalLeaveAsDays : userProfileData.Defaults.RemainingLeaveAsDays).ToString("G"));
                         break;
 
                     default:
@@ -201,9 +198,9 @@ namespace TellaLin.Business.Client
             UserProfileDataDto userProfileData = new UserProfileDataDto
             {
                 Profile = new UserProfileDto(),
-                Details = new UserProfileDetailsDto { Country = new TellaLin.Core.Services.HolidayService.Dto.CountryDto(), Region = new TellaLin.Core.Services.HolidayService.Dto.RegionDto(), LeaveCarryForward = LeaveCarryForward.UntilBeginOfNextYear, AnnualLeaveAsDays = 30, ChargingJourneyTime = 0, IsOvertimeAboveLimitPaid = false, LeaveExpiration = LeaveExpiration.TwelveBeginOfSecondNextYear, OvertimeCutMode = OvertimeCutMode.None, OvertimeStartsAt = 0, WorkContract = WorkContract.FullTime },
-                Defaults = new UserProfileDefaultsDto { LeaveSettting = LeaveSettting.AnnualLeaveTime, AdditionalLeaveAsDays = 0 },
-                Rights = new UserProfileRightsDto { UserRights = UserRights.User }
+                Details = new UserProfileDetailsDto { Country = new TellaLin.Core.Services.HolidayService.Dto.CountryDto(), Region = new TellaLin.Core.Services.HolidayService.Dto.RegionDto(), LeaveCarryForward = LeaveCarryForward.BeginOfJanuary, AnnualLeaveAsDays = 30, ChargingJourneyTime = 0, IsOvertimeAboveLimitPaid = false, LeaveExpiration = LeaveExpiration.EndOfDecember, OvertimeCutMode = OvertimeCutMode.None, OvertimeStartsAt = 0, WorkContract = WorkContract.Employee },
+                Defaults = new UserProfileDefaultsDto { LeaveSettting = LeaveSettting.TakeAsOffset, AdditionalLeaveAsDays = 0 },
+                Rights = new UserProfileRightsDto { UserRights = UserRights.View }
             };
 
             for (int i = 0; i < columnLength; i++)
@@ -219,7 +216,7 @@ namespace TellaLin.Business.Client
                             userProfileData.Profile.LogonName = valueColumnCollection[i];
                             break;
 
-                        case UserProfileColumn.PasswordSet:
+                        case UserProfileColumn.Password:
                             // A cell that matches neither TrueStrings nor FalseStrings is taken as
                             // a new password. A Yes or No text, as written by export, leaves the
                             // password unchanged and IsPasswordSet false.
@@ -232,26 +229,26 @@ namespace TellaLin.Business.Client
 
                             break;
 
-                        case UserProfileColumn.DisplayName:
+                        case UserProfileColumn.UserName:
                             userProfileData.Profile.UserName = valueColumnCollection[i];
                             break;
 
                         case UserProfileColumn.Email:
-                            userProfileData.Profile.Email = valueColumnCollection[i];
+                            userProfileData.Details.Email = valueColumnCollection[i];
                             break;
 
-                        case UserProfileColumn.UserRight:
+                        case UserProfileColumn.Rights:
                             UserRights userRight;
                             // Text that does not match an enum value falls back to the same
                             // default as the initializer, so a bad cell never raises an error.
-                            userProfileData.Rights.UserRights = MatchEnum(valueColumnCollection[i], out userRight) ? userRight : UserRights.User;
+                            userProfileData.Rights.UserRights = MatchEnum(valueColumnCollection[i], out userRight) ? userRight : UserRights.View;
                             break;
 
                         case UserProfileColumn.PersonnelNumber:
                             userProfileData.Details.PersonnelNumber = valueColumnCollection[i];
                             break;
 
-                        case UserProfileColumn.USWeekyWorktime:
+                        case UserProfileColumn.ChargingJourneyTime:
                             double chargingJourneyTime;
 
                             // Unparsable numbers are ignored silently, and the field keeps its
@@ -263,20 +260,20 @@ namespace TellaLin.Business.Client
 
                             break;
 
-                        case UserProfileColumn.HolidayCountry:
+                        case UserProfileColumn.Country:
                             userProfileData.Details.Country.Name = valueColumnCollection[i];
                             break;
 
-                        case UserProfileColumn.HolidayRegion:
+                        case UserProfileColumn.Region:
                             userProfileData.Details.Region.Name = valueColumnCollection[i];
                             break;
 
                         case UserProfileColumn.WorkContract:
                             WorkContract workContract;
-                            userProfileData.Details.WorkContract = MatchEnum(valueColumnCollection[i], out workContract) ? workContract : WorkContract.FullTime;
+                            userProfileData.Details.WorkContract = MatchEnum(valueColumnCollection[i], out workContract) ? workContract : WorkContract.Employee;
                             break;
 
-                        case UserProfileColumn.OvertimeCalculationType:
+                        case UserProfileColumn.OvertimeCutMode:
                             OvertimeCutMode overtimeCutMode;
                             userProfileData.Details.OvertimeCutMode = MatchEnum(valueColumnCollection[i], out overtimeCutMode) ? overtimeCutMode : OvertimeCutMode.None;
                             break;
@@ -291,7 +288,7 @@ namespace TellaLin.Business.Client
 
                             break;
 
-                        case UserProfileColumn.MaxOvertime:
+                        case UserProfileColumn.MaximumOvertime:
                             double maxOvertime;
 
                             if (double.TryParse(valueColumnCollection[i], out maxOvertime))
@@ -301,7 +298,7 @@ namespace TellaLin.Business.Client
 
                             break;
 
-                        case UserProfileColumn.OvertimeAboveLimitPaid:
+                        case UserProfileColumn.IsOvertimeAboveLimitPaid:
                             // The value is upper-cased with the invariant culture before the
                             // lookup, so the match ignores case; any text not found in TrueStrings
                             // becomes false.
@@ -310,12 +307,12 @@ namespace TellaLin.Business.Client
 
                         case UserProfileColumn.LeaveCarryForward:
                             LeaveCarryForward leaveCarryForward;
-                            userProfileData.Details.LeaveCarryForward = MatchEnum(valueColumnCollection[i], out leaveCarryForward) ? leaveCarryForward : LeaveCarryForward.UntilBeginOfNextYear;
+                            userProfileData.Details.LeaveCarryForward = MatchEnum(valueColumnCollection[i], out leaveCarryForward) ? leaveCarryForward : LeaveCarryForward.BeginOfJanuary;
                             break;
 
                         case UserProfileColumn.LeaveExpiration:
                             LeaveExpiration leaveExpiration;
-                            userProfileData.Details.LeaveExpiration = MatchEnum(valueColumnCollection[i], out leaveExpiration) ? leaveExpiration : LeaveExpiration.TwelveBeginOfSecondNextYear;
+                            userProfileData.Details.LeaveExpiration = MatchEnum(valueColumnCollection[i], out leaveExpiration) ? leaveExpiration : LeaveExpiration.EndOfDecember;
                             break;
 
                         case UserProfileColumn.AnnualLeaveAsDays:
@@ -348,7 +345,7 @@ namespace TellaLin.Business.Client
 
                             break;
 
-                        case UserProfileColumn.AdditionalLeaveAsDays:
+                        case UserProfileColumn.PreviousLeaveAsDays:
                             double additionalLeaveAsDays;
 
                             // This split uses AnnualLeaveAsDays as set at this point, so it
@@ -362,13 +359,13 @@ namespace TellaLin.Business.Client
                                 // branch.
                                 if (userProfileData.Details.AnnualLeaveAsDays > 0 && additionalLeaveAsDays >= userProfileData.Details.AnnualLeaveAsDays)
                                 {
-                                    userProfileData.Defaults.LeaveSettting = LeaveSettting.AnnualLeaveTime;
+                                    userProfileData.Defaults.LeaveSettting = LeaveSettting.TakeAsOffset;
                                     userProfileData.Defaults.AdditionalLeaveAsDays = additionalLeaveAsDays - userProfileData.Details.AnnualLeaveAsDays;
                                     userProfileData.Defaults.RemainingLeaveAsDays = 0;
                                 }
                                 else
                                 {
-                                    userProfileData.Defaults.LeaveSettting = LeaveSettting.RemainingLeaveTime;
+                                    userProfileData.Defaults.LeaveSettting = LeaveSettting.TakeAsStatic;
                                     userProfileData.Defaults.AdditionalLeaveAsDays = 0;
                                     userProfileData.Defaults.RemainingLeaveAsDays = additionalLeaveAsDays;
                                 }

@@ -8,7 +8,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Xml.XPath;
-using TellaLin.ClientInterfaces.Core;
+using TellaLin.Interfaces.Core;
 using TellaLin.ClientInterfaces.WebUpdateService;
 using TellaLin.Business.Client.Registry;
 using TellaLin.UIDataModel.WebUpdate;
@@ -62,9 +62,9 @@ namespace TellaLin.Business.Client
             registry.Save();
 
             // Prüfung auf neusten Nightly
-            if (registry.WebUpdateCheckEnum >= WebUpdateCheckEnum.Nightly)
+            if (registry.WebUpdateCheckEnum >= WebUpdateCheckEnum.NightlyBuild)
             {
-                checkEnumRoutine = WebUpdateCheckEnum.Nightly;
+                checkEnumRoutine = WebUpdateCheckEnum.NightlyBuild;
                 updateInfo = GetWebUpdateInfo(configSection.Nightly);
                 if ((updateInfo != null) &&
                     (updateInfo.CompareTo(currentVersion) > 0) &&
@@ -140,8 +140,8 @@ namespace TellaLin.Business.Client
         /// </summary>
         public string DownloadWebUpdate(WebUpdateInfo updateInfo, DownloadProgressChangedEventHandler downloadProgress, AsyncCompletedEventHandler downloadCompleted, out Action cancelDownload)
         {
-            LogService.LogMethodInvocation(GetType(), "DownloadWebUpdate", updateInfo.DownloadUrl);
             IsNotNull(updateInfo, "The updateInfo object is null");
+            LogService.LogMethodInvocation(GetType(), "DownloadWebUpdate", updateInfo.DownloadUrl);
             var temporaryInstallationFile = Path.Combine(Path.GetTempPath(), Path.GetFileName(updateInfo.DownloadUrl));
             var registry = new RegProxySettings();
             var webClient = new WebClient();
@@ -223,7 +223,7 @@ namespace TellaLin.Business.Client
             }
 
             LogService.LogMethodInvocation(GetType(), "GetWebUpdateInfo", webUpdateCheckEnum);
-            if (webUpdateCheckEnum >= WebUpdateCheckEnum.Nightly)
+            if (webUpdateCheckEnum >= WebUpdateCheckEnum.NightlyBuild)
             {
                 return GetWebUpdateInfo(configSection.Nightly);
             }

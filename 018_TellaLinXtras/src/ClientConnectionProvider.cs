@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using PrilaVia.Utils.IoC;
 using TellaLin.Business.Client;
-using TellaLin.Business.Factory;
+using static TellaLin.Business.Factory;
 using TellaLin.Core.Services.AuthenticationService.Dto;
 using TellaLin.Dao;
 using TellaLin.Dao.Users;
@@ -69,7 +69,7 @@ namespace TellaLin.Xtras
                 {
                     if (!string.IsNullOrEmpty(md5Password))
                     {
-                        return new TpAuthenticationFault(AuthenticationFailure.InvalidNamePassword);
+                        return new TpAuthenticationFault(AuthenticationFailure.IncorrectPassword);
                     }
 
                     return new TpAuthenticationFault(AuthenticationFailure.PasswordRequired);
@@ -112,7 +112,7 @@ namespace TellaLin.Xtras
                     Guid userId = this.UserService.EvaluateUserId(connection, logonName);
                     if (userId == Guid.Empty)
                     {
-                        return new TpAuthenticationFault(AuthenticationFailure.InvalidName);
+                        return new TpAuthenticationFault(AuthenticationFailure.UserProfileNotFound);
                     }
 
                     //Load the client user
@@ -128,7 +128,7 @@ namespace TellaLin.Xtras
                     //Only admin is allowed to update the database
                     if (user.Rights != UserRights.Admin)
                     {
-                        return new TpAuthenticationFault(AuthenticationFailure.InvalidRights);
+                        return new TpAuthenticationFault(AuthenticationFailure.InsufficientRightsToMigrateDatabase);
                     }
                 }
 
@@ -148,7 +148,7 @@ namespace TellaLin.Xtras
         {
             get
             {
-                return ClientSetting.WcfLocal;
+                return ClientSetting.LocalMachine;
             }
         }
 
@@ -169,7 +169,7 @@ namespace TellaLin.Xtras
 
             bool updateExecuted;
             var moduleKeys = new List<string>() { "TpCoreDb" };
-            if (productLine == ProductLine.Full)
+            if (productLine == ProductLine.TellaLinPro)
             {
                 moduleKeys.Add("Datafox");
             }
@@ -224,7 +224,7 @@ namespace TellaLin.Xtras
             string version = dbConnection.DatabaseVersion.ToString("G");
 
             var moduleKeys = new List<string>() { "TpCoreDb" };
-            if (productLine == ProductLine.Full)
+            if (productLine == ProductLine.TellaLinPro)
             {
                 moduleKeys.Add("Datafox");
             }
@@ -238,9 +238,9 @@ namespace TellaLin.Xtras
             foreach (var info in infos)
             {
                 string message = ConnectionProviderStrings.TheTable;
-                string state = info.State == IntegrityState.Valid ? ConnectionProviderStrings.IsValid : ConnectionProviderStrings.IsInvalid;
+                string state = info.State == IntegrityState.Ok ? ConnectionProviderStrings.IsValid : ConnectionProviderStrings.IsInvalid;
 
-                if (info.State == IntegrityState.NotExists)
+                if (info.State == IntegrityState.MissingTable)
                 {
                     state = ConnectionProviderStrings.TableNotExists;
                 }
@@ -249,7 +249,7 @@ namespace TellaLin.Xtras
             }
 
             //if all tables are valid we said, that the database is consistent
-            if (infos.All(i => i.State == IntegrityState.Valid))
+            if (infos.All(i => i.State == IntegrityState.Ok))
             {
                 updateInfo("TellaLin", version, 0, ConnectionProviderStrings.SuccessfullValidated);
                 return null;

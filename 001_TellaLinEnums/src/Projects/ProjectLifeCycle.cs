@@ -11,5 +11,6 @@ namespace TellaLin.Enums.Projects {
         Active = 0x2,
         Done = 0x4,
         Deleted = 0x8,
+        All = Planning | Active | Done | Deleted
     }
 }

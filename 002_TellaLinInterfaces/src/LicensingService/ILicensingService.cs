@@ -7,7 +7,7 @@ namespace TellaLin.Interfaces.LicensingService
     using TellaLin.Dao.Licensing;
     using TellaLin.Dao.Users;
     using TellaLin.Interfaces.Core;
-    using TellaLin.Module.Infrastructure.LicensingService;
+    using LicensingState = TellaLin.Module.Infrastructure.LicensingService.LicensingState;
 
     /// <summary>
     /// Interface for the licensing related functions

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Windows;
 using System.Windows.Forms;
-using TellaLin.ClientInterfaces.Core;
+using TellaLin.Interfaces.Core;
 using DatafoxCompEditList = TellaLin.UIDataModel.Grids.TimeSheetColumns;
 using TellaLin.Dao;
 using TellaLin.UIDataModel.Grids;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using TellaLin.ClientInterfaces.Core;
+using TellaLin.Interfaces.Core;
 using TellaLin.Core.Services.CustomerService.Dto;
 using TellaLin.Enums.Settings;
 using TellaLin.UIDataModel.Clipboard;

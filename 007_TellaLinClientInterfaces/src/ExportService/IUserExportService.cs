@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using TellaLin.ClientInterfaces.Core;
+using TellaLin.Interfaces.Core;
 using TellaLin.Dao.Users;
 using TellaLin.Enums.Settings;
 using TellaLin.UIDataModel.Clipboard;

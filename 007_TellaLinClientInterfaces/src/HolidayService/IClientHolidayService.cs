@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using PrilaVia.Model.PublicHolidays;
-using TellaLin.ClientInterfaces.Core;
+using TellaLin.Interfaces.Core;
 
 namespace TellaLin.ClientInterfaces.HolidayService
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Globalization;
-using TellaLin.ClientInterfaces.Core;
+using TellaLin.Interfaces.Core;
 using TellaLin.Dao.Localization;
 
 namespace TellaLin.ClientInterfaces.LocalizationProvider

@@ -1,4 +1,4 @@
-using TellaLin.ClientInterfaces.Core;
+using TellaLin.Interfaces.Core;
 using TellaLin.UIDataModel.Settings;
 
 namespace TellaLin.ClientInterfaces.SyncService

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Net;
-using TellaLin.ClientInterfaces.Core;
+using TellaLin.Interfaces.Core;
 using TellaLin.UIDataModel.WebUpdate;
 
 namespace TellaLin.ClientInterfaces.WebUpdateService

@@ -4,6 +4,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using TellaLin.ClientInterfaces.ConfigurationProvider;
+using TellaLin.Interfaces.Core;
 using Ninject;
 using TellaLin.Dao;
 using TellaLin.UIDataModel.Grids;
@@ -32,6 +33,12 @@ namespace TellaLin.Business.Client.CachedServices
         [Inject]
         public CachedTpClientGuiProvider(ITpClientGuiProvider nonChachedService) : base(nonChachedService)
         {
+        }
+
+        public ConnectionFailed OnConnectionFailed
+        {
+            get { return Service.OnConnectionFailed; }
+            set { Service.OnConnectionFailed = value; }
         }
 
         public string GetLogonName()

@@ -136,7 +136,7 @@ namespace TellaLin.Business.Client.Registry
                 connection.Insert(0, index0);
             }
 
-            DefaultSqlTimeout = registry.GetValue("SqlTimeout", 300);
+            DefaultSqlTimeout = Registry.GetValue("SqlTimeout", 300);
         }
 
         /// <summary>
@@ -205,6 +205,8 @@ namespace TellaLin.Business.Client.Registry
                 SetConnection(conn, count > 0 ? count : (int?)null);
                 count++;
             }
+
+            Registry.SetValue("SqlTimeout", DefaultSqlTimeout);
         }
         #endregion public operations
     }

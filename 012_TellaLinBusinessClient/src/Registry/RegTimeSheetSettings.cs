@@ -34,31 +34,31 @@ namespace TellaLin.Business.Client.Registry
         private readonly Dictionary<TimeSheetColumn, int> defaultSizes = new Dictionary<TimeSheetColumn, int>
         {
             {TimeSheetColumn.Date, 80},
-            {TimeSheetColumn.WeekDay, 36},
-            {TimeSheetColumn.CalW, 50},
-            {TimeSheetColumn.Comment, 200},
-            {TimeSheetColumn.TimeEventFrom, 120},
-            {TimeSheetColumn.TimeEventTill, 120},
-            {TimeSheetColumn.Duration, 120},
+            {TimeSheetColumn.Day, 36},
+            {TimeSheetColumn.Paid, 50},
+            {TimeSheetColumn.Description, 200},
+            {TimeSheetColumn.ProjectDisplayName, 160},
+            {TimeSheetColumn.Project, 100},
+            {TimeSheetColumn.ProjectDescription, 160},
+            {TimeSheetColumn.Task, 100},
+            {TimeSheetColumn.TaskId, 100},
+            {TimeSheetColumn.TaskDescription, 160},
+            {TimeSheetColumn.Start, 120},
+            {TimeSheetColumn.End, 120},
+            {TimeSheetColumn.Worktime, 60},
             {TimeSheetColumn.Break, 160},
-            {TimeSheetColumn.ObligatoryBreak, 160},
-            {TimeSheetColumn.EditedBreak, 160},
-            {TimeSheetColumn.TimeOfAccountTime, 60},
-            {TimeSheetColumn.EvaluatedTime, 60},
-            {TimeSheetColumn.PayrolledTime, 60},
-            {TimeSheetColumn.PayrolledBonus, 60},
-            {TimeSheetColumn.SawnTime, 60},
-            {TimeSheetColumn.BonusInPercent, 60},
-            {TimeSheetColumn.EvaluatedBonusInPercent, 60},
-            {TimeSheetColumn.EvaluatedBonus, 60},
-            {TimeSheetColumn.AddTime, 120},
-            {TimeSheetColumn.AccountTime, 60},
-            {TimeSheetColumn.EarningsInMoney, 60},
-            {TimeSheetColumn.WorkingFactor, 60},
-            {TimeSheetColumn.Importance, 100},
-            {TimeSheetColumn.Column1, 100},
-            {TimeSheetColumn.Column2, 100},
-            {TimeSheetColumn.Column3, 100}
+            {TimeSheetColumn.Leave, 60},
+            {TimeSheetColumn.Overtime, 60},
+            {TimeSheetColumn.Sick, 60},
+            {TimeSheetColumn.Journey, 60},
+            {TimeSheetColumn.CustomerName, 160},
+            {TimeSheetColumn.CustomerRefNr, 100},
+            {TimeSheetColumn.IsImportant, 100},
+            {TimeSheetColumn.IsOnSite, 50},
+            {TimeSheetColumn.Created, 120},
+            {TimeSheetColumn.CreatedBy, 100},
+            {TimeSheetColumn.LastUpdate, 120},
+            {TimeSheetColumn.LastUpdateBy, 100}
         };
         #endregion
 
@@ -89,7 +89,7 @@ namespace TellaLin.Business.Client.Registry
         {
             foreach (TimeSheetColumn column in Enum.GetValues(typeof(TimeSheetColumn)))
             {
-                bool defaultValue = column != TimeSheetColumn.Comment && column != TimeSheetColumn.Importance && column != TimeSheetColumn.Column1;
+                bool defaultValue = column != TimeSheetColumn.Description && column != TimeSheetColumn.IsImportant;
 
                 columns.Visibility[column] = GetBoolean(column + "_Visible", defaultValue);
                 columns.DisplayIndex[column] = GetInteger(column + "_Index", (int) column);

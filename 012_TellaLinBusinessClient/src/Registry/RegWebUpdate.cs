@@ -135,7 +135,7 @@ namespace TellaLin.Business.Client.Registry
 
                 if (appSettings == null)
                 {
-                    webUpdateCheckEnum = WebUpdateCheckEnum.Production;
+                    webUpdateCheckEnum = WebUpdateCheckEnum.Release;
                 }
                 else
                 {
@@ -143,13 +143,13 @@ namespace TellaLin.Business.Client.Registry
                     {
                         case AppBuildInfo.Demo :
                         case AppBuildInfo.Release :
-                            webUpdateCheckEnum = WebUpdateCheckEnum.Production;
+                            webUpdateCheckEnum = WebUpdateCheckEnum.Release;
                             break;
                         case AppBuildInfo.Test :
-                            webUpdateCheckEnum = WebUpdateCheckEnum.Test;
+                            webUpdateCheckEnum = WebUpdateCheckEnum.Beta;
                             break;
                         case AppBuildInfo.Debug :
-                            webUpdateCheckEnum = WebUpdateCheckEnum.Local;
+                            webUpdateCheckEnum = WebUpdateCheckEnum.NightlyBuild;
                             break;
                         default : 
                             throw new ArgumentOutOfRangeException();

@@ -18,15 +18,15 @@ namespace TellaLin.Dao.Core
 		}
 
 		/// <summary>
-		/// Manual mode always reads as null. Any mode other than Manual or Automatic throws.
+		/// Days mode always reads as null. Any mode other than Days or Hours throws.
 		/// </summary>
 		public static double? GetLeave(LeaveCalculation leaveCalculation, double? value)
 		{
 			switch (leaveCalculation)
 			{
-				case LeaveCalculation.Manual:
+				case LeaveCalculation.Days:
 					return null;
-				case LeaveCalculation.Automatic:
+				case LeaveCalculation.Hours:
 					return value;
 				default:
 					throw new ArgumentOutOfRangeException();
@@ -42,7 +42,7 @@ namespace TellaLin.Dao.Core
 		}
 
 		/// <summary>
-		/// Manual mode returns the stored days. Automatic mode divides leave by the per-day rate,
+		/// Days mode returns the stored days. Hours mode divides leave by the per-day rate,
 		/// so 20 leave at 8 per day gives 2.5. It returns 0 when the rate is 0 or less or when no
 		/// leave is set.
 		/// </summary>
@@ -50,9 +50,9 @@ namespace TellaLin.Dao.Core
 		{
 			switch (leaveCalculation)
 			{
-				case LeaveCalculation.Manual:
+				case LeaveCalculation.Days:
 					return backingLeaveAsDays;
-				case LeaveCalculation.Automatic:
+				case LeaveCalculation.Hours:
 					return (leavePerDay > 0 && backingLeave.HasValue) ? backingLeave.Value / leavePerDay : 0;
 				default:
 					throw new ArgumentOutOfRangeException();

@@ -91,10 +91,10 @@ namespace TellaLin.Dao.Projects
 		}
 
 		/// <summary>
-		/// This explicit member has its own backing store and does not share the userRelations
-		/// field behind the public UserRelations array.
+		/// This explicit member shares the userRelations field behind the public UserRelations
+		/// array.
 		/// </summary>
-		List<IProjectUserRelation> IProject.UserRelations { get; set; }
+		List<IProjectUserRelation> IProject.UserRelations { get { return userRelations; } set { userRelations = value; } }
 
 		public double? MaxWorkingTime { get; set; }
 		public Guid CustomerId { get; set; }

@@ -64,7 +64,8 @@ namespace TellaLin.Dao.Security
 
         /// <summary>
         /// Returns false when no user is set. A string that is not a UserRights name is checked
-        /// against the function set. A UserRights name is logged as a warning and answers false.
+        /// against the function set. A UserRights name answers whether the user's rights reach it,
+        /// going by the enum's numeric order as DowngradePrincipal does.
         /// </summary>
         public Boolean IsInRole(String role)
         {
@@ -79,8 +80,7 @@ namespace TellaLin.Dao.Security
                 return this.LogonUserFunctions.Contains(role);
             }
 
-            IoC.TechLogService.LogWarning(this.GetType(), $"IsInRole {role} does not exists.");
-            return false;
+            return this.logonUser.Rights >= userRight;
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace TellaLin.Dao.Security
 
         public string LogonName => this.logonUser == null ? string.Empty : this.logonUser.LogonName;
 
-        public bool IsTechnicalAccount => this.logonUser != null && this.logonUser.UserAccountType == UserAccountType.TechnicalUser;
+        public bool IsTechnicalAccount => this.logonUser != null && this.logonUser.UserAccountType == UserAccountType.TechincalAccount;
 
         /// <summary>
         /// Rights can only stay equal or go lower, going by the enum's numeric order. A higher

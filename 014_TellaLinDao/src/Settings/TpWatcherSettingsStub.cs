@@ -98,17 +98,17 @@ namespace TellaLin.Dao.Settings
     {
         public static RecordingMode EvaluateRecordingMode(this ITpWatcherSettings settings )
         {
-            // Classic is checked first, so PreventManualStopRecording has no effect unless breaks
+            // Complex is checked first, so PreventManualStopRecording has no effect unless breaks
             // are recorded as separate entries.
             if (!settings.RecordBreakTimeAsSeparateEntries)
             {
-                return RecordingMode.Classic;
+                return RecordingMode.Complex;
             }
             if (settings.PreventManualStopRecording)
             {
-                return RecordingMode.StartOnly;
+                return RecordingMode.Orwell;
             }
-            return RecordingMode.StartAndStop;
+            return RecordingMode.Simple;
         }
     }
 }

@@ -185,16 +185,17 @@ namespace TellaLin.Dao.TimeEntries
 
             switch (timeFrame)
             {
-                case TimeEntrySearchTimeFrame.None:
-                    // None clears the range to DateTime.MinValue, which SetDefault also uses as
+                case TimeEntrySearchTimeFrame.AllEntries:
+                    // AllEntries clears the range to DateTime.MinValue, which SetDefault also uses as
                     // "no date".
                     filter.LogonTime = filter.LogoffTime = DateTime.MinValue;
                     break;
 
                 case TimeEntrySearchTimeFrame.Today:
+                    filter.LogonTime = filter.LogoffTime = today;
                     break;
 
-                case TimeEntrySearchTimeFrame.ThisWeek:
+                case TimeEntrySearchTimeFrame.CurrentWeek:
                 {
                     // The week runs Monday to Sunday. The end is derived from the start, so the
                     // range always spans one week.
@@ -203,7 +204,7 @@ namespace TellaLin.Dao.TimeEntries
                     break;
                 }
 
-                case TimeEntrySearchTimeFrame.ThisMonth:
+                case TimeEntrySearchTimeFrame.CurrentMonth:
                 {
                     filter.LogonTime = new DateTime(today.Year, today.Month, 1);
                     // Adding one month and then subtracting one day gives the true last day. For
@@ -212,14 +213,14 @@ namespace TellaLin.Dao.TimeEntries
                     break;
                 }
 
-                case TimeEntrySearchTimeFrame.ThisYear:
+                case TimeEntrySearchTimeFrame.CurrentYear:
                 {
                     filter.LogonTime = new DateTime(today.Year, 1, 1);
                     filter.LogoffTime = filter.LogonTime.AddYears(1).AddDays(-1);
                     break;
                 }
 
-                case TimeEntrySearchTimeFrame.LastWeek:
+                case TimeEntrySearchTimeFrame.PreviousWeek:
                 {
                     // Going back seven days before searching for Monday selects the whole previous
                     // week.
@@ -228,7 +229,7 @@ namespace TellaLin.Dao.TimeEntries
                     break;
                 }
 
-                case TimeEntrySearchTimeFrame.LastMonth:
+                case TimeEntrySearchTimeFrame.PreviousMonth:
                 {
                     // The first of this month minus one month gives the start. In January this
                     // rolls back to December 1 of the previous year.
@@ -237,7 +238,7 @@ namespace TellaLin.Dao.TimeEntries
                     break;
                 }
 
-                case TimeEntrySearchTimeFrame.LastYear:
+                case TimeEntrySearchTimeFrame.PreviousYear:
                 {
                     filter.LogonTime = new DateTime(today.Year, 1, 1).AddYears(-1);
                     filter.LogoffTime = filter.LogonTime.AddYears(1).AddDays(-1);
@@ -250,20 +251,20 @@ namespace TellaLin.Dao.TimeEntries
                     filter.LogoffTime = today;
                     break;
 
-                case TimeEntrySearchTimeFrame.Last90Days:
+                case TimeEntrySearchTimeFrame.Last3Month:
                     // Calendar months are used here, so the span is 89 to 92 days rather than
                     // exactly 90.
                     filter.LogonTime = today.AddMonths(-3);
                     filter.LogoffTime = today;
                     break;
 
-                case TimeEntrySearchTimeFrame.Last180Days:
+                case TimeEntrySearchTimeFrame.Last6Month:
                     // Six calendar months, so the span varies with month lengths.
                     filter.LogonTime = today.AddMonths(-6);
                     filter.LogoffTime = today;
                     break;
 
-                case TimeEntrySearchTimeFrame.CustomRange:
+                case TimeEntrySearchTimeFrame.UserDefined:
                     // A custom range starts as the single day today. The caller is expected to
                     // widen it afterwards.
                     filter.LogonTime = today;
@@ -278,18 +279,17 @@ namespace TellaLin.Dao.TimeEntries
         }
 
         /// <summary>
-        /// LogonTime and LogoffTime are copied before TimeFrame. The TimeFrame setter then
-        /// recomputes them, so the copied range survives only when the frame leaves the dates
-        /// untouched.
+        /// TimeFrame is copied before LogonTime and LogoffTime, because the TimeFrame setter
+        /// recomputes them; so the copied range survives.
         /// </summary>
         public static void Copy(ITimeEntryFilter target, ITimeEntryFilter from)
         {
             target.Confidentiality = from.Confidentiality;
             target.ReportTitle = from.ReportTitle;
+            target.TimeFrame = from.TimeFrame;
             target.LogoffTime = from.LogoffTime;
             target.LogonTime = from.LogonTime;
             target.Payment = from.Payment;
-            target.TimeFrame = from.TimeFrame;
 
             target.FilterProjects = from.FilterProjects;
             target.FilteredProjects = from.FilteredProjects;
@@ -322,13 +322,13 @@ namespace TellaLin.Dao.TimeEntries
             filter.FirstModificationTime = filter.LastModificationTime = DateTime.MinValue;
 
             // Optional filters (opt-in)
-            filter.Payment = TimeEntrySearchPayment.Unknown;
+            filter.Payment = TimeEntrySearchPayment.SearchAllEntries;
 
             // By default select today's entries
             filter.TimeFrame = TimeEntrySearchTimeFrame.Today;
 
             // Private only
-            filter.Confidentiality = Confidentiality.User;
+            filter.Confidentiality = Confidentiality.Private;
 
             filter.ShowWorkingTime = true;
 

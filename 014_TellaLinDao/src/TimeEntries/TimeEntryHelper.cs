@@ -74,7 +74,7 @@ namespace TellaLin.Dao.TimeEntries
 
       switch (viewingSystem)
       {
-        case ViewingSystem.TimeEntryHour:
+        case ViewingSystem.System60:
           {
             var timeSpan = time.ToTimeSpan();
             // Hours:minutes, e.g. 1.5 gives "1:30". Minutes use their absolute value so a negative
@@ -84,7 +84,7 @@ namespace TellaLin.Dao.TimeEntries
             break;
           }
 
-        case ViewingSystem.TimeEntryDecimal:
+        case ViewingSystem.System100:
           result = time.ToString("0.00");
           break;
       }
@@ -117,7 +117,7 @@ namespace TellaLin.Dao.TimeEntries
       {
         switch (viewingSystem)
         {
-          case ViewingSystem.TimeEntryHour:
+          case ViewingSystem.System60:
             {
               var parts = time.Split(':');
 
@@ -126,7 +126,7 @@ namespace TellaLin.Dao.TimeEntries
               break;
             }
 
-          case ViewingSystem.TimeEntryDecimal:
+          case ViewingSystem.System100:
             // Parsed with the UI culture, so the decimal separator must match the user's language.
             result = double.Parse(time, Thread.CurrentThread.CurrentUICulture);
             break;
@@ -142,7 +142,7 @@ namespace TellaLin.Dao.TimeEntries
     public static TimeEntryLoggingState GetTimeEntryLoggingState(this IActiveTimeEntry activeEntry)
     {
       // A break is in progress when its start is later than its end.
-      return (activeEntry == null) ? TimeEntryLoggingState.NoEntry : (activeEntry.BreakStartTime.Ticks > activeEntry.BreakEndTime.Ticks ? TimeEntryLoggingState.InBreak : TimeEntryLoggingState.Running);
+      return (activeEntry == null) ? TimeEntryLoggingState.NoActiveEntry : (activeEntry.BreakStartTime.Ticks > activeEntry.BreakEndTime.Ticks ? TimeEntryLoggingState.BreakTimeLogging : TimeEntryLoggingState.WorkTimeLogging);
     }
 
     public static string ToTimeEntryUsage(this TimeEntryType type)

@@ -61,13 +61,13 @@ namespace TellaLin.Dao.TimeEntries
 
     public string LogonName { get; set; }
 
-    public string ProjectDisplayName { get; }
+    public string ProjectDisplayName => string.IsNullOrEmpty(ProjectDescription) ? ProjectName : string.Format("{0}, {1}", ProjectName, ProjectDescription);
 
     public string ProjectName { get; set; }
 
     public string ProjectDescription { get; set; }
 
-    public string TaskName { get; }
+    public string TaskName { get; set; }
 
     public string TaskNameId { get; set; }
 

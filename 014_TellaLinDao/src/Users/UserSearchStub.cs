@@ -14,7 +14,7 @@ namespace TellaLin.Dao.Users
         /// </summary>
         public UserSearchStub()
         {
-            this.UserFiltering = UserFiltering.WithoutShowFiltered;
+            this.UserFiltering = UserFiltering.AllUser;
             this.UserAccountType = UserAccountType.AllUserAccountTypes;
             this.IsUserDeleted = false;
         }

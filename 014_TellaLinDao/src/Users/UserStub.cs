@@ -61,12 +61,12 @@ namespace TellaLin.Dao.Users
         /// </summary>
         public bool SelfEmployed
         {
-            get { return this.WorkContract == WorkContract.SelfEmployed; }
+            get { return this.WorkContract == WorkContract.Freelancer; }
         }
         public bool Employed
         {
-            // Officer counts as employed as well as Employed.
-            get { return this.WorkContract == WorkContract.Employed || this.WorkContract == WorkContract.Officer; }
+            // Wageworker counts as employed as well as Employee.
+            get { return this.WorkContract == WorkContract.Employee || this.WorkContract == WorkContract.Wageworker; }
         }
         public WorkContract WorkContract { get; set; }
         public double? DefaultPaidTime { get; set; }
@@ -216,9 +216,9 @@ namespace TellaLin.Dao.Users
         public bool IsFreedFromPensionInsurance { get; set; }
 
         /// <summary>
-        /// Explicit interface list is a separate auto-property, not backed by the workModels field.
+        /// Explicit interface list, backed by the workModels field.
         /// </summary>
-        List<IWorkModel> IUser.WorkModels { get; set; }
+        List<IWorkModel> IUser.WorkModels { get { return this.workModels; } set { this.workModels = value; } }
 
         IWorkModel IUser.DefaultWorkModel
         {

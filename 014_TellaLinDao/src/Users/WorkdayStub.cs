@@ -18,12 +18,13 @@ namespace TellaLin.Dao.Users
         }
 
         /// <summary>
-        /// Copy constructor; PaidTime is not copied and stays 0.
+        /// Copy constructor.
         /// </summary>
         public WorkdayStub(IWorkday workday)
         {
             this.HasToWork = workday.HasToWork;
             this.WorkTime = workday.WorkTime;
+            this.PaidTime = workday.PaidTime;
             this.BeginOfWork = workday.BeginOfWork;
             this.IsBreakDefined = workday.IsBreakDefined;
             this.BreakTime = workday.BreakTime;

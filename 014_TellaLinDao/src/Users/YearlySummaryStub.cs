@@ -85,7 +85,7 @@ namespace TellaLin.Dao.Users
             // Never has no month to build a start date from.
             if (summary.LeaveCarryForward == LeaveCarryForward.Never) throw new NotSupportedException("LeaveCarryForward(Never) is currently not supported");
             DateTime startOfYearlyCalculation = new DateTime(summary.Year, (int)summary.LeaveCarryForward, 1);
-            if ((int)summary.LeaveCarryForward >= (int)LeaveCarryForward.July) startOfYearlyCalculation = startOfYearlyCalculation.AddYears(-1); //previous year
+            if ((int)summary.LeaveCarryForward >= (int)LeaveCarryForward.BeginOfJuly) startOfYearlyCalculation = startOfYearlyCalculation.AddYears(-1); //previous year
             return startOfYearlyCalculation;
         }
 
@@ -97,7 +97,7 @@ namespace TellaLin.Dao.Users
             if (summary == null) throw new ArgumentNullException("summary");
             DateTime startOfYearlySummary = summary.StartOfYearlySummary;
             DateTime leaveExpirationDate;
-            if (summary.LeaveExpiration == LeaveExpiration.Immediately)
+            if (summary.LeaveExpiration == LeaveExpiration.Instantly)
                 leaveExpirationDate = startOfYearlySummary;
             else if (summary.LeaveExpiration == LeaveExpiration.Never)
                 leaveExpirationDate = DateTime.MaxValue;

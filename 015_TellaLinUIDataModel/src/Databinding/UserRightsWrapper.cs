@@ -17,8 +17,8 @@ namespace TellaLin.UIDataModel.Databinding
         /// </summary>
         public bool HasTheRightToView => UserRights >= UserRights.View;
         public bool HasTheRightToEdit => UserRights >= UserRights.Edit;
-        public bool HasTheRightToFullAccess => UserRights >= UserRights.FullUnlock;
-        public bool HasTheRightToAdministrate => UserRights >= UserRights.Administrate;
+        public bool HasTheRightToFullAccess => UserRights >= UserRights.Full;
+        public bool HasTheRightToAdministrate => UserRights >= UserRights.Admin;
         public UserRights UserRights { get => userRights; set => userRights = value; }
     }
 }

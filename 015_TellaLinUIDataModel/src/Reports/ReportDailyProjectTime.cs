@@ -401,7 +401,7 @@ namespace TellaLin.UIDataModel.Reports
         {
             get
             {
-                return this.project.ProjectLifeCycle == ProjectLifeCycle.Removed;
+                return this.project.ProjectLifeCycle == ProjectLifeCycle.Deleted;
             }
         }
 
@@ -412,7 +412,7 @@ namespace TellaLin.UIDataModel.Reports
         {
             get
             {
-                return this.project.ProjectLifeCycle == ProjectLifeCycle.Finished;
+                return this.project.ProjectLifeCycle == ProjectLifeCycle.Done;
             }
         }
 
@@ -434,7 +434,7 @@ namespace TellaLin.UIDataModel.Reports
         {
             get
             {
-                return this.project.ProjectLifeCycle == ProjectLifeCycle.Inactive;
+                return this.project.ProjectLifeCycle == ProjectLifeCycle.Planning;
             }
         }
 

@@ -174,7 +174,7 @@ namespace TellaLin.UIDataModel.Reports
 
         public bool IsProjectInPlanning
         {
-            get { return project.ProjectLifeCycle == ProjectLifeCycle.InPlanning; }
+            get { return project.ProjectLifeCycle == ProjectLifeCycle.Planning; }
         }
 
         public ProjectLifeCycle ProjectLifeCycle
@@ -285,7 +285,7 @@ namespace TellaLin.UIDataModel.Reports
             {
                 switch (ManualProjectState)
                 {
-                    case ProjectState.Undefined:
+                    case ProjectState.Calculated:
                         return string.Empty;
                     case ProjectState.Green:
                         return "green";

@@ -354,7 +354,7 @@ namespace TellaLin.UIDataModel.Reports
             {
                 // SelfEmployed and Employed are exact opposites: Freelance is the only contract
                 // counted as self-employed.
-                return this.summary.WorkContract == WorkContract.Freelance;
+                return this.summary.WorkContract == WorkContract.Freelancer;
             }
         }
 
@@ -367,7 +367,7 @@ namespace TellaLin.UIDataModel.Reports
             {
                 // Every contract other than Freelance counts as employed, including Wageworker and
                 // FixedSalary, so Employed is true whenever either of those flags is true.
-                return this.summary.WorkContract != WorkContract.Freelance;
+                return this.summary.WorkContract != WorkContract.Freelancer;
             }
         }
 
@@ -389,7 +389,7 @@ namespace TellaLin.UIDataModel.Reports
         {
             get
             {
-                return this.summary.WorkContract == WorkContract.FixedSalary;
+                return this.summary.WorkContract == WorkContract.Employee;
             }
         }
 

@@ -522,7 +522,7 @@ namespace TellaLin.UIDataModel.Reports
 
         public bool IsProjectInPlanning
         {
-            get { return project.ProjectLifeCycle == ProjectLifeCycle.InPlanning; }
+            get { return project.ProjectLifeCycle == ProjectLifeCycle.Planning; }
         }
 
         public ProjectLifeCycle ProjectLifeCycle
@@ -568,7 +568,7 @@ namespace TellaLin.UIDataModel.Reports
                 // Freelancer product line ignores per-user limits. Otherwise a user-specific limit
                 // takes precedence and a null one falls back to the project limit. The setter only
                 // changes the project value, so a user-specific limit still wins when read back.
-                if (RegClientSettings.ProductLine == ProductLine.Freelancer)
+                if (RegClientSettings.ProductLine == ProductLine.TellaLinOne)
                 {
                     return project.MaxWorkingTime;
                 }
@@ -600,7 +600,7 @@ namespace TellaLin.UIDataModel.Reports
                 // Freelancer product line always uses the project rate. Otherwise a per-user
                 // relation for this entry's UserId wins when it carries a rate, and a relation
                 // with a null rate or no relation at all falls back to the project rate.
-                if (RegClientSettings.ProductLine == ProductLine.Freelancer)
+                if (RegClientSettings.ProductLine == ProductLine.TellaLinOne)
                 {
                     pricePerHour = project.PricePerHour;
                 }
@@ -1179,7 +1179,7 @@ namespace TellaLin.UIDataModel.Reports
                 // Same precedence as MaxWorkingTime, with one more fallback in the non-freelancer
                 // path: user relation, then project, then the user's default. The setter only
                 // writes the project value.
-                if (RegClientSettings.ProductLine == ProductLine.Freelancer)
+                if (RegClientSettings.ProductLine == ProductLine.TellaLinOne)
                 {
                     return project.ChargingJourneyTime;
                 }

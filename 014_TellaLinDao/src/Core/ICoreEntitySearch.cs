@@ -1,0 +1,9 @@
+namespace TellaLin.Dao.Core
+{
+	/// <summary>
+	/// Paged search over core entities.
+	/// </summary>
+	public interface ICoreEntitySearch : IPagingContext
+	{
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using TellaLin.Business.Modules.CoreDb.Entities;
+using TellaLin.Common.DataAccess;
+
+namespace TellaLin.Business.Modules.CoreDb
+{
+    /// <summary>
+    /// The mapped classes of the core tables; the integrity check covers their tables.
+    /// </summary>
+    public static class CoreMappings
+    {
+        public static readonly Type[] Types =
+        {
+            typeof(AppVersion),
+            typeof(User),
+            typeof(TpSetting)
+        };
+    }
+}

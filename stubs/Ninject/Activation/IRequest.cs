@@ -1,0 +1,50 @@
+// Stands in for the Ninject library (not served here), written from the tree's callers:
+// what is asked for, with which parameters, and for which constructor parameter.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Ninject.Parameters;
+
+namespace Ninject.Activation
+{
+    public interface IRequest
+    {
+        Type Service { get; }
+
+        ICollection<IParameter> Parameters { get; }
+
+        /// <summary>
+        /// The request whose object is being constructed when this one is made, else null.
+        /// </summary>
+        IRequest ParentRequest { get; }
+
+        IContext ParentContext { get; }
+
+        /// <summary>
+        /// The constructor parameter this request fills, else null.
+        /// </summary>
+        ParameterInfo Target { get; }
+    }
+
+    internal class Request : IRequest
+    {
+        public Request(Type service, IEnumerable<IParameter> parameters, IContext parentContext, ParameterInfo target)
+        {
+            Service = service;
+            Parameters = new List<IParameter>(parameters);
+            ParentContext = parentContext;
+            ParentRequest = parentContext?.Request;
+            Target = target;
+        }
+
+        public Type Service { get; }
+
+        public ICollection<IParameter> Parameters { get; }
+
+        public IRequest ParentRequest { get; }
+
+        public IContext ParentContext { get; }
+
+        public ParameterInfo Target { get; }
+    }
+}

@@ -1,0 +1,36 @@
+// Stands in for the maker's PrilaVia.Utils library (not available here), written from the tree's
+// callers (005, 009): creates a WCF client (ClientBase) for the kernel, either from the client's
+// default endpoint or from a named endpoint configuration with the address given at that moment.
+using System;
+using Ninject.Activation;
+
+namespace PrilaVia.Utils.WCF
+{
+    public class WcfServiceProvider<T> : IProvider<T>
+    {
+        private readonly string endpointConfigurationName;
+        private readonly Func<string> url;
+
+        /// <summary>
+        /// Clients use the one endpoint the configuration has for their contract.
+        /// </summary>
+        public WcfServiceProvider()
+        {
+        }
+
+        public WcfServiceProvider(string endpointConfigurationName, Func<string> url)
+        {
+            this.endpointConfigurationName = endpointConfigurationName;
+            this.url = url;
+        }
+
+        public Type Type => typeof(T);
+
+        public object Create(IContext context)
+        {
+            return endpointConfigurationName == null
+                ? WcfClient.Create(typeof(T), Type.EmptyTypes)
+                : WcfClient.Create(typeof(T), new[] { typeof(string), typeof(string) }, endpointConfigurationName, url());
+        }
+    }
+}

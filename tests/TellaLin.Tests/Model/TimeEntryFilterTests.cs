@@ -1,0 +1,33 @@
+using System;
+using PrilaVia.Utils;
+using TellaLin.Dao.TimeEntries;
+using TellaLin.Enums.TimeEntries;
+using Xunit;
+
+namespace TellaLin.Tests.Model
+{
+    public class TimeEntryFilterTests
+    {
+        [Fact]
+        public void DefaultFilterSelectsToday()
+        {
+            var filter = new TimeEntryFilterStub();
+            Assert.Equal(TimeEntrySearchTimeFrame.Today, filter.TimeFrame);
+            Assert.Equal(TimeHelper.Today, filter.LogonTime);
+            Assert.Equal(TimeHelper.Today, filter.LogoffTime);
+        }
+
+        [Fact]
+        public void CopyKeepsAUserDefinedRange()
+        {
+            var from = new TimeEntryFilterStub { TimeFrame = TimeEntrySearchTimeFrame.UserDefined };
+            from.LogonTime = new DateTime(2024, 1, 1);
+            from.LogoffTime = new DateTime(2024, 1, 31);
+            var target = new TimeEntryFilterStub();
+            target.CopyFrom(from);
+            Assert.Equal(TimeEntrySearchTimeFrame.UserDefined, target.TimeFrame);
+            Assert.Equal(new DateTime(2024, 1, 1), target.LogonTime);
+            Assert.Equal(new DateTime(2024, 1, 31), target.LogoffTime);
+        }
+    }
+}
