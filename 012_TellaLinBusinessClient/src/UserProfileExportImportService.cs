@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TellaLin.ClientInterfaces.ExportService;
+using TellaLin.Core.Services.AuthenticationService.Dto;
 using TellaLin.Core.Services.ProfileService.Dto;
 using TellaLin.Enums.Settings;
 using TellaLin.Enums.Users;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using TellaLin.ClientInterfaces.ConfigurationProvider;
 using TellaLin.Interfaces.Core;
 using Ninject;
+using PrilaVia.Utils;
 using TellaLin.Dao;
 using TellaLin.UIDataModel.Grids;
 using TellaLin.UIDataModel.Reports;
