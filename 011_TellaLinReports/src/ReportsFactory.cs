@@ -33,7 +33,7 @@ namespace TellaLin.Reports
 			{
 				// CodeBase is a file URI; it is turned into a local path so files resolve beside
 				// the assembly even when it is shadow-copied.
-				Uri uri = new Uri(System.IO.Path.GetDirectoryName(typeof(ReportsFactory).Assembly.CodeBase.Replace("file:///", "").Replace("/", "\\")));
+				Uri uri = new Uri(System.IO.Path.GetDirectoryName(new Uri(typeof(ReportsFactory).Assembly.CodeBase).LocalPath));
 				return uri.LocalPath;
 			}
 		}

@@ -59,10 +59,9 @@ namespace TellaLin.Business.Client
         {
             get
             {
-                // CodeBase is a file URI; stripping the scheme and flipping slashes gives a
-                // Windows path whose directory is the folder holding this assembly.
-                return new Uri(Path.GetDirectoryName(GetType().Assembly.CodeBase.Replace("file:///", "")
-                    .Replace("/", "\\"))).LocalPath;
+                // CodeBase is a file URI; its local path's directory is the folder holding this
+                // assembly.
+                return new Uri(Path.GetDirectoryName(new Uri(GetType().Assembly.CodeBase).LocalPath)).LocalPath;
             }
         }              
 

@@ -203,7 +203,7 @@ namespace TellaLin.Business.Client.Resources {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die Active ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die In Planning ähnelt.
         /// </summary>
         public static string LifeCycle_InPlanning {
             get {

@@ -1,5 +1,6 @@
 using System;
 using TellaLin.Business.Modules.CoreDb.Entities;
+using TellaLin.Business.Services.Entities;
 using TellaLin.Common.DataAccess;
 
 namespace TellaLin.Business.Modules.CoreDb
@@ -13,7 +14,22 @@ namespace TellaLin.Business.Modules.CoreDb
         {
             typeof(AppVersion),
             typeof(User),
-            typeof(TpSetting)
+            typeof(TpSetting),
+            typeof(UserProfile),
+            typeof(WorkModel),
+            typeof(Workday),
+            typeof(WatcherSettings),
+            typeof(Customer),
+            typeof(Project),
+            typeof(ProjectTask),
+            typeof(TimeEntry),
+            typeof(ActiveTimeEntry),
+            typeof(Summary),
+            typeof(YearlySummary),
+            typeof(ApplicationLicense),
+            typeof(UserLicense),
+            typeof(UserGroup),
+            typeof(UserGroupMember)
         };
     }
 }

@@ -12,3 +12,8 @@ GO
 INSERT INTO #SR#TP_SETTINGS (Id, GroupKey, UserId, Parameter, ParameterType, SequenceNr, BooleanValue)
 VALUES ('69d4996e-a761-485a-aea3-22621e256dc2', 'Autoregistration', NULL, 'IsAutomaticLicensing', 'System.Boolean', 0, 0)
 GO
+
+-- The default project (ProjectDefaults.DEFAULT_PROJECT) of the time recordings that name no project.
+INSERT INTO #SR#TP_PROJECTS (Id, ProjectName, ProjectLifeCycle, DontInheritCommonTasks)
+VALUES ('198ef0f3-8a9a-4149-932f-3018959f268c', 'NN', 2, 0)
+GO

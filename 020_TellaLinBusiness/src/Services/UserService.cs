@@ -1,0 +1,339 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PrilaVia.Data;
+using PrilaVia.Utils;
+using TellaLin.Business.Services.Entities;
+using TellaLin.Common.DataAccess;
+using TellaLin.Dao;
+using TellaLin.Dao.Settings;
+using TellaLin.Dao.Users;
+using TellaLin.Enums.Core;
+using TellaLin.Enums.Groups;
+using TellaLin.Enums.Users;
+using TellaLin.Interfaces.UserService;
+
+namespace TellaLin.Business.Services
+{
+    /// <summary>
+    /// The users of the core database with their working time models and recording settings.
+    /// </summary>
+    public class UserService : CoreServiceBase, IUserService
+    {
+        public IUser LoadUser(ITellaLinConnection connection, Guid userId)
+        {
+            using (var mapper = CreateMapper(connection))
+            {
+                var profile = mapper.Query<UserProfile>().FirstOrDefault(u => u.Id == userId);
+                return profile == null ? null : ToUser(mapper, profile);
+            }
+        }
+
+        /// <summary>
+        /// The id of the user with this id or this logon name (ignoring case), else Guid.Empty.
+        /// </summary>
+        public Guid EvaluateUserId(ITellaLinConnection connection, string logonNameOrUserId)
+        {
+            Guid userId;
+            using (var mapper = CreateMapper(connection))
+            {
+                var profiles = mapper.Query<UserProfile>();
+                var profile = Guid.TryParse(logonNameOrUserId, out userId)
+                    ? profiles.FirstOrDefault(u => u.Id == userId)
+                    : profiles.FirstOrDefault(u => string.Equals(u.LogonName, logonNameOrUserId, StringComparison.InvariantCultureIgnoreCase));
+                return profile == null ? Guid.Empty : profile.Id;
+            }
+        }
+
+        public IUser GetCurrentUser(ITellaLinConnection connection, string logonName)
+        {
+            return LoadUser(connection, EvaluateUserId(connection, logonName));
+        }
+
+        public bool UserExists(ITellaLinConnection connection, string logonName)
+        {
+            return EvaluateUserId(connection, logonName) != Guid.Empty;
+        }
+
+        /// <summary>
+        /// A new user account with the default working time model. The application keys are
+        /// registered by the licensing service, not here.
+        /// </summary>
+        public IUser CreateUser(ITellaLinConnection connection, string logonName, string[] applicationKeys, UserRights userRights)
+        {
+            if (UserExists(connection, logonName))
+            {
+                throw new UserAlreadyExistsException(logonName);
+            }
+
+            return SaveUser(connection, new UserStub
+            {
+                LogonName = logonName,
+                Rights = userRights,
+                UserAccountType = UserAccountType.UserAccount,
+                DefaultLeaveCarryForward = LeaveCarryForward.BeginOfJanuary,
+                DefaultLeaveExpiration = LeaveExpiration.EndOfMarch,
+                DefaultWorkModel = new WorkModelStub()
+            });
+        }
+
+        /// <summary>
+        /// Stores the profile, replaces the user's working time models (the default model is the one
+        /// valid since DateTime.MinValue) and returns the user as stored. The recording settings are
+        /// stored by the configuration provider.
+        /// </summary>
+        public IUser SaveUser(ITellaLinConnection connection, IUser user)
+        {
+            using (var ta = new Transaction(this, connection))
+            {
+                var mapper = ta.Mapper;
+                var profile = mapper.FlatLoad(typeof(UserProfile), user.Id) as UserProfile;
+                var isNew = profile == null;
+                profile = CopyColumns(user, profile ?? new UserProfile());
+                profile.IsNew = isNew;
+                if (isNew)
+                {
+                    profile.Created = TimeHelper.Now();
+                    profile.CreatedBy = connection.CurrentUserId;
+                }
+
+                profile.LastUpdate = TimeHelper.Now();
+                profile.LastUpdateBy = connection.CurrentUserId;
+                mapper.FlatSave(profile);
+
+                foreach (var model in mapper.Query<WorkModel>().Where(m => m.UserId == user.Id).ToList())
+                {
+                    foreach (var day in mapper.Query<Workday>().Where(d => d.WorkModelId == model.Id).ToList())
+                    {
+                        mapper.Delete(typeof(Workday), day.Id);
+                    }
+
+                    mapper.Delete(typeof(WorkModel), model.Id);
+                }
+
+                var models = (user.WorkModels ?? new List<IWorkModel>()).ToList();
+                if (user.DefaultWorkModel != null)
+                {
+                    models.Add(user.DefaultWorkModel);
+                }
+
+                foreach (var model in models)
+                {
+                    var validSince = model == user.DefaultWorkModel ? DateTime.MinValue : model.ValidSince;
+                    var entity = new WorkModel { UserId = user.Id, ValidSince = validSince, HoursPerWeek = model.HoursPerWeek };
+                    mapper.FlatSave(entity);
+                    foreach (DayOfWeek dayOfWeek in Enum.GetValues(typeof(DayOfWeek)))
+                    {
+                        var workday = CopyColumns((IWorkday)typeof(IWorkModel).GetProperty(dayOfWeek.ToString()).GetValue(model, null), new Workday());
+                        workday.Id = Guid.NewGuid();
+                        workday.IsNew = true;
+                        workday.WorkModelId = entity.Id;
+                        workday.DayOfWeek = dayOfWeek;
+                        mapper.FlatSave(workday);
+                    }
+                }
+
+                ta.Commit();
+            }
+
+            return LoadUser(connection, user.Id);
+        }
+
+        public List<IUser> SearchUsers(ITellaLinConnection connection, IUserSearch searchCriteria)
+        {
+            using (var mapper = CreateMapper(connection))
+            {
+                IEnumerable<UserProfile> profiles = mapper.Query<UserProfile>().ToList();
+                if (!string.IsNullOrEmpty(searchCriteria.LogonName))
+                {
+                    profiles = profiles.Where(u => string.Equals(u.LogonName, searchCriteria.LogonName, StringComparison.InvariantCultureIgnoreCase));
+                }
+
+                if (!string.IsNullOrEmpty(searchCriteria.GenericSearch))
+                {
+                    var text = searchCriteria.GenericSearch.ToUpperInvariant();
+                    profiles = profiles.Where(u => (u.LogonName + "\n" + u.UserName).ToUpperInvariant().Contains(text));
+                }
+
+                if (searchCriteria.UserId != Guid.Empty)
+                {
+                    profiles = profiles.Where(u => u.Id == searchCriteria.UserId);
+                }
+
+                if (searchCriteria.Rights.HasValue)
+                {
+                    profiles = profiles.Where(u => u.Rights == searchCriteria.Rights.Value);
+                }
+
+                if (searchCriteria.UserAccountType != UserAccountType.AllUserAccountTypes)
+                {
+                    profiles = profiles.Where(u => u.UserAccountType == searchCriteria.UserAccountType);
+                }
+
+                if (searchCriteria.UserFiltering == UserFiltering.CurrentUser)
+                {
+                    profiles = profiles.Where(u => u.Id == connection.CurrentUserId);
+                }
+
+                if (searchCriteria.FilteredUserIds != null && searchCriteria.UserFiltering == UserFiltering.SelfDefined)
+                {
+                    profiles = profiles.Where(u => searchCriteria.FilteredUserIds.Contains(u.Id));
+                }
+
+                var members = mapper.Query<UserGroupMember>().ToList();
+                if (searchCriteria.IsInGroupIds != null)
+                {
+                    profiles = profiles.Where(u => members.Any(m => m.UserId == u.Id && searchCriteria.IsInGroupIds.Contains(m.UserGroupId)));
+                }
+
+                if (searchCriteria.IsNotInGroupIds != null)
+                {
+                    profiles = profiles.Where(u => !members.Any(m => m.UserId == u.Id && searchCriteria.IsNotInGroupIds.Contains(m.UserGroupId)));
+                }
+
+                if (searchCriteria.GroupLeaderOrAssistantId != Guid.Empty)
+                {
+                    var covered = CoveredUserIds(mapper, searchCriteria.GroupLeaderOrAssistantId);
+                    profiles = profiles.Where(u => covered.Contains(u.Id));
+                }
+
+                if (searchCriteria.CoverageUserId != Guid.Empty)
+                {
+                    var covered = CoveredUserIds(mapper, searchCriteria.CoverageUserId);
+                    profiles = profiles.Where(u => u.Id == searchCriteria.CoverageUserId || covered.Contains(u.Id));
+                }
+
+                return profiles.Select(u => ToUser(mapper, u)).OrderBy(u => u.SaveAsName).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Like SearchUsers, but one who may not administrate finds himself and the users he covers
+        /// only.
+        /// </summary>
+        public List<IUser> SearchAuthorizedUsers(ITellaLinConnection connection, IUserSearch searchCriteria)
+        {
+            searchCriteria.SetCoverageUserId(connection.CurrentUserId);
+            return SearchUsers(connection, searchCriteria);
+        }
+
+        /// <summary>
+        /// The members of the groups the user leads or assists in.
+        /// </summary>
+        private static List<Guid> CoveredUserIds(ObjectMapper mapper, Guid userId)
+        {
+            var members = mapper.Query<UserGroupMember>().ToList();
+            var groupIds = mapper.Query<UserGroup>().Where(g => g.GroupLeaderId == userId).Select(g => g.Id)
+                .Concat(members.Where(m => m.UserId == userId && m.MemberType == GroupMemberType.Assistant).Select(m => m.UserGroupId)).ToList();
+            return members.Where(m => groupIds.Contains(m.UserGroupId) && m.UserId != userId).Select(m => m.UserId).ToList();
+        }
+
+        internal static IUser ToUser(ObjectMapper mapper, UserProfile profile)
+        {
+            var user = CopyColumns(profile, new UserStub());
+            var models = new List<IWorkModel>();
+            foreach (var model in mapper.Query<WorkModel>().Where(m => m.UserId == profile.Id).OrderBy(m => m.ValidSince))
+            {
+                var stub = new WorkModelStub { Id = model.Id, IsNew = false, ValidSince = model.ValidSince, HoursPerWeek = model.HoursPerWeek };
+                foreach (var day in mapper.Query<Workday>().Where(d => d.WorkModelId == model.Id))
+                {
+                    typeof(WorkModelStub).GetProperty(day.DayOfWeek.ToString()).SetValue(stub, CopyColumns(day, new WorkdayStub()), null);
+                }
+
+                if (model.ValidSince == DateTime.MinValue)
+                {
+                    user.DefaultWorkModel = stub;
+                }
+                else
+                {
+                    models.Add(stub);
+                }
+            }
+
+            ((IUser)user).WorkModels = models;
+            var settings = mapper.Query<WatcherSettings>().FirstOrDefault(s => s.UserId == profile.Id);
+            user.WatcherSettings = settings == null ? null : CopyColumns(settings, new TpWatcherSettingsStub());
+            return user;
+        }
+
+        public void InvalidateUser(ITellaLinConnection connection, Guid userId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public IUser CopyUser(ITellaLinConnection connection, string logonName, string[] applicationKeys, Guid copyFromUserId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void DeleteUser(ITellaLinConnection connection, Guid deleteUser, DeleteMode deleteMode)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<IUser> SearchCoveredUsers(ITellaLinConnection connection, IUserSearch searchCriteria)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<IUserLogonView> GetAllAuthorizedUserLogons(ITellaLinConnection connection)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<IUserLogonView> SearchUserLogonViews(ITellaLinConnection connection, IUserSearch searchCriteria)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<IUserLogonView> GetAuthorizedUserLogons(ITellaLinConnection connection, IEnumerable<Guid> userIds)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void CreateIdlePeriodForEmployee(ITellaLinConnection connection, IUser createdUser)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void StartInitialWorktimeLogging(ITellaLinConnection connection, IUser logonUser)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<IUser> UpdateUserProfileDefaults(ITellaLinConnection connection, IEnumerable<IUser> users)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<IUser> UpdateUserProfileDetails(ITellaLinConnection connection, IEnumerable<IUser> users)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<IUser> UpdateUserProfileSensitive(ITellaLinConnection connection, IEnumerable<IUser> users)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SaveProfileImage(ITellaLinConnection connection, Guid userId, byte[] imageData)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<IUserPicture> LoadProfileImages(ITellaLinConnection connection, ImageFormat imageFormat, Guid[] userIds)
+        {
+            throw new NotImplementedException();
+        }
+
+        public byte[] GetDefaultImageData(ImageFormat imageFormat)
+        {
+            throw new NotImplementedException();
+        }
+
+        public IUser[] ImportUser(ITellaLinConnection connection, IUser[] user)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}
