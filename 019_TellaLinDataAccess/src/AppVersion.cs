@@ -9,19 +9,7 @@ namespace TellaLin.Common.DataAccess
     /// </summary>
     [Serializable]
     [Table("TP_APPVERSION")]
-    public class AppVersion : Entity, IAppVersion
+    public class AppVersion : AppVersionStub
     {
-        public string AppKey { get; set; }
-
-        public string Version { get; set; }
-
-        public DateTime InstallDate { get; set; }
-
-        public bool IsInconsistent { get; set; }
-
-        public override IValueObject CreateNewObject()
-        {
-            return new AppVersion();
-        }
     }
 }

@@ -1,9 +1,12 @@
 using System;
 using System.Linq;
 using PrilaVia.Data;
+using PrilaVia.Utils;
 using PrilaVia.Utils.IoC;
 using TellaLin.Business.Modules.CoreDb;
 using TellaLin.Common.DataAccess;
+using TellaLin.Dao;
+using TellaLin.Dao.Core;
 using TellaLin.Interfaces.Core;
 
 namespace TellaLin.Business.Services
@@ -39,6 +42,23 @@ namespace TellaLin.Business.Services
             }
 
             return target;
+        }
+
+        /// <summary>
+        /// Marks an entity as new or not and as created (if new) and changed now by the connection's user.
+        /// </summary>
+        protected static T Audit<T>(T entity, bool isNew, ITellaLinConnection connection) where T : IAuditEntity
+        {
+            entity.IsNew = isNew;
+            if (isNew)
+            {
+                entity.Created = TimeHelper.Now();
+                entity.CreatedBy = connection.CurrentUserId;
+            }
+
+            entity.LastUpdate = TimeHelper.Now();
+            entity.LastUpdateBy = connection.CurrentUserId;
+            return entity;
         }
     }
 }

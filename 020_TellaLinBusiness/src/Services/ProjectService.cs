@@ -125,17 +125,8 @@ namespace TellaLin.Business.Services
             {
                 var entity = ta.Mapper.FlatLoad(typeof(Project), project.Id) as Project;
                 var isNew = entity == null;
-                entity = CopyColumns(project, entity ?? new Project());
-                entity.IsNew = isNew;
-                if (isNew)
-                {
-                    entity.Created = TimeHelper.Now();
-                    entity.CreatedBy = connection.CurrentUserId;
-                }
-
+                entity = Audit(CopyColumns(project, entity ?? new Project()), isNew, connection);
                 entity.ProjectOwnerId = targetUser ?? entity.ProjectOwnerId;
-                entity.LastUpdate = TimeHelper.Now();
-                entity.LastUpdateBy = connection.CurrentUserId;
                 ta.Mapper.FlatSave(entity);
                 foreach (var task in project.TaskList ?? new List<ITask>())
                 {

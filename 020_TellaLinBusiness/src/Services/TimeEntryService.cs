@@ -215,17 +215,7 @@ namespace TellaLin.Business.Services
                     }
 
                     var isNew = ta.Mapper.FlatLoad(typeof(TimeEntry), entry.Id) == null;
-                    var entity = CopyColumns(entry, new TimeEntry());
-                    entity.IsNew = isNew;
-                    if (isNew)
-                    {
-                        entity.Created = TimeHelper.Now();
-                        entity.CreatedBy = connection.CurrentUserId;
-                    }
-
-                    entity.LastUpdate = TimeHelper.Now();
-                    entity.LastUpdateBy = connection.CurrentUserId;
-                    ta.Mapper.FlatSave(entity);
+                    ta.Mapper.FlatSave(Audit(CopyColumns(entry, new TimeEntry()), isNew, connection));
                     entry.IsNew = false;
                 }
 

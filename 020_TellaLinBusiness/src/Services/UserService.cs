@@ -89,17 +89,7 @@ namespace TellaLin.Business.Services
                 var mapper = ta.Mapper;
                 var profile = mapper.FlatLoad(typeof(UserProfile), user.Id) as UserProfile;
                 var isNew = profile == null;
-                profile = CopyColumns(user, profile ?? new UserProfile());
-                profile.IsNew = isNew;
-                if (isNew)
-                {
-                    profile.Created = TimeHelper.Now();
-                    profile.CreatedBy = connection.CurrentUserId;
-                }
-
-                profile.LastUpdate = TimeHelper.Now();
-                profile.LastUpdateBy = connection.CurrentUserId;
-                mapper.FlatSave(profile);
+                mapper.FlatSave(Audit(CopyColumns(user, profile ?? new UserProfile()), isNew, connection));
 
                 foreach (var model in mapper.Query<WorkModel>().Where(m => m.UserId == user.Id).ToList())
                 {

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using PrilaVia.Utils;
 using TellaLin.Business;
 using TellaLin.Business.Modules.CoreDb;
 using TellaLin.Dao;
@@ -53,11 +52,6 @@ namespace TellaLin.Tests.Business
             }
 
             return Factory.ProjectService.SaveProject(Connection, project);
-        }
-
-        public static DateTime Now
-        {
-            get { return TimeHelper.Now(); }
         }
 
         public void Dispose()

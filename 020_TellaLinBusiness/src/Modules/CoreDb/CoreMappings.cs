@@ -13,7 +13,6 @@ namespace TellaLin.Business.Modules.CoreDb
         public static readonly Type[] Types =
         {
             typeof(AppVersion),
-            typeof(User),
             typeof(TpSetting),
             typeof(UserProfile),
             typeof(WorkModel),

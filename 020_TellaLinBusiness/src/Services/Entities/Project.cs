@@ -1,6 +1,7 @@
 using System;
 using PrilaVia.Data;
 using TellaLin.Common.DataAccess;
+using TellaLin.Dao.Core;
 using TellaLin.Enums.Projects;
 using TellaLin.Enums.TimeEntries;
 
@@ -11,7 +12,7 @@ namespace TellaLin.Business.Services.Entities
     /// </summary>
     [Serializable]
     [Table("TP_PROJECTS")]
-    public class Project : Entity
+    public class Project : Entity, IAuditEntity
     {
         public string ProjectName { get; set; }
         public string ProjectDescription { get; set; }

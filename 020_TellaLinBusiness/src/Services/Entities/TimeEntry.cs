@@ -1,6 +1,7 @@
 using System;
 using PrilaVia.Data;
 using TellaLin.Common.DataAccess;
+using TellaLin.Dao.Core;
 using TellaLin.Enums.TimeEntries;
 
 namespace TellaLin.Business.Services.Entities
@@ -11,7 +12,7 @@ namespace TellaLin.Business.Services.Entities
     /// </summary>
     [Serializable]
     [Table("TP_TIMEENTRIES")]
-    public class TimeEntry : Entity
+    public class TimeEntry : Entity, IAuditEntity
     {
         public Guid UserId { get; set; }
         public Guid ProjectId { get; set; }

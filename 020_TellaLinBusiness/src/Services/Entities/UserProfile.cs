@@ -1,6 +1,7 @@
 using System;
 using PrilaVia.Data;
 using TellaLin.Common.DataAccess;
+using TellaLin.Dao.Core;
 using TellaLin.Enums.Users;
 
 namespace TellaLin.Business.Services.Entities
@@ -11,7 +12,7 @@ namespace TellaLin.Business.Services.Entities
     /// </summary>
     [Serializable]
     [Table("TP_USERS")]
-    public class UserProfile : Entity
+    public class UserProfile : Entity, IAuditEntity
     {
         public string LogonName { get; set; }
         public string UserName { get; set; }

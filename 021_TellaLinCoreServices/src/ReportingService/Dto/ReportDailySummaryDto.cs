@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace TellaLin.Core.Services.ReportingService.Dto
+{
+    [DataContract]
+    public class ReportDailySummaryDto
+    {
+    }
+}

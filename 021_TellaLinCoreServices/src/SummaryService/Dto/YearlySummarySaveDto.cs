@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace TellaLin.Core.Services.SummaryService.Dto
+{
+    [DataContract]
+    public class YearlySummarySaveDto
+    {
+    }
+}

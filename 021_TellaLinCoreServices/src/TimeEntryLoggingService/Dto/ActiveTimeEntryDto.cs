@@ -1,0 +1,63 @@
+using System;
+using System.Runtime.Serialization;
+using TellaLin.Core.Services.Core.Dto;
+using TellaLin.Enums.TimeEntries;
+
+namespace TellaLin.Core.Services.TimeEntryLoggingService.Dto
+{
+    /// <summary>
+    /// The running time entry; it has no logoff time yet. BackgroundColor and TextColor hold
+    /// 0xRRGGBB values.
+    /// </summary>
+    [DataContract]
+    public class ActiveTimeEntryDto : AuditEntityDto
+    {
+        [DataMember]
+        public DateTime LogonTime { get; set; }
+
+        [DataMember]
+        public DateTime BreakStartTime { get; set; }
+
+        [DataMember]
+        public double BreakTime { get; set; }
+
+        [DataMember]
+        public Guid ProjectId { get; set; }
+
+        [DataMember]
+        public string ProjectName { get; set; }
+
+        [DataMember]
+        public Guid TaskId { get; set; }
+
+        [DataMember]
+        public string TaskName { get; set; }
+
+        [DataMember]
+        public Guid CustomerId { get; set; }
+
+        [DataMember]
+        public string CustomerName { get; set; }
+
+        [DataMember]
+        public string CustomerRefNr { get; set; }
+
+        [DataMember]
+        public string Description { get; set; }
+
+        [DataMember]
+        public bool IsImportant { get; set; }
+
+        [DataMember]
+        public bool IsOnSite { get; set; }
+
+        [DataMember]
+        public int BackgroundColor { get; set; }
+
+        [DataMember]
+        public int TextColor { get; set; }
+
+        [DataMember]
+        public TimeEntryLoggingState LoggingState { get; set; }
+    }
+}

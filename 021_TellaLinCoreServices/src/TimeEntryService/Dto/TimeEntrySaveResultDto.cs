@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace TellaLin.Core.Services.TimeEntryService.Dto
+{
+    [DataContract]
+    public class TimeEntrySaveResultDto
+    {
+    }
+}

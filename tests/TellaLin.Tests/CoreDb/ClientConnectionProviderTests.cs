@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using PrilaVia.Utils;
+using PrilaVia.Utils.IoC;
+using TellaLin.Business;
+using TellaLin.Core.Services.AuthenticationService.Dto;
+using TellaLin.Dao;
+using TellaLin.Enums.Core;
+using TellaLin.Enums.Settings;
+using TellaLin.Enums.Users;
+using TellaLin.Wpf.Common.UI.Configuration;
+using TellaLin.Xtras;
+using Xunit;
+
+namespace TellaLin.Tests.CoreDb
+{
+    /// <summary>
+    /// 018's UpdateDatabase: creates a new database, and updates an existing one only for an
+    /// administrator with the right password.
+    /// </summary>
+    public class ClientConnectionProviderTests : IDisposable
+    {
+        private readonly string file = Path.Combine(Path.GetTempPath(), "coredb-" + Guid.NewGuid().ToString("N") + ".mdb");
+
+        private readonly List<string> informed = new List<string>();
+
+        private readonly ClientConnectionProvider provider = new ClientConnectionProvider(Factory.UserService);
+
+        static ClientConnectionProviderTests()
+        {
+            IoC.Kernel.Bind<IClientRegistry>().ToConstant(new ClientRegistry { ProductLine = ProductLine.TellaLinPro });
+        }
+
+        public void Dispose()
+        {
+            File.Delete(file);
+        }
+
+        private TpFault UpdateDatabase(string logonName, string password)
+        {
+            return provider.UpdateDatabase(file, logonName, password, (module, version, step, info) => informed.Add(module + ": " + info));
+        }
+
+        [Fact]
+        public void NewDatabaseFileIsCreatedAndEveryTableReportedValid()
+        {
+            Assert.Null(UpdateDatabase("admin", null));
+
+            Assert.Contains("TpCoreDb: TpCoreDb.Access.ddl", informed);
+            Assert.Contains(informed, i => i.StartsWith("TellaLin: ") && i.Contains("TP_USERS"));
+        }
+
+        [Fact]
+        public void ExistingDatabaseIsUpdatedOnlyForAnAdministratorWithHisPassword()
+        {
+            Assert.Null(UpdateDatabase("admin", null));
+            var connection = new TellaLinConnection(file);
+            var clerk = Factory.UserService.CreateUser(connection, "clerk", Factory.ClientApplicationKeys, UserRights.Edit);
+            var boss = Factory.UserService.CreateUser(connection, "boss", Factory.ClientApplicationKeys, UserRights.Admin);
+            boss.Md5PassHash = Md5Crypt.ComputeHash("secret");
+            Factory.UserService.SaveUser(connection, boss);
+
+            Assert.Equal(AuthenticationFailure.InsufficientRightsToMigrateDatabase, ((TpAuthenticationFault)UpdateDatabase("clerk", clerk.Md5PassHash)).Failure);
+            Assert.Equal(AuthenticationFailure.IncorrectPassword, ((TpAuthenticationFault)UpdateDatabase("boss", "wrong")).Failure);
+            Assert.Equal(AuthenticationFailure.UserProfileNotFound, ((TpAuthenticationFault)UpdateDatabase("nobody", null)).Failure);
+            Assert.Null(UpdateDatabase("boss", Md5Crypt.ComputeHash("secret")));
+        }
+
+        private class ClientRegistry : IClientRegistry
+        {
+            public bool IsTouchSelectionEnabled { get; set; }
+
+            public CultureInfo CurrentUiCulture { get; set; }
+
+            public string CoreServiceBaseUri { get; set; }
+
+            public string UserName { get; set; }
+
+            public string Password { get; set; }
+
+            public bool RememberUser { get; set; }
+
+            public ProductLine ProductLine { get; set; }
+
+            public string ApplicationKey { get; set; }
+
+            public bool IsFlaggedForJustTimeTracking { get; set; }
+
+            public ViewingSystem ViewingSystem { get; set; }
+        }
+    }
+}
