@@ -83,27 +83,5 @@ namespace PrilaVia.Utils
 
             return result.ToString();
         }
-
-        /// <summary>
-        /// Texts longer than size are cut to size-4 characters followed by " ...".
-        /// </summary>
-        public static string Limit(this string text, int size)
-        {
-            return text.Length <= size ? text : text.Substring(0, size - 4) + " ...";
-        }
-
-        /// <summary>
-        /// Keeps the first line only (marked by " ..."), then limits it to size.
-        /// </summary>
-        public static string LimitOneLine(this string text, int size)
-        {
-            int lineBreak = text.IndexOfAny(new[] { '\n', '\r' });
-            if (lineBreak > 0)
-            {
-                text = text.Substring(0, lineBreak).Trim('\n', '\r', ' ') + " ...";
-            }
-
-            return Limit(text, size);
-        }
     }
 }

@@ -148,7 +148,7 @@ namespace TellaLin.Dao.Core
 		/// exactly size long. For example, Limit("abcdefghij", 8) gives "abcd ...". A size below 4
 		/// makes Substring throw.
 		/// </summary>
-		public static string Limit(string text, int size)
+		public static string Limit(this string text, int size)
 		{
 			if (text.Length <= size)
 			{
@@ -160,7 +160,7 @@ namespace TellaLin.Dao.Core
 			}
 		}
 
-	    public static string LimitOneLine(string text, int size)
+	    public static string LimitOneLine(this string text, int size)
 	    {
 			// A break at index 0 is ignored, so leading line breaks are not cut.
 			int lineBreak = text.IndexOfAny(new []{'\n', '\r'});
