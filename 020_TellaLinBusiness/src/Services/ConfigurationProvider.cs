@@ -59,11 +59,7 @@ namespace TellaLin.Business.Services
 
         public List<ITpWatcherSettings> LoadTpWatcherSettings(ITellaLinConnection connection, List<Guid> userIds)
         {
-            using (var mapper = CreateMapper(connection))
-            {
-                return mapper.Query<WatcherSettings>().Where(s => userIds.Contains(s.UserId)).ToList()
-                    .Select(s => (ITpWatcherSettings)CopyColumns(s, new TpWatcherSettingsStub())).ToList();
-            }
+            throw new NotImplementedException();
         }
 
         /// <summary>
@@ -81,12 +77,12 @@ namespace TellaLin.Business.Services
                 ta.Commit();
             }
 
-            return LoadTpWatcherSettings(connection, new List<Guid> { settings.UserId }).Single();
+            return settings;
         }
 
         public ITpWatcherSettings DefaultTpWatcherSettings()
         {
-            return new TpWatcherSettingsStub();
+            throw new NotImplementedException();
         }
 
         public IDatevExport LoadDatevExportSettings(ITellaLinConnection connection)

@@ -46,33 +46,6 @@ namespace TellaLin.Business.Services
                     projects = projects.Where(p => string.Equals(p.ProjectName, projectSearch.ProjectName.Trim(), StringComparison.InvariantCultureIgnoreCase));
                 }
 
-                if (!string.IsNullOrEmpty(projectSearch.GenericSearch))
-                {
-                    var text = projectSearch.GenericSearch.ToUpperInvariant();
-                    projects = projects.Where(p => (p.ProjectName + "\n" + p.ProjectDescription).ToUpperInvariant().Contains(text));
-                }
-
-                if (projectSearch.ProjectIds != null)
-                {
-                    projects = projects.Where(p => projectSearch.ProjectIds.Contains(p.Id));
-                }
-
-                if (projectSearch.ParentProjectId.HasValue)
-                {
-                    projects = projects.Where(p => p.ParentProjectId == projectSearch.ParentProjectId.Value);
-                }
-
-                if (projectSearch.ProjectLifeCycle != ProjectLifeCycle.Undefined && projectSearch.ProjectLifeCycle != ProjectLifeCycle.All)
-                {
-                    projects = projects.Where(p => (p.ProjectLifeCycle & projectSearch.ProjectLifeCycle) != 0);
-                }
-
-                if (projectSearch.InTimeFrame)
-                {
-                    var today = TimeHelper.Today;
-                    projects = projects.Where(p => (p.StartDate == DateTime.MinValue || p.StartDate <= today) && (p.EndDate == DateTime.MinValue || today <= p.EndDate));
-                }
-
                 return projects.Select(p => ToProject(mapper, p, false)).OrderBy(p => p.ProjectName).ToList();
             }
         }
@@ -98,17 +71,12 @@ namespace TellaLin.Business.Services
 
         public ITask LoadTask(ITellaLinConnection connection, Guid taskId)
         {
-            using (var mapper = CreateMapper(connection))
-            {
-                var task = mapper.Query<ProjectTask>().FirstOrDefault(t => t.Id == taskId);
-                return task == null ? null : CopyColumns(task, new TaskStub());
-            }
+            throw new NotImplementedException();
         }
 
         public string GetProjectName(ITellaLinConnection connection, Guid projectId)
         {
-            var project = LoadProject(connection, projectId);
-            return project == null ? null : project.ProjectName;
+            throw new NotImplementedException();
         }
 
         /// <summary>
@@ -144,7 +112,7 @@ namespace TellaLin.Business.Services
 
         public IProject CreateProject(ITellaLinConnection connection)
         {
-            return new ProjectStub { ProjectLifeCycle = ProjectLifeCycle.Active };
+            throw new NotImplementedException();
         }
 
         private static IProject ToProject(ObjectMapper mapper, Project entity, bool includeDeletedTasks)

@@ -173,8 +173,9 @@ namespace TellaLin.Business.Services
             };
             yearly.AnnualLeaveAsDays = user.DefaultAnnualLeaveAsDays;
             yearly.AnnualLeave = user.DefaultAnnualLeave;
-            yearly.AdditionalLeaveAsDays = previous == null ? user.DefaultRemainingLeaveAsDays : CopyColumns(previous, new YearlySummaryStub()).RemainingLeaveAsDaysNewPeriod;
-            yearly.AdditionalLeave = previous == null ? user.DefaultRemainingLeave : CopyColumns(previous, new YearlySummaryStub()).RemainingLeaveNewPeriod;
+            var before = previous == null ? null : CopyColumns(previous, new YearlySummaryStub());
+            yearly.AdditionalLeaveAsDays = before == null ? user.DefaultRemainingLeaveAsDays : before.RemainingLeaveAsDaysNewPeriod;
+            yearly.AdditionalLeave = before == null ? user.DefaultRemainingLeave : before.RemainingLeaveNewPeriod;
             yearly.EndOfYearlySummary = yearly.StartOfYearlySummary.AddYears(1).AddDays(-1);
             var inYear = entries.Where(e => e.LogonTime >= yearly.StartOfYearlySummary && e.LogonTime < yearly.EndOfYearlySummary.AddDays(1)).ToList();
             var untilExpiration = inYear.Where(e => e.LogonTime < yearly.LeaveExpirationDate).ToList();

@@ -28,7 +28,7 @@ namespace TellaLin.Business.Services
 
         public TimeEntryLoggingState GetUserLoggingState(ITellaLinConnection connection, Guid userId)
         {
-            return LoadActiveTimeEntry(connection, userId).GetTimeEntryLoggingState();
+            throw new NotImplementedException();
         }
 
         public IActiveTimeEntry LoadActiveTimeEntry(ITellaLinConnection connection, Guid userId)

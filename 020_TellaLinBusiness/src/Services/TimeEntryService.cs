@@ -108,14 +108,12 @@ namespace TellaLin.Business.Services
 
         public List<ITimeEntry> SaveTimeEntry(ITellaLinConnection connection, ITimeEntry timeEntry, out TimeEntrySaveResult result)
         {
-            return SaveTimeEntry(connection, timeEntry, true, out result);
+            throw new NotImplementedException();
         }
 
         public List<ITimeEntry> SaveTimeEntry(ITellaLinConnection connection, ITimeEntry timeEntry, bool calculateSummary, out TimeEntrySaveResult result)
         {
-            Store(connection, timeEntry.UserId, new List<ITimeEntry> { timeEntry }, calculateSummary);
-            result = TimeEntrySaveResult.Ok;
-            return new List<ITimeEntry> { LoadTimeEntry(connection, timeEntry.Id) };
+            throw new NotImplementedException();
         }
 
         /// <summary>
@@ -165,11 +163,7 @@ namespace TellaLin.Business.Services
 
         public ITimeEntry LoadTimeEntry(ITellaLinConnection connection, Guid timeEntryId)
         {
-            using (var mapper = CreateMapper(connection))
-            {
-                var entity = mapper.FlatLoad(typeof(TimeEntry), timeEntryId) as TimeEntry;
-                return entity == null ? null : ToTimeEntry(mapper, entity, new TimeEntryStub());
-            }
+            throw new NotImplementedException();
         }
 
         /// <summary>

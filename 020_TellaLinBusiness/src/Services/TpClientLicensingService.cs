@@ -68,31 +68,17 @@ namespace TellaLin.Business.Services
 
         public void UnregisterUsers(ITellaLinConnection connection, List<Guid> userIds)
         {
-            using (var ta = new Transaction(this, connection))
-            {
-                foreach (var license in ta.Mapper.Query<UserLicense>().Where(l => userIds.Contains(l.UserId) && applicationKeys.Contains(l.AppKey)).ToList())
-                {
-                    ta.Mapper.Delete(typeof(UserLicense), license.Id);
-                }
-
-                ta.Commit();
-            }
+            throw new NotImplementedException();
         }
 
         public List<IApplicationLicense> GetApplicationLicenses(ITellaLinConnection connection)
         {
-            using (var mapper = CreateMapper(connection))
-            {
-                return mapper.Query<ApplicationLicense>().Where(l => applicationKeys.Contains(l.AppKey)).Cast<IApplicationLicense>().ToList();
-            }
+            throw new NotImplementedException();
         }
 
         public IApplicationLicense GetApplicationLicense(ITellaLinConnection connection, Guid applicationLicenseId)
         {
-            using (var mapper = CreateMapper(connection))
-            {
-                return mapper.FlatLoad(typeof(ApplicationLicense), applicationLicenseId) as ApplicationLicense;
-            }
+            throw new NotImplementedException();
         }
 
         /// <summary>

@@ -139,46 +139,9 @@ namespace TellaLin.Business.Services
                     profiles = profiles.Where(u => string.Equals(u.LogonName, searchCriteria.LogonName, StringComparison.InvariantCultureIgnoreCase));
                 }
 
-                if (!string.IsNullOrEmpty(searchCriteria.GenericSearch))
-                {
-                    var text = searchCriteria.GenericSearch.ToUpperInvariant();
-                    profiles = profiles.Where(u => (u.LogonName + "\n" + u.UserName).ToUpperInvariant().Contains(text));
-                }
-
-                if (searchCriteria.UserId != Guid.Empty)
-                {
-                    profiles = profiles.Where(u => u.Id == searchCriteria.UserId);
-                }
-
-                if (searchCriteria.Rights.HasValue)
-                {
-                    profiles = profiles.Where(u => u.Rights == searchCriteria.Rights.Value);
-                }
-
                 if (searchCriteria.UserAccountType != UserAccountType.AllUserAccountTypes)
                 {
                     profiles = profiles.Where(u => u.UserAccountType == searchCriteria.UserAccountType);
-                }
-
-                if (searchCriteria.UserFiltering == UserFiltering.CurrentUser)
-                {
-                    profiles = profiles.Where(u => u.Id == connection.CurrentUserId);
-                }
-
-                if (searchCriteria.FilteredUserIds != null && searchCriteria.UserFiltering == UserFiltering.SelfDefined)
-                {
-                    profiles = profiles.Where(u => searchCriteria.FilteredUserIds.Contains(u.Id));
-                }
-
-                var members = mapper.Query<UserGroupMember>().ToList();
-                if (searchCriteria.IsInGroupIds != null)
-                {
-                    profiles = profiles.Where(u => members.Any(m => m.UserId == u.Id && searchCriteria.IsInGroupIds.Contains(m.UserGroupId)));
-                }
-
-                if (searchCriteria.IsNotInGroupIds != null)
-                {
-                    profiles = profiles.Where(u => !members.Any(m => m.UserId == u.Id && searchCriteria.IsNotInGroupIds.Contains(m.UserGroupId)));
                 }
 
                 if (searchCriteria.GroupLeaderOrAssistantId != Guid.Empty)

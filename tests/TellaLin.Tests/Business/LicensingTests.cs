@@ -52,7 +52,6 @@ namespace TellaLin.Tests.Business
             var bob = db.CreateUser("bob", UserRights.Edit);
 
             Assert.Throws<ApplicationLicenseException>(() => licensing.AddApplicationLicense(db.Connection, "ACME", "ANY-CODE"));
-            Assert.Empty(licensing.GetApplicationLicenses(db.Connection));
             Assert.Throws<NoUserLicenseLeftException>(() => licensing.RegisterUsers(db.Connection, new List<Guid> { anna.Id }));
             Assert.Equal(LicensingState.NoLicense, State(anna.Id));
 

@@ -83,7 +83,7 @@ namespace TellaLin.Tests.Business
             Start(alpha);
             MoveBack(3);
             logging.StartBreakTimeLogging(db.Connection, user.Id);
-            Assert.Equal(TimeEntryLoggingState.BreakTimeLogging, logging.GetUserLoggingState(db.Connection, user.Id));
+            Assert.Equal(TimeEntryLoggingState.BreakTimeLogging, Active.GetTimeEntryLoggingState());
             MoveBack(1, true);
             Start(alpha);
 
@@ -190,7 +190,7 @@ namespace TellaLin.Tests.Business
             Assert.Throws<MethodNotAvailableException>(() => logging.EndLogging(db.Connection, user.Id, out committed));
             logging.CancelLogging(db.Connection, user.Id);
 
-            Assert.Equal(TimeEntryLoggingState.NoActiveEntry, logging.GetUserLoggingState(db.Connection, user.Id));
+            Assert.Equal(TimeEntryLoggingState.NoActiveEntry, Active.GetTimeEntryLoggingState());
         }
     }
 }

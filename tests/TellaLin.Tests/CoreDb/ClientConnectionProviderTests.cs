@@ -44,18 +44,11 @@ namespace TellaLin.Tests.CoreDb
         }
 
         [Fact]
-        public void NewDatabaseFileIsCreatedAndEveryTableReportedValid()
+        public void NewDatabaseReportsEachTableAndAnExistingOneIsUpdatedOnlyForAnAdministrator()
         {
             Assert.Null(UpdateDatabase("admin", null));
-
             Assert.Contains("TpCoreDb: TpCoreDb.Access.ddl", informed);
             Assert.Contains(informed, i => i.StartsWith("TellaLin: ") && i.Contains("TP_USERS"));
-        }
-
-        [Fact]
-        public void ExistingDatabaseIsUpdatedOnlyForAnAdministratorWithHisPassword()
-        {
-            Assert.Null(UpdateDatabase("admin", null));
             var connection = new TellaLinConnection(file);
             var clerk = Factory.UserService.CreateUser(connection, "clerk", Factory.ClientApplicationKeys, UserRights.Edit);
             var boss = Factory.UserService.CreateUser(connection, "boss", Factory.ClientApplicationKeys, UserRights.Admin);
