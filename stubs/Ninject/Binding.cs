@@ -10,11 +10,6 @@ namespace Ninject
     public interface IBinding
     {
         Type Service { get; }
-
-        /// <summary>
-        /// True when the binding has a When/WhenInjectedInto condition.
-        /// </summary>
-        bool IsConditional { get; }
     }
 
     internal class Binding : IBinding
@@ -29,6 +24,9 @@ namespace Ninject
 
         public Type Service { get; }
 
+        /// <summary>
+        /// True when the binding has a When/WhenInjectedInto condition.
+        /// </summary>
         public bool IsConditional => Condition != null;
 
         public Func<IRequest, bool> Condition { get; set; }

@@ -67,7 +67,7 @@ namespace Ninject
 
         public object Get(Type service, params IParameter[] parameters)
         {
-            return Resolve(new Request(service, parameters, null, null));
+            return Resolve(new Request(service, parameters, null));
         }
 
         public bool Release(object instance)
@@ -127,7 +127,7 @@ namespace Ninject
             {
                 throw new ActivationException($"No binding is available for {request.Service}.");
             }
-            return binding.Activate(new Context(this, request, binding));
+            return binding.Activate(new Context(request, binding));
         }
 
         /// <summary>
@@ -137,13 +137,6 @@ namespace Ninject
         /// </summary>
         internal object Construct(Type type, IContext context)
         {
-            for (var request = context.Request; request != null; request = request.ParentRequest)
-            {
-                if (request.Target != null && request.Target.Member.ReflectedType == type)
-                {
-                    throw new ActivationException($"Cyclical dependency while constructing {type}.");
-                }
-            }
             var constructors = type.IsAbstract ? new ConstructorInfo[0] : type.GetConstructors();
             var constructor = constructors.FirstOrDefault(c => c.IsDefined(typeof(InjectAttribute), false))
                 ?? constructors.Where(c => c.GetParameters().All(p => CanInject(p, context)))
@@ -172,7 +165,7 @@ namespace Ninject
 
         private static IRequest ChildRequest(ParameterInfo parameter, IContext context)
         {
-            return new Request(parameter.ParameterType, context.Parameters.Where(p => p.ShouldInherit), context, parameter);
+            return new Request(parameter.ParameterType, context.Parameters.Where(p => p.ShouldInherit), parameter);
         }
 
         private bool CanInject(ParameterInfo parameter, IContext context)

@@ -1,6 +1,6 @@
 // Stands in for the maker's PrilaVia.Data ORM (not available here), written from its callers in 012 and
 // 013: the mapping attributes of the entity classes. Table, PropertyName, Ignore and BindPropertyTo steer
-// the mapping; PropertyLength, Required, Unique and ForeignKey describe the schema and are only carried.
+// the mapping; PropertyLength, Required, Unique and ForeignKey describe the schema and are not read here.
 using System;
 
 namespace PrilaVia.Data
@@ -39,10 +39,7 @@ namespace PrilaVia.Data
     {
         public PropertyLengthAttribute(int length)
         {
-            Length = length;
         }
-
-        public int Length { get; private set; }
     }
 
     [AttributeUsage(AttributeTargets.Property)]
@@ -68,21 +65,11 @@ namespace PrilaVia.Data
     {
         public ForeignKeyAttribute(string table, string column)
         {
-            Table = table;
-            Column = column;
         }
 
         public ForeignKeyAttribute(Type type, string column)
         {
-            Type = type;
-            Column = column;
         }
-
-        public Type Type { get; private set; }
-
-        public string Table { get; private set; }
-
-        public string Column { get; private set; }
     }
 
     /// <summary>

@@ -29,7 +29,7 @@ namespace PrilaVia.Data
             Integrity = new PersisterIntegrity(this);
         }
 
-        public DatabaseConnection Database { get; private set; }
+        private DatabaseConnection Database { get; set; }
 
         public PersisterIntegrity Integrity { get; private set; }
 
@@ -45,11 +45,6 @@ namespace PrilaVia.Data
 
                 return connection;
             }
-        }
-
-        private string SchemaPrefix
-        {
-            get { return string.IsNullOrEmpty(Database.Schema) ? string.Empty : "[" + Database.Schema + "]."; }
         }
 
         public IList Select(ObjectMapper mapper, Type type, string table, int depth)
@@ -316,15 +311,16 @@ namespace PrilaVia.Data
 
         private string Table(string table)
         {
-            return SchemaPrefix + "[" + table + "]";
+            return "[" + table + "]";
         }
 
         private DbCommand Command(string sql, object[] values)
         {
             DbCommand command = Connection.CreateCommand();
             command.Transaction = transaction;
-            // @pNN become positional markers, which both SQLite and ODBC bind in order.
-            command.CommandText = Regex.Replace(sql.Replace("#SR#", SchemaPrefix), @"@p(\d+)", match =>
+            // "#SR#" in given SQL stands for a schema prefix, none here. @pNN become positional
+            // markers, which both SQLite and ODBC bind in order.
+            command.CommandText = Regex.Replace(sql.Replace("#SR#", string.Empty), @"@p(\d+)", match =>
             {
                 object value = values[int.Parse(match.Groups[1].Value) - 1];
                 DbParameter parameter = command.CreateParameter();

@@ -47,7 +47,7 @@ namespace PrilaVia.Data
 
         public PropertyInfo Id { get; private set; }
 
-        public PropertyInfo IsNewFlag { get; private set; }
+        private PropertyInfo IsNewFlag { get; set; }
 
         public static Mapping Of(Type type)
         {

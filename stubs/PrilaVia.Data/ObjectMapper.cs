@@ -30,8 +30,8 @@ namespace PrilaVia.Data
     }
 
     /// <summary>
-    /// Plain SQL on the mapper's connection. "#SR#" before a table name stands for the connection's schema
-    /// prefix; @p01, @p02, ... bind the given values in that order.
+    /// Plain SQL on the mapper's connection. "#SR#" before a table name stands for a schema prefix, none
+    /// here; @p01, @p02, ... bind the given values in that order.
     /// </summary>
     public interface INativePersister
     {

@@ -8,12 +8,6 @@ namespace Ninject.Activation
 {
     public interface IContext
     {
-        IKernel Kernel { get; }
-
-        IRequest Request { get; }
-
-        IBinding Binding { get; }
-
         /// <summary>
         /// The request's parameters followed by the binding's (WithConstructorArgument).
         /// </summary>
@@ -22,19 +16,10 @@ namespace Ninject.Activation
 
     internal class Context : IContext
     {
-        public Context(IKernel kernel, IRequest request, Binding binding)
+        public Context(IRequest request, Binding binding)
         {
-            Kernel = kernel;
-            Request = request;
-            Binding = binding;
             Parameters = request.Parameters.Concat(binding.Parameters).ToList();
         }
-
-        public IKernel Kernel { get; }
-
-        public IRequest Request { get; }
-
-        public IBinding Binding { get; }
 
         public ICollection<IParameter> Parameters { get; }
     }

@@ -14,13 +14,6 @@ namespace Ninject.Activation
         ICollection<IParameter> Parameters { get; }
 
         /// <summary>
-        /// The request whose object is being constructed when this one is made, else null.
-        /// </summary>
-        IRequest ParentRequest { get; }
-
-        IContext ParentContext { get; }
-
-        /// <summary>
         /// The constructor parameter this request fills, else null.
         /// </summary>
         ParameterInfo Target { get; }
@@ -28,22 +21,16 @@ namespace Ninject.Activation
 
     internal class Request : IRequest
     {
-        public Request(Type service, IEnumerable<IParameter> parameters, IContext parentContext, ParameterInfo target)
+        public Request(Type service, IEnumerable<IParameter> parameters, ParameterInfo target)
         {
             Service = service;
             Parameters = new List<IParameter>(parameters);
-            ParentContext = parentContext;
-            ParentRequest = parentContext?.Request;
             Target = target;
         }
 
         public Type Service { get; }
 
         public ICollection<IParameter> Parameters { get; }
-
-        public IRequest ParentRequest { get; }
-
-        public IContext ParentContext { get; }
 
         public ParameterInfo Target { get; }
     }

@@ -1,6 +1,5 @@
 // Stands in for the Ninject library (not served here), written from the tree's callers:
 // a named value passed to Get<T>(...) and seen by conditions and providers.
-using System;
 using Ninject.Activation;
 
 namespace Ninject.Parameters
@@ -11,10 +10,6 @@ namespace Ninject.Parameters
 
         public Parameter(string name, object value, bool shouldInherit)
         {
-            if (string.IsNullOrEmpty(name))
-            {
-                throw new ArgumentException("A parameter needs a name.", nameof(name));
-            }
             Name = name;
             ShouldInherit = shouldInherit;
             this.value = value;

@@ -10,9 +10,6 @@ namespace PrilaVia.Data.Exceptions
         public SqlCoreException(string sql, Exception innerException)
             : base(innerException.Message + " (SQL: " + sql + ")", innerException)
         {
-            Sql = sql;
         }
-
-        public string Sql { get; private set; }
     }
 }

@@ -29,11 +29,6 @@ namespace PrilaVia.Data.Linq
 
         public string Source { get; private set; }
 
-        /// <summary>
-        /// The schema put before table names (and for "#SR#" in given SQL); none by default.
-        /// </summary>
-        public string Schema { get; set; }
-
         internal DbConnection CreateConnection()
         {
             if (Kind == DatabaseKind.Odbc)

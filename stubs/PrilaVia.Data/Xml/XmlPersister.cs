@@ -31,9 +31,9 @@ namespace PrilaVia.Data.Xml
             File = Path.DirectorySeparatorChar == '\\' ? file : file.Replace('\\', '/');
         }
 
-        public string Name { get; private set; }
+        private string Name { get; set; }
 
-        public string File { get; private set; }
+        private string File { get; set; }
 
         public PersisterIntegrity Integrity
         {

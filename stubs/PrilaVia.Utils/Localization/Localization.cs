@@ -12,27 +12,17 @@ namespace PrilaVia.Utils.Localization
     {
         private static readonly Localization singleton = new Localization();
         private readonly Dictionary<string, ReadLocalization> readers = new Dictionary<string, ReadLocalization>(StringComparer.OrdinalIgnoreCase);
-        private CultureInfo culture;
-
         public static Localization Singleton
         {
             get { return singleton; }
         }
 
         /// <summary>
-        /// The culture texts are read for; the current UI culture unless set.
+        /// The culture texts are read for: the current UI culture.
         /// </summary>
         public CultureInfo Culture
         {
-            get { return culture ?? Thread.CurrentThread.CurrentUICulture; }
-            set
-            {
-                lock (readers)
-                {
-                    culture = value;
-                    readers.Clear();
-                }
-            }
+            get { return Thread.CurrentThread.CurrentUICulture; }
         }
 
         /// <summary>
@@ -50,7 +40,7 @@ namespace PrilaVia.Utils.Localization
                 ReadLocalization reader;
                 if (!readers.TryGetValue(name, out reader))
                 {
-                    reader = new ReadLocalization(name, FindFile(name));
+                    reader = new ReadLocalization(FindFile(name));
                     readers.Add(name, reader);
                 }
 

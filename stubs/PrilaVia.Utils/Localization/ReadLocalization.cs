@@ -13,9 +13,8 @@ namespace PrilaVia.Utils.Localization
     {
         private readonly Dictionary<string, string> texts = new Dictionary<string, string>(StringComparer.Ordinal);
 
-        public ReadLocalization(string name, string file)
+        public ReadLocalization(string file)
         {
-            Name = name;
             if (File.Exists(file))
             {
                 foreach (string line in File.ReadAllLines(file, Encoding.UTF8))
@@ -28,8 +27,6 @@ namespace PrilaVia.Utils.Localization
                 }
             }
         }
-
-        public string Name { get; private set; }
 
         /// <summary>
         /// The text of key, or the key itself when the file has none.

@@ -22,7 +22,7 @@ namespace PrilaVia.Utils.Registry
             this.section = section;
         }
 
-        public string IniFile { get; private set; }
+        private string IniFile { get; set; }
 
         public T GetValue<T>(string key, T defaultValue)
         {

@@ -24,11 +24,7 @@ namespace PrilaVia.Utils.WCF
 
         public object Create(IContext context)
         {
-            var argument = context.Parameters.OfType<ConstructorArgument>().FirstOrDefault(p => p.Name == "callbackInstance");
-            if (!(argument?.GetValue(context) is TCallback callback))
-            {
-                throw new InvalidOperationException($"{typeof(TClient)} needs a {typeof(TCallback)} as ConstructorArgument \"callbackInstance\".");
-            }
+            var callback = context.Parameters.OfType<ConstructorArgument>().First(p => p.Name == "callbackInstance").GetValue(context);
             return WcfClient.Create(typeof(TClient), new[] { typeof(InstanceContext), typeof(string), typeof(string) },
                                     new InstanceContext(callback), endpointConfigurationName, url());
         }

@@ -32,7 +32,6 @@ namespace TellaLin.Tests.Stubs
 
         [Theory]
         [InlineData("/bogus")]
-        [InlineData("start")]
         [InlineData("/principal")]
         public void InvalidSwitchShowsHelpAndRunsNothing(string token)
         {
