@@ -65,9 +65,9 @@ namespace TpCommand
             ValidateConnection();
             if (!Thread.CurrentPrincipal.IsInRole("core@administrate"))
             {
-                throw new NoSufficientRightsException(NoSufficientRightsException.WhatDoDo.ContinueOperation, UserRights.Modify);
+                throw new NoSufficientRightsException(NoSufficientRightsException.WhatDoDo.DoOperation, UserRights.Edit);
             }
-            foreach (var user in userService.SearchAuthorizedUsers(connection, new UserSearchStub() { UserAccountType = UserAccountType.Employee }))
+            foreach (var user in userService.SearchAuthorizedUsers(connection, new UserSearchStub() { UserAccountType = UserAccountType.UserAccount }))
             {
                 Console.WriteLine("Neuberechnen der Daten für: " + user.SaveAsName);
                 try
@@ -99,7 +99,7 @@ namespace TpCommand
 
         private void ValidateConnection()
         {
-            if (connection.TpDatabaseType == TpDatabaseType.None)
+            if (connection.TpDatabaseType == TpDatabaseType.Undefined)
             {
                 throw new NotSupportedException(reader.GetRegisteredString(this, Resources.NoDefaultDatabase));
             }
@@ -134,7 +134,7 @@ namespace TpCommand
             {
                 if (!Thread.CurrentPrincipal.IsInRole("core@switchIdentity"))
                 {
-                    throw new NoSufficientRightsException(NoSufficientRightsException.WhatDoDo.ContinueOperation, UserRights.Modify);
+                    throw new NoSufficientRightsException(NoSufficientRightsException.WhatDoDo.DoOperation, UserRights.Edit);
                 }
 
                 var searchStub = !Thread.CurrentPrincipal.IsInRole("core@administrate")
@@ -154,7 +154,7 @@ namespace TpCommand
 
             if (!Thread.CurrentPrincipal.IsInRole("core@logon"))
             {
-                throw new NoSufficientRightsException(NoSufficientRightsException.WhatDoDo.ContinueOperation, UserRights.Logoff);
+                throw new NoSufficientRightsException(NoSufficientRightsException.WhatDoDo.DoOperation, UserRights.View);
             }
 
             if(projectName == null)
@@ -200,10 +200,10 @@ namespace TpCommand
             }
             switch (state)
             {
-                case TimeEntryLoggingState.Work:
+                case TimeEntryLoggingState.WorkTimeLogging:
                     Console.WriteLine(string.Format(Unpack(reader.GetRegisteredString(this, Resources.OutputLoggingstate)), identity ?? principal, activeTimeEntry.ProjectName, activeTimeEntry.LogonTime, TimeHelper.ToDateTime(duration).ToString("HH:mm:ss"), duration.ToString("F"), activeTimeEntry.Description));
                     return;
-                case TimeEntryLoggingState.Break:
+                case TimeEntryLoggingState.BreakTimeLogging:
                     Console.WriteLine(string.Format(Unpack(reader.GetRegisteredString(this, Resources.OutputLoggingstateBreak)), identity ?? principal, activeTimeEntry.BreakStartTime));
                     return;
             }
