@@ -66,9 +66,27 @@ namespace TellaLin.Business.Services
             throw new NoUserLicenseLeftException(string.Join(", ", userIds), string.Join(", ", applicationKeys));
         }
 
+        /// <summary>
+        /// Takes the users' licences of the application keys back; each frees its key.
+        /// </summary>
         public void UnregisterUsers(ITellaLinConnection connection, List<Guid> userIds)
         {
-            throw new NotImplementedException();
+            using (var ta = new Transaction(this, connection))
+            {
+                foreach (var userLicense in ta.Mapper.Query<UserLicense>().Where(l => userIds.Contains(l.UserId) && applicationKeys.Contains(l.AppKey)).ToList())
+                {
+                    var license = ta.Mapper.FlatLoad(typeof(ApplicationLicense), userLicense.ApplicationLicenseId) as ApplicationLicense;
+                    if (license != null)
+                    {
+                        license.UsedKeys--;
+                        ta.Mapper.FlatSave(license);
+                    }
+
+                    ta.Mapper.Delete(typeof(UserLicense), userLicense.Id);
+                }
+
+                ta.Commit();
+            }
         }
 
         public List<IApplicationLicense> GetApplicationLicenses(ITellaLinConnection connection)

@@ -219,9 +219,39 @@ namespace TellaLin.Business.Services
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Removes the profile with everything that belongs to it: working time models, recording
+        /// settings, time entries, summaries, group memberships and licence assignments.
+        /// </summary>
         public void DeleteUser(ITellaLinConnection connection, Guid deleteUser, DeleteMode deleteMode)
         {
-            throw new NotImplementedException();
+            using (var ta = new Transaction(this, connection))
+            {
+                var mapper = ta.Mapper;
+                foreach (var model in mapper.Query<WorkModel>().Where(m => m.UserId == deleteUser).ToList())
+                {
+                    Delete(mapper, mapper.Query<Workday>().Where(d => d.WorkModelId == model.Id));
+                    mapper.Delete(typeof(WorkModel), model.Id);
+                }
+
+                Delete(mapper, mapper.Query<WatcherSettings>().Where(e => e.UserId == deleteUser));
+                Delete(mapper, mapper.Query<TimeEntry>().Where(e => e.UserId == deleteUser));
+                Delete(mapper, mapper.Query<ActiveTimeEntry>().Where(e => e.UserId == deleteUser));
+                Delete(mapper, mapper.Query<Summary>().Where(e => e.UserId == deleteUser));
+                Delete(mapper, mapper.Query<YearlySummary>().Where(e => e.UserId == deleteUser));
+                Delete(mapper, mapper.Query<UserGroupMember>().Where(e => e.UserId == deleteUser));
+                Delete(mapper, mapper.Query<UserLicense>().Where(e => e.UserId == deleteUser));
+                mapper.Delete(typeof(UserProfile), deleteUser);
+                ta.Commit();
+            }
+        }
+
+        private static void Delete<T>(ObjectMapper mapper, IEnumerable<T> entities) where T : Entity
+        {
+            foreach (var entity in entities.ToList())
+            {
+                mapper.Delete(typeof(T), entity.Id);
+            }
         }
 
         public List<IUser> SearchCoveredUsers(ITellaLinConnection connection, IUserSearch searchCriteria)
