@@ -90,7 +90,7 @@ namespace TellaLin.Profiles {
         IUser user = users[0];
 
         var userName = ClientFactory.
-            TpClientGuiProvider.GetLogonName(Connection);
+            TpClientGuiProvider.GetLogonName();
 
         if (user.LogonName.
           Equals(userName, StringComparison.InvariantCultureIgnoreCase))
@@ -156,7 +156,7 @@ namespace TellaLin.Profiles {
             TpClientGuiProvider.LoadRegTpClientSettings();
         Connection = Factory.DatabaseProvider.CreateConnection();
         ApplicationHelper.InitTellaLinPrincipal(Connection,
-            ClientFactory.TpClientGuiProvider.GetLogonName(Connection),
+            ClientFactory.TpClientGuiProvider.GetLogonName(),
             settings.ProductLine);
         ApplicationHelper.ShowException(this, null, exp);
       }
@@ -175,7 +175,7 @@ namespace TellaLin.Profiles {
           TpClientGuiProvider.LoadRegTpClientSettings();
 
       ApplicationHelper.InitTellaLinPrincipal(Connection,
-      ClientFactory.TpClientGuiProvider.GetLogonName(Connection),
+      ClientFactory.TpClientGuiProvider.GetLogonName(),
       regTpClientSettings.ProductLine);
 
       Factory.DatabaseProvider.IsDatabaseValid(Connection);
@@ -184,7 +184,7 @@ namespace TellaLin.Profiles {
       Connection, ApplicationHelper.Principal.Value,
       Factory.GetTpClientLicensingService(Factory.ClientApplicationKeys));
 
-      if (state == LicensingState.Demo || state == LicensingState.NotLicensed)
+      if (state == LicensingState.TestLicenseFound || state == LicensingState.NoLicense)
         OnExtrasLicenses(this, EventArgs.Empty);
 
       IRegTpClientSettings tpClientSettings = ClientFactory.
@@ -210,7 +210,7 @@ namespace TellaLin.Profiles {
       }
       else
         throw new NoSufficientRightsException
-          (NoSufficientRightsException.WhatDoDo.Access, UserRights.Admin);
+          (NoSufficientRightsException.WhatDoDo.AccessDatabase, UserRights.Admin);
     }
 
     #endregion App Initialisation
@@ -227,6 +227,8 @@ namespace TellaLin.Profiles {
     }
 
     private void OnFileOpen(object sender, EventArgs e) {
+      if (Connection == null)
+        Connection = Factory.DatabaseProvider.CreateConnection();
       string connectionString = Connection.ConnectionString;
       try {
         Connection = TellaLinHelper.EstablishNewConnection(this, Connection);
@@ -238,7 +240,7 @@ namespace TellaLin.Profiles {
             TpClientGuiProvider.LoadRegTpClientSettings();
         Connection.ConnectionString = connectionString;
         ApplicationHelper.InitTellaLinPrincipal(Connection,
-            ClientFactory.TpClientGuiProvider.GetLogonName(Connection),
+            ClientFactory.TpClientGuiProvider.GetLogonName(),
             settings.ProductLine);
         ApplicationHelper.ShowException(this, null, exp);
       }
