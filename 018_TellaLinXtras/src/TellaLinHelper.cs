@@ -2,12 +2,15 @@ using System;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
+using PrilaVia.Utils.IoC;
 using TellaLin.Business;
 using TellaLin.Business.Client;
 using TellaLin.Dao;
 using TellaLin.Dao.Licensing;
 using TellaLin.Enums.Core;
+using TellaLin.Interfaces.DatabaseProvider;
 using TellaLin.Interfaces.LicensingService;
+using TellaLin.Module.Infrastructure.DatabaseProvider;
 using TellaLin.Utils;
 using LicensingState = TellaLin.Module.Infrastructure.LicensingService.LicensingState;
 
@@ -79,13 +82,14 @@ namespace TellaLin.Xtras
         }
 
         /// <summary>
-        /// Lets the user choose a database file; the database of the chosen file, once it is found
-        /// available, becomes the default connection and is returned. Without a choice the given
-        /// connection stays.
+        /// Lets the user choose a database file, an existing one or the name of a new one, and brings
+        /// its database up to date through the connection provider (a new file gets the schema of
+        /// every installed module) for the logon of this session; the database then becomes the
+        /// default connection and is returned. Without a choice the given connection stays.
         /// </summary>
         public static ITellaLinConnection EstablishNewConnection(Form owner, ITellaLinConnection connection)
         {
-            using (var dialog = new OpenFileDialog { Filter = "TellaLin (*.mdb)|*.mdb|*.*|*.*", CheckFileExists = true })
+            using (var dialog = new OpenFileDialog { Filter = "TellaLin (*.mdb)|*.mdb|*.*|*.*", DefaultExt = "mdb", CheckFileExists = false })
             {
                 if (dialog.ShowDialog(owner) != DialogResult.OK)
                 {
@@ -93,7 +97,13 @@ namespace TellaLin.Xtras
                 }
 
                 var newConnection = new TellaLinConnection { TpDatabaseType = TpDatabaseType.Access, DatabaseFile = dialog.FileName };
-                Factory.DatabaseProvider.IsDatabaseAvailable(newConnection);
+                var fault = IoC.Kernel.Get<IConnectionProvider>().UpdateDatabase(newConnection.ConnectionString, ClientFactory.TpClientGuiProvider.GetLogonName(), null,
+                    (module, version, step, info) => IoC.TechLogService.LogInformation(typeof(TellaLinHelper), module + " " + version + ": " + info));
+                if (fault != null)
+                {
+                    throw new DatabaseNotAvailableException(newConnection.DisplayName + ": " + fault.Message);
+                }
+
                 ClientFactory.TpClientGuiProvider.SetDefaultConnection(newConnection);
                 return newConnection;
             }
