@@ -140,16 +140,19 @@ namespace TellaLin.Profiles.Content
                 return;
             }
 
-            var configurationProvider = IoC.Kernel.Get<IConfigurationProvider>();
-            var settings = configurationProvider.LoadTpWatcherSettings(Connection, new List<Guid> { user.Id }).FirstOrDefault() ?? configurationProvider.DefaultTpWatcherSettings();
-            settings.UserId = user.Id;
-            using (var dialog = new WatcherSettingsDialog(user.LogonName, settings))
+            Run(() =>
             {
-                if (dialog.ShowDialog(ParentForm) == DialogResult.OK)
+                var configurationProvider = IoC.Kernel.Get<IConfigurationProvider>();
+                var settings = configurationProvider.LoadTpWatcherSettings(Connection, new List<Guid> { user.Id }).FirstOrDefault() ?? configurationProvider.DefaultTpWatcherSettings();
+                settings.UserId = user.Id;
+                using (var dialog = new WatcherSettingsDialog(user.LogonName, settings))
                 {
-                    Run(() => configurationProvider.SaveTpWatcherSettings(Connection, settings));
+                    if (dialog.ShowDialog(ParentForm) == DialogResult.OK)
+                    {
+                        configurationProvider.SaveTpWatcherSettings(Connection, settings);
+                    }
                 }
-            }
+            });
         }
 
         /// <summary>

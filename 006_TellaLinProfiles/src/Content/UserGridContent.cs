@@ -73,6 +73,15 @@ namespace TellaLin.Profiles.Content
             }
         }
 
+        /// <summary>
+        /// The profiles are read when the content is first shown.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            RefreshContent();
+        }
+
         protected abstract object[] CellsOf(IUser user);
 
         /// <summary>

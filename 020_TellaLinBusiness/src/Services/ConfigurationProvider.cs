@@ -57,9 +57,16 @@ namespace TellaLin.Business.Services
             }
         }
 
+        /// <summary>
+        /// The stored recording settings of the users (none for a user who has none stored).
+        /// </summary>
         public List<ITpWatcherSettings> LoadTpWatcherSettings(ITellaLinConnection connection, List<Guid> userIds)
         {
-            throw new NotImplementedException();
+            using (var mapper = CreateMapper(connection))
+            {
+                return mapper.Query<WatcherSettings>().Where(s => userIds.Contains(s.UserId)).ToList()
+                    .Select(s => (ITpWatcherSettings)CopyColumns(s, new TpWatcherSettingsStub())).ToList();
+            }
         }
 
         /// <summary>
@@ -82,7 +89,7 @@ namespace TellaLin.Business.Services
 
         public ITpWatcherSettings DefaultTpWatcherSettings()
         {
-            throw new NotImplementedException();
+            return new TpWatcherSettingsStub();
         }
 
         public IDatevExport LoadDatevExportSettings(ITellaLinConnection connection)

@@ -31,10 +31,17 @@ namespace TellaLin.Utils
         /// <summary>
         /// A logon the database does not know is registered when the database's autoregistration
         /// allows it, with its default rights; the first profile of a database is always registered,
-        /// with Admin rights.
+        /// with Admin rights. Without a database the logon gets no rights.
         /// </summary>
         public static void InitTellaLinPrincipal(ITellaLinConnection connection, string logonName, ProductLine productLine)
         {
+            if (connection.IsEmpty)
+            {
+                // No database: the logon of this session, without rights.
+                InitTellaLinPrincipal(connection, new UserStub { LogonName = logonName, Rights = UserRights.None });
+                return;
+            }
+
             var userService = Factory.UserService;
             var user = userService.GetCurrentUser(connection, logonName);
             if (user == null)
