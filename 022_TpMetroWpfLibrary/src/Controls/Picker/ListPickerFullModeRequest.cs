@@ -1,0 +1,9 @@
+namespace TellaLin.Metro.Wpf.Controls.Picker
+{
+    /// <summary>
+    /// Asks the controller to show a list picker on a page of its own; BaseController handles it.
+    /// </summary>
+    public class ListPickerFullModeRequest
+    {
+    }
+}
