@@ -85,7 +85,7 @@ namespace TellaLin.Metro.Wpf.ViewModel
 
         public T GetPropertyValue<T>(Expression<Func<T>> propertyAccessor)
         {
-            return this.GetPropertyValue<T>(PropertyName(propertyAccessor));
+            return this.GetPropertyValue<T>(MemberExpressionHelper.GetPropertyName(propertyAccessor));
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace TellaLin.Metro.Wpf.ViewModel
         /// </summary>
         protected bool SetPropertyValue<T>(Expression<Func<T>> propertyAccessor, T value)
         {
-            var propertyName = PropertyName(propertyAccessor);
+            var propertyName = MemberExpressionHelper.GetPropertyName(propertyAccessor);
             var changed = !this.PropertyValues.TryGetValue(propertyName, out var current) || !Equals(current, value);
             this.PropertyValues[propertyName] = value;
             if (changed)
@@ -137,7 +137,7 @@ namespace TellaLin.Metro.Wpf.ViewModel
         /// </summary>
         public void OnPropertyChanged<T>(Expression<Func<T>> propertyAccessor, bool notifyDependents)
         {
-            var propertyName = PropertyName(propertyAccessor);
+            var propertyName = MemberExpressionHelper.GetPropertyName(propertyAccessor);
             if (notifyDependents)
             {
                 this.OnPropertyChanged(propertyName);
@@ -153,7 +153,7 @@ namespace TellaLin.Metro.Wpf.ViewModel
         /// </summary>
         public void AddPropertyChangedNotification<T>(Expression<Func<T>> sourceProperty, params ICommand[] commands)
         {
-            this.AddPropertyChangedNotification(PropertyName(sourceProperty), commands);
+            this.AddPropertyChangedNotification(MemberExpressionHelper.GetPropertyName(sourceProperty), commands);
         }
 
         /// <summary>
@@ -169,13 +169,13 @@ namespace TellaLin.Metro.Wpf.ViewModel
         /// </summary>
         public void AddPropertyChangedNotification<T>(Expression<Func<T>> sourceProperty, params Expression<Func<object>>[] targetProperties)
         {
-            var sourcePropertyName = PropertyName(sourceProperty);
+            var sourcePropertyName = MemberExpressionHelper.GetPropertyName(sourceProperty);
             if (!this.dependentProperties.TryGetValue(sourcePropertyName, out var targets))
             {
                 this.dependentProperties[sourcePropertyName] = targets = new List<string>();
             }
 
-            targets.AddRange(targetProperties.Select(PropertyName));
+            targets.AddRange(targetProperties.Select(MemberExpressionHelper.GetPropertyName));
         }
 
         /// <summary>
@@ -246,12 +246,6 @@ namespace TellaLin.Metro.Wpf.ViewModel
         public virtual void Dispose()
         {
             this.EventAggregator?.Unsubscribe(this);
-        }
-
-        private static string PropertyName(LambdaExpression propertyAccessor)
-        {
-            var body = propertyAccessor.Body is UnaryExpression conversion ? conversion.Operand : propertyAccessor.Body;
-            return ((MemberExpression)body).Member.Name;
         }
     }
 }
