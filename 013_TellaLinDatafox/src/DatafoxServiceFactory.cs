@@ -15,7 +15,8 @@ namespace TellaLin.Datafox
 {
     /// <summary>
     /// Hosts the module's services on HTTP, HTTPS and named-pipe base addresses, adding one
-    /// endpoint for each address that is kept.
+    /// endpoint for each address that is kept. The server starts the module here: its bindings and
+    /// mappings are set up once, when the factory is first used.
     /// </summary>
     public class DatafoxServiceFactory : ServiceHostFactory
     {
@@ -29,6 +30,9 @@ namespace TellaLin.Datafox
                 Uri.UriSchemeHttps,
                 Uri.UriSchemeNetPipe
             };
+
+            BusinessLayer.ServiceLocator.InitServiceBindings();
+            DatafoxAreaRegistration.InitMappings();
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.Globalization;
+using TellaLin.Datafox.BusinessLayer;
 using TellaLin.Datafox.BusinessLayer.ServiceImplementation;
 using TellaLin.Datafox.DataAccessLayer.Database;
 using TellaLin.Datafox.Enums;
@@ -27,9 +28,13 @@ namespace TellaLin.Datafox
 
         private IRegistry ClientSection { get; set; }
 
+        /// <summary>
+        /// The module provider loads the module here, so its services are bound before they are asked for.
+        /// </summary>
         public TechModuleInformation()
         {
             ClientSection = new TpClientSection();
+            ServiceLocator.InitServiceBindings();
         }
 
         /// <summary>
@@ -59,7 +64,7 @@ namespace TellaLin.Datafox
         {
             var prodLine = ClientSection.GetValue<string>("ApplicationKey", string.Empty);
             if (string.IsNullOrEmpty(prodLine)
-                || prodLine.ToProductLine() != ProductLine.TellaLin)
+                || ProductLineHelper.ToProductLine(prodLine) != ProductLine.TellaLinPro)
             {
                 return new List<IUpdateService>();
             }
@@ -91,13 +96,13 @@ namespace TellaLin.Datafox
             {
                 case UserRights.None:
                     return new string[0];
-                case UserRights.SelfServiceRights:
+                case UserRights.View:
                     return new string[0];
-                case UserRights.ManagerRights:
+                case UserRights.Full:
                     return new string[0];
-                case UserRights.AccountingRights:
+                case UserRights.HumanResource:
                     return new string[0];
-                case UserRights.AdminRights:
+                case UserRights.Admin:
                     return DatafoxPermissions.ImportantAdminRights;
                 default:
                     return new string[0];

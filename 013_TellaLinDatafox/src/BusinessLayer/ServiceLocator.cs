@@ -1,6 +1,8 @@
 using PrilaVia.Utils;
 using PrilaVia.Utils.IoC;
 using System;
+using System.Linq;
+using PrilaVia.Utils.Logging;
 using TellaLin.Core.Wcf.Client;
 using TellaLin.Dao;
 using TellaLin.Datafox.BusinessLayer.Interfaces;
@@ -22,11 +24,38 @@ namespace TellaLin.Datafox.BusinessLayer
     /// </summary>
     public static class ServiceLocator
     {
+        private static readonly object initLock = new object();
 
+        private static bool isInitialized;
+
+        /// <summary>
+        /// Binds the module's services once per process; later calls return at once.
+        /// </summary>
         public static void InitServiceBindings()
         {
-            // Bindungen
+            lock (initLock)
+            {
+                if (isInitialized)
+                {
+                    return;
+                }
 
+                isInitialized = true;
+            }
+
+            // The host's log and connections, unless the host bound its own.
+            if (!IoC.Kernel.IsRegistered<ITechLogService>())
+            {
+                IoC.Kernel.Bind<ITechLogService>().ToConstant(IoC.TechLogService);
+            }
+
+            if (!IoC.Kernel.IsRegistered<ITellaLinConnection>())
+            {
+                IoC.Kernel.Bind<ITellaLinConnection>().ToMethod(context =>
+                    new TellaLinConnection((string)context.Parameters.First(p => p.Name == "connectionString").GetValue(context)));
+            }
+
+            // Bindungen
 
             IoC.Kernel.Bind<IRegistry>()
                 .To<AppSettings.DatafoxSection>()

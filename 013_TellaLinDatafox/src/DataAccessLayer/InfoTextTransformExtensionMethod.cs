@@ -6,6 +6,7 @@ using System.Linq;
 using TellaLin.Datafox.DataAccessLayer.Database;
 using TellaLin.Datafox.DataAccessLayer.Device;
 using TellaLin.Module.Infrastructure.DatabaseProvider;
+using Infotext = TellaLin.Datafox.DataAccessLayer.Device.Infotext;
 
 namespace TellaLin.Datafox.DataAccessLayer
 {

@@ -263,7 +263,7 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
                             // 128, 192; subnet 1 gives 1, 65, 129, 193; subnet 5 with ippart 2
                             // gives 133. Each pass covers every value from 0 to 255 once.
                             int postfix = ippart * 64 + subnet;
-                            string deviceIp = deviceIpBase + postfix.ToString("000");
+                            string deviceIp = deviceIpBase + postfix.ToString();
 
                             if (usedIpPostfixes.Contains(postfix))
                             {

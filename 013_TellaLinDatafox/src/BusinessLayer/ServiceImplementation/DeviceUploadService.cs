@@ -461,7 +461,7 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
             var authentication = AuthentificationHelper.CreateAuthentication();
             UserSearchDto userFilter = new UserSearchDto
                                        {
-                                           UserFiltering = Enums.Users.UserFiltering.AnnualLeaveCalculation
+                                           UserFiltering = TellaLin.Enums.Users.UserFiltering.AllUser
                                        };
 
             // One AutoResetEvent serves both loads. It resets itself when it releases WaitOne, so
@@ -478,7 +478,7 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
             // The callbacks run on another thread, and the locals they set are read only after
             // WaitOne returns. An error message is wrapped in a plain Exception and thrown, so
             // when the balances fail the project load below never starts. Time accounts are loaded
-            // for every user matching the AnnualLeaveCalculation filter; GetDeviceBalances later
+            // for every user matching the AllUser filter; GetDeviceBalances later
             // narrows them by joining on the transponders.
             LoadBalancesAsync(
                 authentication,

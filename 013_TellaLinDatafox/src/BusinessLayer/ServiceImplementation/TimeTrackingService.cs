@@ -613,24 +613,24 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
                 if (endOfBusinessTrip.TimeOfDay < lastShiftStart)
                 {
                     endOfBusinessTrip = endOfBusinessTrip.AddDays(-1);
-                    endTimeOfDay = TellaLin.Enums.TimeEntries.TimeOfDay.AfterNoon;
+                    endTimeOfDay = TellaLin.Enums.TimeEntries.TimeOfDay.Evening;
                 }
                 else if(endOfBusinessTrip.TimeOfDay < lastShiftEnd)
                 {
-                    endTimeOfDay = TellaLin.Enums.TimeEntries.TimeOfDay.Noon;
+                    endTimeOfDay = TellaLin.Enums.TimeEntries.TimeOfDay.Midday;
                 }
                 else
                 {
-                    endTimeOfDay = TellaLin.Enums.TimeEntries.TimeOfDay.AfterNoon;
+                    endTimeOfDay = TellaLin.Enums.TimeEntries.TimeOfDay.Evening;
                 }
             }
             else
             {
                 // On a day without work, the series ends the afternoon before the punch.
                 endOfBusinessTrip = endOfBusinessTrip.AddDays(-1);
-                endTimeOfDay = TellaLin.Enums.TimeEntries.TimeOfDay.AfterNoon;
+                endTimeOfDay = TellaLin.Enums.TimeEntries.TimeOfDay.Evening;
             }
-            logService.LogInformation(GetType(), "CreateShortBusinessTrip", startOfBusinessTrip.ToShortDateString(), TellaLin.Enums.TimeEntries.TimeOfDay.BeforeNoon.ToString(),
+            logService.LogInformation(GetType(), "CreateShortBusinessTrip", startOfBusinessTrip.ToShortDateString(), TellaLin.Enums.TimeEntries.TimeOfDay.Morning.ToString(),
                                                                             endOfBusinessTrip.ToShortDateString(), endTimeOfDay.ToString());
             // The start is midnight after the first day's logoff date, while the end keeps its
             // time of day. Example: trip logged on Monday and punch on Tuesday at 10:00, before
@@ -650,7 +650,7 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
                                                                                           TaskId = activeTimeentry.TaskId,
                                                                                           CustomerId = activeTimeentry.CustomerId,
                                                                                           LogonDate = startOfBusinessTrip,
-                                                                                          LogonTimeOfDay = TellaLin.Enums.TimeEntries.TimeOfDay.BeforeNoon,
+                                                                                          LogonTimeOfDay = TellaLin.Enums.TimeEntries.TimeOfDay.Morning,
                                                                                           LogoffDate = endOfBusinessTrip,
                                                                                           LogoffTimeOfDay = endTimeOfDay
                                                                                       }));

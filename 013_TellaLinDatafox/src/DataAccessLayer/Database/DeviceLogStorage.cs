@@ -4,7 +4,6 @@ using System.Linq;
 
 using PrilaVia.Utils;
 using PrilaVia.Utils.Logging;
-using PrilaVia.Execption;
 
 using TellaLin.Dao;
 using TellaLin.Common.DataAccess;
@@ -66,7 +65,7 @@ namespace TellaLin.Datafox.DataAccessLayer.Database
                     v = v.Where(log => (log.Connection == search.Connection));   
                 }
 
-                if (search.UploadType != UploadType.None)
+                if (search.UploadType != UploadType.Undefined)
                 {
                     v = v.Where(log => (log.UploadType == search.UploadType));
                 }

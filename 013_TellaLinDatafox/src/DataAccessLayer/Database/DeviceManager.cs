@@ -54,8 +54,8 @@ namespace TellaLin.Datafox.DataAccessLayer.Database
                     v = v.Where(device => (device.IpAddress == deviceSearch.IpAddress));
                 }
 
-                // Automatic counts as any type, and only the other values filter.
-                if (deviceSearch.IpConnectionType != DataAccessLayer.Device.IpConnectionType.Automatic)
+                // Undefined counts as any type, and only the other values filter.
+                if (deviceSearch.IpConnectionType != DataAccessLayer.Device.IpConnectionType.Undefined)
                 {
                     v = v.Where(device => (device.IpConnectionType == deviceSearch.IpConnectionType));
                 }

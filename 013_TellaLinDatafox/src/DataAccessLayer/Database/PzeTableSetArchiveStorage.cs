@@ -143,7 +143,7 @@ namespace TellaLin.Datafox.DataAccessLayer.Database
                     query = query.Where(t => t.SerialNr == search.SerialNr);
                 }
 
-                if (search.Usage != DeviceUsage.Undefined)
+                if (search.Usage != TimeEntryUsage.Undefined)
                 {
                     query = query.Where(t => t.Usage == search.Usage);
                 }

@@ -5,10 +5,7 @@ using PrilaVia.Utils;
 using PrilaVia.Utils.Logging;
 using TellaLin.Common.DataAccess;
 using TellaLin.Dao;
-using TellaLin.Datafox.Business.DataAccessLayer.Search;
-using TellaLin.Datafox.Utils.Core.Param;
 using TellaLin.Dao.Core;
-using TellaLin.Datafox.EntityInterfaces;
 using PrilaVia.Data.Linq;
 using PrilaVia.Data;
 

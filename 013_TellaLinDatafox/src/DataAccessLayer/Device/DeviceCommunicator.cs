@@ -273,7 +273,7 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
             {
                 var errorMessage = new StringBuilder(255);
                 DFComDLL.DFCGetErrorText(channelId, resultCode, 0, errorMessage, errorMessage.Capacity);
-                throw new CommonDeviceException($"SetSystemVariable: {variable}={value}");
+                throw new CommonDeviceException($"SetGlobalVariable: {variable}={value}");
             }
         }
         /// <summary>
@@ -447,9 +447,9 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
                     throw new ListImportFailedException(tableName, errorMessage.ToString());
                 }
             }
-            catch (ListImportException ex)
+            catch (ListImportFailedException ex)
             {
-                // Only ListImportException is logged here before rethrowing; other exceptions pass
+                // Only ListImportFailedException is logged here before rethrowing; other exceptions pass
                 // through without this log entry.
                 logService.LogException(GetType(), ex);
                 throw;
