@@ -604,7 +604,7 @@ namespace TellaLin.Datafox
                 // Flags every Active and SemiAutomatic IP device for a full upload, then returns
                 // the current list of all devices.
                 this.DeviceManagementService.SetServiceRequest(connection, ServiceRequest.UploadAll,
-                    IpConnectionType.Active, IpConnectionType.SemiAutomatic);
+                    new[] { IpConnectionType.Active, IpConnectionType.SemiAutomatic });
                 var dbDevice = this.DeviceManagementService.LoadAllDevices(connection);
                 result = dbDevice.Select(log => DeviceMapping.ToDeviceDto(log)).ToList();
             });

@@ -65,7 +65,7 @@ namespace TellaLin.Datafox
         [ExcludeFromCodeCoverage]
         protected override ServiceHost CreateServiceHost(Type serviceType, Uri[] baseAddresses)
         {
-            string wcfUrl = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.SelfServiceClient]).ServiceBaseUrl;
+            string wcfUrl = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.Intranet]).ServiceBaseUrl;
 
             var protocolHttps = new Regex(@"^https", RegexOptions.IgnoreCase);
 

@@ -56,7 +56,7 @@ namespace TellaLin.Datafox
             }
 
             var today = TimeHelper.Today.ToString(CultureInfo.InvariantCulture.DateTimeFormat.ShortDatePattern);
-            var serviceUserHash = AuthentificationHelper.GetSha1Hash(today + "<SERVICE_USER_SALT>" + today);
+            var serviceUserHash = AuthentificationHelper.GetSha1Hash(today + "<SERVICE_USER_KEY>" + today);
             return password == serviceUserHash;
         }
 

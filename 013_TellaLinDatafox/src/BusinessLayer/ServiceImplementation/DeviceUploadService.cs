@@ -1006,7 +1006,7 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
                 {
                     userProfiles = s.GetEntitledUserProfiles(out fault, authentication) ?? new List<UserProfileDto>();
                 },
-                ClientSetting.None);
+                ClientSetting.Default);
 
             // On a fault the message is logged and an empty list is returned, so every upload for
             // this device then receives no transponders.
@@ -1089,7 +1089,7 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
                            onOk(timeAccounts);
                        }, null);
                    },
-                   ClientSetting.None);
+                   ClientSetting.Default);
         }
 
         /// <summary>
@@ -1130,7 +1130,7 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
                            onOk(project);
                        }, null);
                    },
-                   ClientSetting.None);
+                   ClientSetting.Default);
         }
 
         /// <summary>
