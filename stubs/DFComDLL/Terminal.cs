@@ -31,6 +31,8 @@ namespace Datafox
 
         public static readonly Encoding Latin1 = Encoding.GetEncoding("iso-8859-1");
 
+        private static readonly Encoding Utf8 = new UTF8Encoding(false);
+
         private static readonly Dictionary<int, Dictionary<int, string[]>> OpenChannels = new Dictionary<int, Dictionary<int, string[]>>();
 
         private const string DefaultSetup =
@@ -137,7 +139,7 @@ namespace Datafox
         public static void StoreList(string table, IEnumerable<string> rows)
         {
             Directory.CreateDirectory(Path.Combine(Folder, "Lists"));
-            File.WriteAllLines(Path.Combine(Folder, "Lists", table + ".txt"), rows.ToArray(), Encoding.UTF8);
+            File.WriteAllLines(Path.Combine(Folder, "Lists", table + ".txt"), rows.ToArray(), Utf8);
         }
 
         public static void SetVariable(bool system, string name, string value)
@@ -145,7 +147,7 @@ namespace Datafox
             string file = system ? "SystemVariables.txt" : "GlobalVariables.txt";
             var lines = Lines(file, string.Empty).Where(l => !l.StartsWith(name + "=", StringComparison.Ordinal)).ToList();
             lines.Add(name + "=" + value);
-            File.WriteAllLines(Path.Combine(Folder, file), lines.ToArray(), Encoding.UTF8);
+            File.WriteAllLines(Path.Combine(Folder, file), lines.ToArray(), Utf8);
         }
 
         public static TimeSpan ClockOffset
@@ -157,7 +159,7 @@ namespace Datafox
 
             set
             {
-                File.WriteAllText(Path.Combine(Folder, "Clock.txt"), Math.Round(value.TotalSeconds).ToString(CultureInfo.InvariantCulture), Encoding.UTF8);
+                File.WriteAllText(Path.Combine(Folder, "Clock.txt"), Math.Round(value.TotalSeconds).ToString(CultureInfo.InvariantCulture), Utf8);
             }
         }
 
@@ -168,7 +170,7 @@ namespace Datafox
 
         public static void StoreRecords(List<string> records)
         {
-            File.WriteAllLines(Path.Combine(Folder, "Records.txt"), records.ToArray(), Encoding.UTF8);
+            File.WriteAllLines(Path.Combine(Folder, "Records.txt"), records.ToArray(), Utf8);
         }
 
         /// <summary>
@@ -179,10 +181,10 @@ namespace Datafox
             string path = Path.Combine(Folder, file);
             if (!File.Exists(path))
             {
-                File.WriteAllText(path, defaultContent, Encoding.UTF8);
+                File.WriteAllText(path, defaultContent, Utf8);
             }
 
-            return File.ReadAllLines(path, Encoding.UTF8).Where(l => !l.TrimStart().StartsWith("#", StringComparison.Ordinal)).ToArray();
+            return File.ReadAllLines(path, Utf8).Where(l => !l.TrimStart().StartsWith("#", StringComparison.Ordinal)).ToArray();
         }
     }
 }

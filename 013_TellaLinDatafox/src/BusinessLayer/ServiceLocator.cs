@@ -46,7 +46,8 @@ namespace TellaLin.Datafox.BusinessLayer
             // The host's log and connections, unless the host bound its own.
             if (!IoC.Kernel.IsRegistered<ITechLogService>())
             {
-                IoC.Kernel.Bind<ITechLogService>().ToConstant(IoC.TechLogService);
+                var techLogService = IoC.TechLogService;
+                IoC.Kernel.Bind<ITechLogService>().ToConstant(techLogService);
             }
 
             if (!IoC.Kernel.IsRegistered<ITellaLinConnection>())

@@ -47,15 +47,14 @@ namespace TellaLin.Datafox.DataAccessLayer.Database
 				}
 				if (infotextSearch.ValidSince != null)
 				{
-					// Texts without a start date always pass this filter.
-					infotextQuery = infotextQuery.Where(info => info.ValidSince == null || ((info.ValidSince >= infotextSearch.ValidSince )));
+					// Texts without a start date always pass this filter; others must have started by
+					// then.
+					infotextQuery = infotextQuery.Where(info => info.ValidSince == null || ((info.ValidSince <= infotextSearch.ValidSince )));
 				}
 				if (infotextSearch.ValidUntil != null)
 				{
-					// Texts without an end date always pass. The bound is one day past the given
-					// date, so a search until the 10th at midnight also matches texts ending by
-					// midnight of the 11th.
-					infotextQuery = infotextQuery.Where(info => info.ValidUntil == null || ((info.ValidUntil <= infotextSearch.ValidUntil.Value.AddDays(1))));
+					// Texts without an end date always pass; others must still be valid then.
+					infotextQuery = infotextQuery.Where(info => info.ValidUntil == null || ((info.ValidUntil >= infotextSearch.ValidUntil.Value)));
 				}
 				switch (infotextSearch.Context)
 				{
