@@ -9,7 +9,6 @@ using PrilaVia.Utils.WCF;
 using Ninject;
 using Ninject.Activation;
 using Ninject.Parameters;
-using TellaLin.Core.Services.BusinessLogic;
 using TellaLin.Core.Services.Config;
 using TellaLin.Core.Services.Core;
 using TellaLin.Core.Services.Data;
@@ -33,7 +32,6 @@ using TellaLin.Core.Wcf.Client.WorkModelService;
 using TellaLin.Module.Infrastructure.Core;
 using TellaLin.Module.Infrastructure.DatabaseProvider;
 using TellaLin.Core.Services;
-using TellaLin.Module.Infrastructure.WCFServices;
 
 namespace TellaLin.Core.Wcf.Client
 {
@@ -96,7 +94,7 @@ namespace TellaLin.Core.Wcf.Client
         public virtual void InitServiceBindings(ClientSetting setting)
         {
             //ClientType
-            ClientParameter[ClientSetting.None] = ClientParameter[setting];
+            ClientParameter[ClientSetting.Default] = ClientParameter[setting];
 
             //service config - LocalMachine vs. Intranet
             IoC.Kernel.Bind<ITpServiceConfiguration>()
@@ -121,7 +119,7 @@ namespace TellaLin.Core.Wcf.Client
                 .ToMethod(context => this.SecuredAsyncServiceCall<CommonTaskServiceClient, ICommonTaskService>);
 
             // Like the other delegates, this binding has no condition. The client setting is
-            // chosen per call through the client argument, which defaults to None.
+            // chosen per call through the client argument, which defaults to Default.
             IoC.Kernel.Bind<LicensingServiceDelegate>()
                 .ToMethod(context => this.SecuredAsyncServiceCall<LicensingServiceClient, ILicensingService>);
 
@@ -170,9 +168,9 @@ namespace TellaLin.Core.Wcf.Client
                 .ToMethod(context => this.SecuredAsyncServiceCall<ConfigurationServiceClient, IConfigurationService>);
 
             //services
-            foreach (var cp in ClientParameter.Where(cp => cp.Key != ClientSetting.None))
+            foreach (var cp in ClientParameter.Where(cp => cp.Key != ClientSetting.Default))
             {
-                // The None entry is skipped because it holds the same Parameter instance as the
+                // The Default entry is skipped because it holds the same Parameter instance as the
                 // chosen setting. Binding it again would register a second, equal binding for that
                 // setting, and resolving would become ambiguous.
                 var param = cp.Value;
@@ -321,11 +319,11 @@ namespace TellaLin.Core.Wcf.Client
         /// <param name="serviceCall"></param>
         /// <param name="client"></param>
         /// <param name="throwException"></param>
-        protected void SecuredAsyncServiceCall<T1, T>(Action<T> serviceCall, ClientSetting client = ClientSetting.None, bool throwException = false) where T1 : T, ICommunicationObject
+        protected void SecuredAsyncServiceCall<T1, T>(Action<T> serviceCall, ClientSetting client = ClientSetting.Default, bool throwException = false) where T1 : T, ICommunicationObject
         {
             try
             {
-                // With the default ClientSetting.None, the lookup returns the Parameter that
+                // With the default ClientSetting.Default, the lookup returns the Parameter that
                 // InitServiceBindings aliased to the active setting. That Parameter matches the
                 // When conditions of that setting's bindings. If InitServiceBindings has not run,
                 // the lookup throws KeyNotFoundException. That exception is caught and logged
@@ -359,7 +357,7 @@ namespace TellaLin.Core.Wcf.Client
         /// <param name="callback"></param>
         /// <param name="client"></param>
         /// <param name="throwException"></param>
-        protected void SecuredCallbackServiceCall<T1, T, TCallback>(Action<T> serviceCall, TCallback callback, ClientSetting client = ClientSetting.None, bool throwException = false) where T1 : T, ICommunicationObject
+        protected void SecuredCallbackServiceCall<T1, T, TCallback>(Action<T> serviceCall, TCallback callback, ClientSetting client = ClientSetting.Default, bool throwException = false) where T1 : T, ICommunicationObject
         {
             // Same flow as SecuredAsyncServiceCall, except that the callback instance is forwarded
             // to the proxy constructor.

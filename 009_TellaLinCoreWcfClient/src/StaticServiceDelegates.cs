@@ -23,9 +23,9 @@ namespace TellaLin.Core.Wcf.Client
 	/// left false, failures are not rethrown to the caller, which is why the sanity probes pass
 	/// true.
 	/// </summary>
-	public delegate void AuthenticationServiceDelegate(System.Action<ITpAuthenticationService> serviceCall, ClientSetting client = ClientSetting.TellaLin, bool throwException = false);
+	public delegate void AuthenticationServiceDelegate(System.Action<ITpAuthenticationService> serviceCall, ClientSetting client = ClientSetting.Default, bool throwException = false);
 
-	public delegate void CommonTaskServiceDelegate(System.Action<ICommonTaskService> serviceCall, ClientSetting client = ClientSetting.TellaLin, bool throwException = false);
+	public delegate void CommonTaskServiceDelegate(System.Action<ICommonTaskService> serviceCall, ClientSetting client = ClientSetting.Default, bool throwException = false);
 
-	public delegate void ConfigurationServiceDelegate(System.Action<IConfigurationService> serviceCall, ClientSetting client = ClientSetting.TellaLin, bool throwException = false);
+	public delegate void ConfigurationServiceDelegate(System.Action<IConfigurationService> serviceCall, ClientSetting client = ClientSetting.Default, bool throwException = false);
 }

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.ServiceModel;
 using PrilaVia.Utils.IoC;
-using TellaLin.Core.Services.AuthenticationService.Client;
 using TellaLin.Core.Services.AuthenticationService.Dto;
 
 namespace TellaLin.Core.Wcf.Client
@@ -122,8 +121,9 @@ namespace TellaLin.Core.Wcf.Client
 
     public static class StaticServiceCallHelper
     {
-        public static bool SecuredWebCall(ICommunicationObject communicationObject, out string error, Action T)
+        public static bool SecuredWebCall(object service, out string error, Action T)
         {
+            var communicationObject = service as ICommunicationObject;
             error = string.Empty;
             if (communicationObject == null)
             {
@@ -207,7 +207,7 @@ namespace TellaLin.Core.Wcf.Client
         {
             switch (fault.Failure)
             {
-                case AuthenticationFailure.Other:
+                case AuthenticationFailure.UnexpectedException:
                     return fault.Message;
                 case AuthenticationFailure.NoDatabaseConnection:
                     return CoreStrings.NoDatabaseConnection;
@@ -215,17 +215,17 @@ namespace TellaLin.Core.Wcf.Client
                     return CoreStrings.NoRemoteConnection;
                 case AuthenticationFailure.UserProfileNotFound:
                     return CoreStrings.UserProfileNotFound;
-                case AuthenticationFailure.InvalidPassword:
+                case AuthenticationFailure.IncorrectPassword:
                     return CoreStrings.IncorrectPassword;
                 case AuthenticationFailure.IdentityProfileNotFound:
                     return CoreStrings.IdentityProfileNotFound;
                 case AuthenticationFailure.PasswordRequired:
                     return CoreStrings.PasswordRequired;
-                case AuthenticationFailure.DatabaseSchemaOutdated:
+                case AuthenticationFailure.OldDatabaseVersion:
                     return CoreStrings.OldDatabaseVersion;
-                case AuthenticationFailure.ApplicationOutdated:
+                case AuthenticationFailure.TellaLinOutdated:
                     return CoreStrings.TellaLinOutdated;
-                case AuthenticationFailure.UserOutOfCoverage:
+                case AuthenticationFailure.NotInCoverage:
                     return CoreStrings.NotInCoverage;
                 case AuthenticationFailure.InsufficientRights:
                     return CoreStrings.InsufficientRights;

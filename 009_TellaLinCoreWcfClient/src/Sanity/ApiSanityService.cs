@@ -7,7 +7,6 @@ using PrilaVia.Utils.IoC;
 using Ninject.Parameters;
 using TellaLin.Core.Services.AuthenticationService.Dto;
 using TellaLin.Core.Services.Config;
-using TellaLin.Core.Services.Logging.Dto;
 using TellaLin.Core.Wcf.Client.AuthenticationService;
 using TellaLin.Core.Wcf.Client.ConfigurationService;
 using TellaLin.Core.Wcf.Client.CustomerService;
