@@ -1,7 +1,10 @@
 // Stands in for the maker's PrilaVia.Utils library (not available here), written from the tree's
 // callers (005, 009): creates a WCF client (ClientBase) for the kernel, either from the client's
-// default endpoint or from a named endpoint configuration with the address given at that moment.
+// default endpoint configuration or, for an endpoint name, at the address given at that moment
+// with the binding of its scheme (WcfClient.BindingFor).
 using System;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
 using Ninject.Activation;
 
 namespace PrilaVia.Utils.WCF
@@ -28,9 +31,13 @@ namespace PrilaVia.Utils.WCF
 
         public object Create(IContext context)
         {
-            return endpointConfigurationName == null
-                ? WcfClient.Create(typeof(T), Type.EmptyTypes)
-                : WcfClient.Create(typeof(T), new[] { typeof(string), typeof(string) }, endpointConfigurationName, url());
+            if (endpointConfigurationName == null)
+            {
+                return WcfClient.Create(typeof(T), Type.EmptyTypes);
+            }
+            var address = new Uri(url());
+            return WcfClient.Named(WcfClient.Create(typeof(T), new[] { typeof(Binding), typeof(EndpointAddress) },
+                                                    WcfClient.BindingFor(address), new EndpointAddress(address)), endpointConfigurationName);
         }
     }
 }
