@@ -4,7 +4,9 @@ using TellaLin.Business.Modules;
 using TellaLin.Business.Modules.CoreDb;
 using TellaLin.Business.Services;
 using TellaLin.Enums.Core;
+using TellaLin.Interfaces;
 using TellaLin.Interfaces.ConfigurationProvider;
+using TellaLin.Interfaces.CustomerService;
 using TellaLin.Interfaces.DatabaseProvider;
 using TellaLin.Interfaces.LicensingService;
 using TellaLin.Interfaces.ModuleProvider;
@@ -52,6 +54,9 @@ namespace TellaLin.Business
                 IoC.Kernel.Bind<IDatabaseProvider>().To<CoreDatabaseProvider>().InSingletonScope();
                 IoC.Kernel.Bind<ITechModuleProvider>().To<ModuleProvider>().InSingletonScope();
                 IoC.Kernel.Bind<ILicensingService>().To<TpClientLicensingService>();
+                IoC.Kernel.Bind<ICustomerService>().To<CustomerService>().InSingletonScope();
+                IoC.Kernel.Bind<IWorkModelService>().To<WorkModelService>().InSingletonScope();
+                IoC.Kernel.Bind<SyncService>().ToSelf().InSingletonScope();
                 isInitialized = true;
             }
         }
@@ -79,6 +84,24 @@ namespace TellaLin.Business
         public static ISummaryService SummaryService
         {
             get { return IoC.Kernel.Get<ISummaryService>(); }
+        }
+
+        public static ICustomerService CustomerService
+        {
+            get { return IoC.Kernel.Get<ICustomerService>(); }
+        }
+
+        public static IWorkModelService WorkModelService
+        {
+            get { return IoC.Kernel.Get<IWorkModelService>(); }
+        }
+
+        /// <summary>
+        /// Takes projects and time entries of the cloud synchronisation into the database.
+        /// </summary>
+        public static SyncService SyncService
+        {
+            get { return IoC.Kernel.Get<SyncService>(); }
         }
 
         public static IDatabaseProvider DatabaseProvider

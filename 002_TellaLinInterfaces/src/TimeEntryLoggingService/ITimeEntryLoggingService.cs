@@ -28,7 +28,8 @@ namespace TellaLin.Interfaces.TimeEntryLoggingService
         /// <param name="taskId">The task id.</param>
         /// <param name="customerId">The customer id.</param>
         /// <param name="description">The description.</param>
-        void StartWorkTimeLogging(ITellaLinConnection connection, Guid userId, Guid projectId, Guid taskId, Guid customerId, string description);
+        /// <param name="startTime">When the work started (a terminal's badge time); null is now.</param>
+        void StartWorkTimeLogging(ITellaLinConnection connection, Guid userId, Guid projectId, Guid taskId, Guid customerId, string description, DateTime? startTime = null);
 
         /// <summary>Starts the break time logging for the user.</summary>
         /// <param name="connection">Connection to the data layer.</param>
@@ -44,7 +45,8 @@ namespace TellaLin.Interfaces.TimeEntryLoggingService
         /// <param name="connection">Connection to the data layer.</param>
         /// <param name="userId">The users Id</param>
         /// <param name="committedWorkTime">The committed work time.</param>
-        void EndLogging(ITellaLinConnection connection, Guid userId, out TimeSpan? committedWorkTime);
+        /// <param name="endTime">When the work ended (a terminal's badge time); null is now.</param>
+        void EndLogging(ITellaLinConnection connection, Guid userId, out TimeSpan? committedWorkTime, DateTime? endTime = null);
 
         /// <summary>Cancels the current work logging.</summary>
         /// <param name="connection">Connection to the data layer.</param>

@@ -123,9 +123,25 @@ namespace TellaLin.Business.Services
             return project;
         }
 
+        /// <summary>
+        /// The projects in the search's life cycles (none given: all but the deleted) whose name or
+        /// description contains its generic search text (ignoring case), with their tasks if asked
+        /// for. Every user may book on every project: the database knows no project members.
+        /// </summary>
         public List<IProject> SearchAuthorizedProjects(ITellaLinConnection connection, IProjectSearch searchCriteria, Guid authorizedUserId)
         {
-            throw new NotImplementedException();
+            var lifeCycles = searchCriteria.ProjectLifeCycle == ProjectLifeCycle.Undefined ? ProjectLifeCycle.All & ~ProjectLifeCycle.Deleted : searchCriteria.ProjectLifeCycle;
+            var text = (searchCriteria.GenericSearch ?? string.Empty).Trim();
+            using (var mapper = CreateMapper(connection))
+            {
+                return mapper.Query<Project>().ToList()
+                    .Where(p => (p.ProjectLifeCycle & lifeCycles) != 0
+                                && ((p.ProjectName ?? string.Empty).IndexOf(text, StringComparison.InvariantCultureIgnoreCase) >= 0
+                                    || (p.ProjectDescription ?? string.Empty).IndexOf(text, StringComparison.InvariantCultureIgnoreCase) >= 0))
+                    .Select(p => ToProject(mapper, p, false))
+                    .Select(p => { p.TaskList = searchCriteria.EnrichWithTasks ? p.TaskList : new List<ITask>(); return p; })
+                    .OrderBy(p => p.ProjectName).ToList();
+            }
         }
 
         public List<ILastUsedProject> SearchProjectsLastUsedByUser(ITellaLinConnection connection, Guid userId, int backDateDays)
@@ -168,14 +184,35 @@ namespace TellaLin.Business.Services
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// The tasks that belong to no project and are not deleted, which the projects inherit.
+        /// </summary>
         public List<ITask> GetCommonTasks(ITellaLinConnection connection)
         {
-            throw new NotImplementedException();
+            using (var mapper = CreateMapper(connection))
+            {
+                return mapper.Query<ProjectTask>().Where(t => t.ProjectId == Guid.Empty && !t.IsDeleted).OrderBy(t => t.TaskName).ToList()
+                    .Select(t => (ITask)CopyColumns(t, new TaskStub())).ToList();
+            }
         }
 
+        /// <summary>
+        /// Stores the tasks as common tasks, belonging to no project.
+        /// </summary>
         public void SaveCommonTasks(ITellaLinConnection connection, IEnumerable<ITask> taskList)
         {
-            throw new NotImplementedException();
+            using (var ta = new Transaction(this, connection))
+            {
+                foreach (var task in taskList)
+                {
+                    var entity = CopyColumns(task, new ProjectTask());
+                    entity.IsNew = ta.Mapper.FlatLoad(typeof(ProjectTask), task.Id) == null;
+                    entity.ProjectId = Guid.Empty;
+                    ta.Mapper.FlatSave(entity);
+                }
+
+                ta.Commit();
+            }
         }
 
         public List<ITask> GetAllCommonTasks(ITellaLinConnection connection)

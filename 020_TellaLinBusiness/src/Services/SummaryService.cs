@@ -196,7 +196,7 @@ namespace TellaLin.Business.Services
         /// <summary>
         /// The expected working day of the date: from the work model valid then, else the default model.
         /// </summary>
-        private static IWorkday ExpectedWorkday(IUser user, DateTime date)
+        internal static IWorkday ExpectedWorkday(IUser user, DateTime date)
         {
             var model = (user.WorkModels ?? new List<IWorkModel>()).Where(m => m.ValidSince <= date).OrderBy(m => m.ValidSince).LastOrDefault()
                         ?? user.DefaultWorkModel ?? new WorkModelStub();

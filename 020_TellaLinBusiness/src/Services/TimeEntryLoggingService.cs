@@ -57,16 +57,17 @@ namespace TellaLin.Business.Services
         /// <summary>
         /// Starts a recording for the project. Running work is ended now and a new recording starts;
         /// a break ends, and the work goes on in the running entry unless breaks are separate entries
-        /// or another project or task is started, which ends the running entry at the break.
+        /// or another project or task is started, which ends the running entry at the break. The start
+        /// is now unless a start time is given.
         /// </summary>
-        public void StartWorkTimeLogging(ITellaLinConnection connection, Guid userId, Guid projectId, Guid taskId, Guid customerId, string description)
+        public void StartWorkTimeLogging(ITellaLinConnection connection, Guid userId, Guid projectId, Guid taskId, Guid customerId, string description, DateTime? startTime = null)
         {
             if (projectId == Guid.Empty)
             {
                 throw new ProjectIsRequiredException();
             }
 
-            var now = TimeHelper.Now();
+            var now = startTime ?? TimeHelper.Now();
             var active = LoadActiveTimeEntry(connection, userId);
             var state = active.GetTimeEntryLoggingState();
             var separateBreaks = GetRecordingMode(connection, userId).RecordBreakTimeAsSeparateEntries();
@@ -163,9 +164,10 @@ namespace TellaLin.Business.Services
 
         /// <summary>
         /// Ends the recording: the work until now (in a break: until the break) becomes a time entry,
-        /// whose work time is returned; a break between separate entries leaves nothing to store.
+        /// whose work time is returned; a break between separate entries leaves nothing to store. The
+        /// end is now unless an end time is given.
         /// </summary>
-        public void EndLogging(ITellaLinConnection connection, Guid userId, out TimeSpan? committedWorkTime)
+        public void EndLogging(ITellaLinConnection connection, Guid userId, out TimeSpan? committedWorkTime, DateTime? endTime = null)
         {
             var active = LoadRecording(connection, userId, "EndLogging");
             var mode = GetRecordingMode(connection, userId);
@@ -178,7 +180,7 @@ namespace TellaLin.Business.Services
             var inBreak = active.GetTimeEntryLoggingState() == TimeEntryLoggingState.BreakTimeLogging;
             if (!inBreak || !mode.RecordBreakTimeAsSeparateEntries())
             {
-                committedWorkTime = StoreRecording(connection, active, inBreak ? active.BreakStartTime : TimeHelper.Now());
+                committedWorkTime = StoreRecording(connection, active, inBreak ? active.BreakStartTime : endTime ?? TimeHelper.Now());
             }
 
             Delete(connection, active);

@@ -106,9 +106,14 @@ namespace TellaLin.Business.Services
             Store(connection, userId, rows.Cast<ITimeEntry>().ToList(), true);
         }
 
+        /// <summary>
+        /// Checks and stores the entry of its user (see <see cref="Store"/>) and returns it as stored.
+        /// </summary>
         public List<ITimeEntry> SaveTimeEntry(ITellaLinConnection connection, ITimeEntry timeEntry, out TimeEntrySaveResult result)
         {
-            throw new NotImplementedException();
+            Store(connection, timeEntry.UserId, new List<ITimeEntry> { timeEntry }, true);
+            result = TimeEntrySaveResult.Ok;
+            return LoadTimeEntries(connection, new[] { timeEntry.Id });
         }
 
         public List<ITimeEntry> SaveTimeEntry(ITellaLinConnection connection, ITimeEntry timeEntry, bool calculateSummary, out TimeEntrySaveResult result)
@@ -248,9 +253,38 @@ namespace TellaLin.Business.Services
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Stores a series as one entry per working day from its first to its last day, each from the
+        /// begin to the end of work of the user's working time model; a series starting at
+        /// <see cref="TimeOfDay.Midday"/> starts the first day at its middle, one ending at Midday ends
+        /// the last day there. Days without work get no entry.
+        /// </summary>
         public List<ITimeEntry> SaveTimeEntrySeries(ITellaLinConnection connection, ITimeEntrySeries entry, out TimeEntrySaveResult result)
         {
-            throw new NotImplementedException();
+            ValidateTimeEntry(connection, entry, true);
+            var user = Factory.UserService.LoadUser(connection, entry.UserId);
+            var entries = new List<ITimeEntry>();
+            for (var date = entry.LogonTime.Date; date <= entry.LogoffTime.Date; date = date.AddDays(1))
+            {
+                var workday = SummaryService.ExpectedWorkday(user, date);
+                if (!workday.HasToWork)
+                {
+                    continue;
+                }
+
+                var middle = workday.BeginOfWork.AddHours(workday.EstimatedDuration / 2d);
+                var day = entry.Clone<TimeEntryStub, ITimeEntryEssentials>();
+                day.Id = Guid.NewGuid();
+                day.IsNew = true;
+                day.LogonTime = date == entry.LogonTime.Date && entry.LogonTimeOfDay == TimeOfDay.Midday ? middle : workday.BeginOfWork;
+                day.LogoffTime = date == entry.LogoffTime.Date && entry.LogoffTimeOfDay == TimeOfDay.Midday ? middle : workday.EndOfWork;
+                day.BreakTime100 = day.LogonTime == workday.BeginOfWork && day.LogoffTime == workday.EndOfWork ? workday.EstimatedBreakTime : 0d;
+                entries.Add(day);
+            }
+
+            Store(connection, entry.UserId, entries, true);
+            result = TimeEntrySaveResult.Ok;
+            return LoadTimeEntries(connection, entries.Select(e => e.Id));
         }
 
         public List<ITimeEntry> SaveTimeEntryCopies(ITellaLinConnection connection, ITimeEntry entry, out TimeEntrySaveResult result)
@@ -263,14 +297,36 @@ namespace TellaLin.Business.Services
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// A new entry of the user on the date, not stored: on the default project, from the end of
+        /// the user's last entry of that day (else the begin of work of his working time model) to the
+        /// end of work, or for an hour where that is not later.
+        /// </summary>
         public ITimeEntry CreateNewTimeEntry(ITellaLinConnection connection, Guid userId, DateTime baseDate)
         {
-            throw new NotImplementedException();
+            var workday = SummaryService.ExpectedWorkday(Factory.UserService.LoadUser(connection, userId), baseDate);
+            var filter = new TimeEntryFilterStub { UserId = userId, LogonTime = baseDate.Date, LogoffTime = baseDate.Date.AddDays(1).AddTicks(-1) };
+            var last = SearchTimeEntries(connection, filter).LastOrDefault();
+            var entry = new TimeEntryStub
+            {
+                UserId = userId,
+                ProjectId = Factory.ProjectService.GetDefaultProjectId(connection),
+                Usage = TimeEntryType.Worktime,
+                LogonTime = last == null ? workday.BeginOfWork : last.LogoffTime
+            };
+            entry.LogoffTime = workday.EndOfWork > entry.LogonTime ? workday.EndOfWork : entry.LogonTime.AddHours(1);
+            entry.RecalcDuration();
+            return entry;
         }
 
         public List<ITimeEntry> LoadTimeEntries(ITellaLinConnection connection, IEnumerable<Guid> timeEntryIds)
         {
-            throw new NotImplementedException();
+            var ids = timeEntryIds.ToList();
+            using (var mapper = CreateMapper(connection))
+            {
+                return mapper.Query<TimeEntry>().Where(e => ids.Contains(e.Id)).OrderBy(e => e.LogonTime).ToList()
+                    .Select(e => (ITimeEntry)ToTimeEntry(mapper, e, new TimeEntryStub())).ToList();
+            }
         }
 
         public void DeleteTimeEntry(ITellaLinConnection connection, Guid timeEntryId)
@@ -283,9 +339,29 @@ namespace TellaLin.Business.Services
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Deletes those of the items that are entries of the user, unless one lies in a locked month,
+        /// and calculates his summaries again from the earliest month deleted.
+        /// </summary>
         public void DeleteTimeEntries(ITellaLinConnection connection, Guid identityId, List<Guid> items)
         {
-            throw new NotImplementedException();
+            var entries = LoadTimeEntries(connection, items).Where(e => e.UserId == identityId).ToList();
+            var locked = entries.FirstOrDefault(e => summaryService.IsSummaryLocked(connection, identityId, e.LogonTime.Month, e.LogonTime.Year));
+            if (locked != null)
+            {
+                throw new SummaryIsLockedException(locked.LogonTime);
+            }
+
+            using (var ta = new Transaction(this, connection))
+            {
+                entries.ForEach(e => ta.Mapper.Delete(typeof(TimeEntry), e.Id));
+                ta.Commit();
+            }
+
+            if (entries.Count > 0)
+            {
+                summaryService.ReCalculateSummaries(connection, identityId, entries.Min(e => e.LogonTime), false);
+            }
         }
 
         public bool CheckTimeEntryOverlapping(ITellaLinConnection connection, ITimeEntry entryToCheckOverlapping)

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using PrilaVia.Data;
 using PrilaVia.Utils;
 using TellaLin.Business.Services.Entities;
@@ -139,6 +142,12 @@ namespace TellaLin.Business.Services
                     profiles = profiles.Where(u => string.Equals(u.LogonName, searchCriteria.LogonName, StringComparison.InvariantCultureIgnoreCase));
                 }
 
+                if (!string.IsNullOrEmpty(searchCriteria.GenericSearch))
+                {
+                    Func<string, bool> contains = text => (text ?? string.Empty).IndexOf(searchCriteria.GenericSearch, StringComparison.InvariantCultureIgnoreCase) >= 0;
+                    profiles = profiles.Where(u => contains(u.LogonName) || contains(u.UserName));
+                }
+
                 if (searchCriteria.UserAccountType != UserAccountType.AllUserAccountTypes)
                 {
                     profiles = profiles.Where(u => u.UserAccountType == searchCriteria.UserAccountType);
@@ -214,9 +223,28 @@ namespace TellaLin.Business.Services
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// A new user account with the rights, settings and working time models of another user; its
+        /// name, e-mail address, password and synchronisation are not copied.
+        /// </summary>
         public IUser CopyUser(ITellaLinConnection connection, string logonName, string[] applicationKeys, Guid copyFromUserId)
         {
-            throw new NotImplementedException();
+            if (UserExists(connection, logonName))
+            {
+                throw new UserAlreadyExistsException(logonName);
+            }
+
+            var user = LoadUser(connection, copyFromUserId);
+            if (user == null)
+            {
+                throw new UserNotFoundException(copyFromUserId.ToString());
+            }
+
+            user.Id = Guid.NewGuid();
+            user.LogonName = logonName;
+            user.UserName = user.Email = user.Md5PassHash = user.Sha256PassHash = user.PasswordSalt = null;
+            user.LastSyncTime = DateTime.MinValue;
+            return SaveUser(connection, user);
         }
 
         public void DeleteUser(ITellaLinConnection connection, Guid deleteUser, DeleteMode deleteMode)
@@ -274,14 +302,30 @@ namespace TellaLin.Business.Services
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// The pictures of the users found. The database stores no pictures, so each has the default
+        /// picture.
+        /// </summary>
         public List<IUserPicture> LoadProfileImages(ITellaLinConnection connection, ImageFormat imageFormat, Guid[] userIds)
         {
-            throw new NotImplementedException();
+            return userIds.Where(id => LoadUser(connection, id) != null)
+                .Select(id => (IUserPicture)new UserPictureStub { UserId = id, Picture = GetDefaultImageData(imageFormat) }).ToList();
         }
 
+        /// <summary>
+        /// A blank PNG picture of the format's size (the original format: 300 x 400).
+        /// </summary>
         public byte[] GetDefaultImageData(ImageFormat imageFormat)
         {
-            throw new NotImplementedException();
+            var size = Regex.Matches(imageFormat.ToString(), @"\d+").Cast<Match>().Select(m => int.Parse(m.Value)).ToList();
+            var width = size.Count == 0 ? 300 : size[0];
+            var height = size.Count == 0 ? 400 : size.Last();
+            using (var bitmap = new Bitmap(width, height))
+            using (var stream = new MemoryStream())
+            {
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                return stream.ToArray();
+            }
         }
 
         public IUser[] ImportUser(ITellaLinConnection connection, IUser[] user)

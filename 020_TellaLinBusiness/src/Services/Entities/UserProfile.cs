@@ -47,6 +47,7 @@ namespace TellaLin.Business.Services.Entities
         public double DefaultPreviousLeavePerDay { get; set; }
         public double DefaultRemainingLeaveAsDays { get; set; }
         public double? DefaultRemainingLeave { get; set; }
+        public DateTime LastSyncTime { get; set; }
 
         public override IValueObject CreateNewObject()
         {
