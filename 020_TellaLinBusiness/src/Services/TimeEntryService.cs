@@ -257,11 +257,17 @@ namespace TellaLin.Business.Services
         /// Stores a series as one entry per working day from its first to its last day, each from the
         /// begin to the end of work of the user's working time model; a series starting at
         /// <see cref="TimeOfDay.Midday"/> starts the first day at its middle, one ending at Midday ends
-        /// the last day there. Days without work get no entry.
+        /// the last day there. Days without work get no entry. A series on a task has the task's usage.
         /// </summary>
         public List<ITimeEntry> SaveTimeEntrySeries(ITellaLinConnection connection, ITimeEntrySeries entry, out TimeEntrySaveResult result)
         {
             ValidateTimeEntry(connection, entry, true);
+            using (var mapper = CreateMapper(connection))
+            {
+                var task = mapper.FlatLoad(typeof(ProjectTask), entry.TaskId) as ProjectTask;
+                entry.Usage = task == null ? entry.Usage : task.Usage;
+            }
+
             var user = Factory.UserService.LoadUser(connection, entry.UserId);
             var entries = new List<ITimeEntry>();
             for (var date = entry.LogonTime.Date; date <= entry.LogoffTime.Date; date = date.AddDays(1))
