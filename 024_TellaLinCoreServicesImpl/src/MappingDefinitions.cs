@@ -81,6 +81,7 @@ namespace TellaLin.Core.Services
                     .AssertConfigurationIsValid();
                 Mapper.CreateMap<TimeEntrySaveDto, TimeEntryStub>()
                     .ForMember(entry => entry.BreakTime100, opt => opt.MapFrom(src => src.BreakTime))
+                    .ForMember(entry => entry.BreakTime, opt => opt.Ignore())
                     .ForMember(entry => entry.IsPaid, opt => opt.MapFrom(src => src.HasBeenPaid))
                     .IgnoreUnmappedProperties()
                     .AssertConfigurationIsValid();

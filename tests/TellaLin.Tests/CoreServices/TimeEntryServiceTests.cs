@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PrilaVia.Utils.Mapping;
+using TellaLin.Core.Services;
+using TellaLin.Core.Services.AuthenticationService.Dto;
+using TellaLin.Core.Services.TimeEntryService.Dto;
+using TellaLin.Enums.TimeEntries;
+using TellaLin.Enums.Users;
+using Xunit;
+
+namespace TellaLin.Tests.CoreServices
+{
+    /// <summary>
+    /// Completed time entries through TimeEntryServiceImpl: the editor's create, save, load and
+    /// delete, and the terminal module's series.
+    /// </summary>
+    public class TimeEntryServiceTests : IDisposable
+    {
+        private readonly ServicesDatabase db = new ServicesDatabase();
+        private readonly TimeEntryServiceImpl service = new TimeEntryServiceImpl();
+        private readonly TpAuthentication anna = ServicesDatabase.LogOn("anna");
+        private readonly Guid alphaId;
+
+        public TimeEntryServiceTests()
+        {
+            db.CreateUser("anna", UserRights.Edit);
+            db.CreateUser("bob", UserRights.Edit);
+            alphaId = db.CreateProject("Alpha").Id;
+        }
+
+        public void Dispose()
+        {
+            db.Dispose();
+        }
+
+        private static TimeEntrySaveDto ToSaveDto(TimeEntryDto entry)
+        {
+            return new TimeEntrySaveDto
+            {
+                Id = entry.Id, LogonTime = entry.LogonTime, LogoffTime = entry.LogoffTime, BreakTime = entry.BreakTime,
+                ProjectId = entry.ProjectId, TaskId = entry.TaskId, CustomerId = entry.CustomerId, Description = entry.Description, Usage = entry.Usage
+            };
+        }
+
+        [Fact]
+        public void ANewEntryIsSavedLoadedAndDeleted()
+        {
+            TpFault fault;
+            var monday = new DateTime(2024, 3, 4);
+            var entry = service.CreateNewTimeEntry(out fault, anna, monday);
+            Assert.Equal(monday.AddHours(8), entry.LogonTime);
+            Assert.Equal(monday.AddHours(16), entry.LogoffTime);
+
+            entry.ProjectId = alphaId;
+            entry.Description = "planning";
+            service.ValidateAndSaveTimeEntry(out fault, anna, ToSaveDto(entry));
+            Assert.Null(fault);
+            var loaded = Assert.Single(service.LoadTimeEntries(out fault, anna, new List<Guid> { entry.Id }));
+            Assert.Equal("Alpha", loaded.ProjectName);
+            Assert.Equal(8d, loaded.WorkTime, 2);
+            Assert.Empty(service.LoadTimeEntries(out fault, ServicesDatabase.LogOn("bob"), new List<Guid> { entry.Id }));
+
+            Assert.Equal(monday.AddHours(16), service.CreateNewTimeEntry(out fault, anna, monday).LogonTime);
+            Assert.Null(service.DeleteTimeEntries(anna, new List<Guid> { entry.Id }));
+            Assert.Empty(service.LoadTimeEntries(out fault, anna, new List<Guid> { entry.Id }));
+        }
+
+        [Fact]
+        public void AnEntryWithoutProjectOrOfAnotherUserIsRefused()
+        {
+            TpFault fault;
+            var entry = service.CreateNewTimeEntry(out fault, anna, new DateTime(2024, 3, 4));
+            entry.ProjectId = Guid.Empty;
+            service.ValidateAndSaveTimeEntry(out fault, anna, ToSaveDto(entry));
+            Assert.Equal(typeof(TellaLin.Interfaces.TimeEntryService.ProjectIsRequiredException).FullName, fault.FaultType);
+
+            entry.ProjectId = alphaId;
+            service.ValidateAndSaveTimeEntry(out fault, anna, ToSaveDto(entry));
+            service.ValidateAndSaveTimeEntry(out fault, ServicesDatabase.LogOn("bob"), ToSaveDto(entry));
+            Assert.Equal(AuthenticationFailure.DataBelongsToDifferentProfile, ((TpAuthenticationFault)fault).Failure);
+        }
+
+        [Fact]
+        public void ASeriesBooksEachWorkingDayFromItsMiddleOnTheFirstDay()
+        {
+            TpFault fault;
+            var series = new TimeEntrySeriesDto
+            {
+                ProjectId = alphaId,
+                LogonDate = new DateTime(2024, 3, 8),
+                LogonTimeOfDay = TimeOfDay.Midday,
+                LogoffDate = new DateTime(2024, 3, 12),
+                LogoffTimeOfDay = TimeOfDay.Evening
+            };
+            service.ValidateAndSaveTimeEntrySeries(out fault, anna, series);
+            Assert.Null(fault);
+
+            var filter = new TellaLin.Dao.TimeEntries.TimeEntryFilterStub { LogonTime = DateTime.MinValue, LogoffTime = DateTime.MinValue };
+            var stored = TellaLin.Business.Factory.TimeEntryService.SearchTimeEntries(db.Connection, filter);
+            Assert.Equal(new[] { 8, 11, 12 }, stored.Select(e => e.LogonTime.Day));
+            Assert.Equal(new DateTime(2024, 3, 8, 12, 0, 0), stored[0].LogonTime);
+            Assert.Equal(new DateTime(2024, 3, 12, 16, 0, 0), stored[2].LogoffTime);
+        }
+    }
+}
