@@ -163,11 +163,18 @@ namespace TellaLin.Core.Services
             });
         }
 
+        /// <summary>
+        /// Changes the project, task, customer and description of the running entry.
+        /// </summary>
         public ActiveTimeEntryDto ValidateAndSaveRestrictedActiveTimeEntry(out TpFault fault, TpAuthentication authentication, TimeEntryRestrictedSaveDto activeTimeEntry)
         {
             return Execute(authentication, CorePermissions.CAN_LOGON, out fault, connection =>
             {
                 var active = RunningEntry(connection, "ValidateAndSaveRestrictedActiveTimeEntry");
+                active.ProjectId = activeTimeEntry.ProjectId;
+                active.TaskId = activeTimeEntry.TaskId;
+                active.CustomerId = activeTimeEntry.CustomerId;
+                active.Description = activeTimeEntry.Description;
                 return Save(connection, active);
             });
         }

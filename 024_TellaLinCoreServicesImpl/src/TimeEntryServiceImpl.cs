@@ -51,16 +51,31 @@ namespace TellaLin.Core.Services
 
                 entry.UserId = IdentityId;
                 TimeEntrySaveResult result;
-                return ToSaveResultDto(Factory.TimeEntryService.SaveTimeEntry(connection, entry, out result), result);
+                Factory.TimeEntryService.SaveTimeEntry(connection, entry, out result);
+                return new TimeEntrySaveResultDto();
             });
         }
 
+        /// <summary>
+        /// Changes the project, task, customer and description of one of the identity's entries.
+        /// </summary>
         public TimeEntrySaveResultDto ValidateAndSaveRestrictedTimeEntry(out TpFault fault, TpAuthentication authentication, TimeEntryRestrictedSaveDto timeEntry)
         {
             return Execute(authentication, CorePermissions.CAN_LOGON, out fault, connection =>
             {
+                var entry = Load(connection, new[] { timeEntry.Id }).SingleOrDefault();
+                if (entry == null)
+                {
+                    throw new DataBelongsToDifferentProfileException();
+                }
+
+                entry.ProjectId = timeEntry.ProjectId;
+                entry.TaskId = timeEntry.TaskId;
+                entry.CustomerId = timeEntry.CustomerId;
+                entry.Description = timeEntry.Description;
                 TimeEntrySaveResult result;
-                return ToSaveResultDto(new List<ITimeEntry>(), TimeEntrySaveResult.NotSaved);
+                Factory.TimeEntryService.SaveTimeEntry(connection, entry, out result);
+                return new TimeEntrySaveResultDto();
             });
         }
 
@@ -82,18 +97,14 @@ namespace TellaLin.Core.Services
                 var series = Mapper.Map<TimeEntrySeriesDto, TimeEntrySeriesStub>(timeEntrySeries);
                 series.UserId = IdentityId;
                 TimeEntrySaveResult result;
-                return ToSaveResultDto(Factory.TimeEntryService.SaveTimeEntrySeries(connection, series, out result), result);
+                Factory.TimeEntryService.SaveTimeEntrySeries(connection, series, out result);
+                return new TimeEntrySaveResultDto();
             });
         }
 
         private static List<ITimeEntry> Load(ITellaLinConnection connection, IEnumerable<Guid> timeEntryIds)
         {
             return Factory.TimeEntryService.LoadTimeEntries(connection, timeEntryIds).Where(e => e.UserId == IdentityId).ToList();
-        }
-
-        private static TimeEntrySaveResultDto ToSaveResultDto(List<ITimeEntry> entries, TimeEntrySaveResult result)
-        {
-            return new TimeEntrySaveResultDto();
         }
     }
 }

@@ -82,6 +82,24 @@ namespace TellaLin.Tests.CoreServices
         }
 
         [Fact]
+        public void ARestrictedSaveChangesTheDescriptionButNotTheTimes()
+        {
+            TpFault fault;
+            var entry = service.CreateNewTimeEntry(out fault, anna, new DateTime(2024, 3, 4));
+            entry.ProjectId = alphaId;
+            service.ValidateAndSaveTimeEntry(out fault, anna, ToSaveDto(entry));
+
+            var restricted = new TimeEntryRestrictedSaveDto { Id = entry.Id, ProjectId = alphaId, Description = "changed" };
+            service.ValidateAndSaveRestrictedTimeEntry(out fault, anna, restricted);
+            var loaded = service.LoadTimeEntries(out fault, anna, new List<Guid> { entry.Id }).Single();
+            Assert.Equal("changed", loaded.Description);
+            Assert.Equal(entry.LogonTime, loaded.LogonTime);
+
+            service.ValidateAndSaveRestrictedTimeEntry(out fault, ServicesDatabase.LogOn("bob"), restricted);
+            Assert.Equal(AuthenticationFailure.DataBelongsToDifferentProfile, ((TpAuthenticationFault)fault).Failure);
+        }
+
+        [Fact]
         public void ASeriesBooksEachWorkingDayFromItsMiddleOnTheFirstDay()
         {
             TpFault fault;
