@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using TellaLin.Business;
 using TellaLin.Business.Modules.CoreDb;
 using TellaLin.Core.Services.AuthenticationService.Dto;

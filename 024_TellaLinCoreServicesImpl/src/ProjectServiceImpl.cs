@@ -7,7 +7,6 @@ using TellaLin.Business.Modules.CoreDb;
 using TellaLin.Core.Services.AuthenticationService.Dto;
 using TellaLin.Core.Services.CustomerService.Dto;
 using TellaLin.Core.Services.ProjectService.Dto;
-using TellaLin.Dao;
 using TellaLin.Dao.Customers;
 using TellaLin.Dao.Projects;
 

@@ -12,7 +12,6 @@ using TellaLin.Core.Services.TimeEntryService.Dto;
 using TellaLin.Dao.Projects;
 using TellaLin.Dao.TimeEntries;
 using TellaLin.Dao.Users;
-using TellaLin.Enums.Projects;
 
 namespace TellaLin.Core.Services
 {

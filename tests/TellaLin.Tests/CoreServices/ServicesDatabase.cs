@@ -1,28 +1,25 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using PrilaVia.Utils;
 using PrilaVia.Utils.IoC;
+using PrilaVia.Utils.Registry;
 using TellaLin.Business.Modules.CoreDb;
-using TellaLin.Business.Services.Entities;
 using TellaLin.Common.DataAccess;
 using TellaLin.Core.Services;
 using TellaLin.Core.Services.AuthenticationService.Dto;
+using TellaLin.Core.Services.Data;
 using TellaLin.Dao;
 using TellaLin.Dao.Users;
-using TellaLin.Enums.Core;
 using TellaLin.Enums.Users;
 using TellaLin.Interfaces.LicensingService;
 using TellaLin.Module.Infrastructure.DatabaseProvider;
 using TellaLin.Tests.Business;
-using TellaLin.Module.Infrastructure.Core;
-using TellaLin.Module.Infrastructure.UpdateService;
 using LicensingState = TellaLin.Module.Infrastructure.LicensingService.LicensingState;
 
 namespace TellaLin.Tests.CoreServices
 {
     /// <summary>
-    /// A core database for the core services of this test's thread: the host's connection provider
+    /// A core database for the core services of this test's thread: the server's connection provider
     /// names it, and, when the test says so, its users hold a licence (the test's own answer behind
     /// the licence check).
     /// </summary>
@@ -42,7 +39,7 @@ namespace TellaLin.Tests.CoreServices
             {
                 if (!isBound)
                 {
-                    IoC.Kernel.Bind<IConnectionProvider>().ToMethod(context => new ThisDatabase(current.Connection.ConnectionString)).When(request => current != null);
+                    IoC.Kernel.Bind<IConnectionProvider>().ToMethod(context => current.ConnectionProvider()).When(request => current != null);
                     IoC.Kernel.Bind<ILicensingService>().To<Licensed>().When(request => current != null && current.IsLicensed);
                     isBound = true;
                 }
@@ -57,6 +54,16 @@ namespace TellaLin.Tests.CoreServices
         }
 
         public bool IsLicensed { get; set; }
+
+        /// <summary>
+        /// A server's connection provider whose settings name this database.
+        /// </summary>
+        private IConnectionProvider ConnectionProvider()
+        {
+            var settings = new InMemoryRegistry();
+            settings.SetValue("DefaultConnection", Connection.ConnectionString);
+            return new ServerConnectionProvider(settings);
+        }
 
         public IUser CreateUser(string logonName, UserRights rights, string password = "")
         {
@@ -92,44 +99,6 @@ namespace TellaLin.Tests.CoreServices
         {
             current = null;
             database.Dispose();
-        }
-
-        /// <summary>
-        /// The host's connection provider, naming this database.
-        /// </summary>
-        private class ThisDatabase : IConnectionProvider
-        {
-            private readonly string connectionString;
-
-            public ThisDatabase(string connectionString)
-            {
-                this.connectionString = connectionString;
-            }
-
-            public string GetDefaultConnection()
-            {
-                return connectionString;
-            }
-
-            public void SetDefaultConnection(string connectionString)
-            {
-                throw new NotSupportedException();
-            }
-
-            public TpFault UpdateDatabase(string connectionString, string logonName, string password, ModuleUpdateInformDelegate updateInfo)
-            {
-                throw new NotSupportedException();
-            }
-
-            public ClientSetting ServiceBinding
-            {
-                get { return ClientSetting.LocalMachine; }
-            }
-
-            public int DefaultSqlTimeout
-            {
-                get { return 30; }
-            }
         }
 
         /// <summary>
