@@ -49,6 +49,8 @@ namespace TellaLin.Tests.CoreServices
             Assert.Contains("logging@manage", functions);
             Assert.DoesNotContain("core@administrate", functions);
             Assert.Equal(new[] { "anna" }, service.GetEntitledUserProfiles(out fault, ServicesDatabase.LogOn("anna", "secret")).Select(u => u.LogonName));
+            Assert.Equal(new[] { "anna" }, service.GetLicensedUserProfiles(out fault, ServicesDatabase.LogOn("anna", "secret"), ProKeys).Select(u => u.LogonName));
+            Assert.Empty(service.SearchAuthorizedUsers(out fault, ServicesDatabase.LogOn("anna", "secret"), new UserSearchDto { GenericSearch = "bo" }));
 
             Assert.Null(service.SetPassword(ServicesDatabase.LogOn("anna", "secret"), PrilaVia.Utils.Md5Crypt.ComputeHash("new")));
             service.ValidateAuthentication(out fault, ServicesDatabase.LogOn("anna", "new"), ProKeys);
@@ -77,6 +79,7 @@ namespace TellaLin.Tests.CoreServices
             service.ValidateAuthentication(out fault, ServicesDatabase.LogOn("bob"), ProKeys);
             var licenseFault = Assert.IsType<TpLicenseFault>(fault);
             Assert.Equal(LicensingState.NoLicense, licenseFault.LicensingState);
+            Assert.Empty(service.GetLicensedUserProfiles(out fault, ServicesDatabase.LogOn("bob"), ProKeys));
         }
 
         [Fact]

@@ -36,6 +36,7 @@ namespace TellaLin.Tests.CoreServices
         {
             TpFault fault;
             List<string> permissions;
+            Assert.True(new TpAuthenticationService().GetAutoRegistration(out fault, ServicesDatabase.LogOn("anna")).IsAutoregistrationAllowed);
             var anna = service.CreateNewUserProfile(out fault, out permissions, ServicesDatabase.LogOn("anna", "secret"), "Anna", null, ProKeys, true);
             Assert.Null(fault);
             Assert.Equal(UserRights.Edit, anna.UserRights);

@@ -4,10 +4,13 @@ using System.Linq;
 using PrilaVia.Utils;
 using TellaLin.Core.Services;
 using TellaLin.Core.Services.AuthenticationService.Dto;
+using TellaLin.Core.Services.TimeEntryLoggingService.Dto;
 using TellaLin.Core.Services.TimeEntryService.Dto;
+using TellaLin.Enums.Settings;
 using TellaLin.Enums.TimeEntries;
 using TellaLin.Enums.Users;
 using TellaLin.Interfaces.Core;
+using TellaLin.Interfaces.TimeEntryService;
 using Xunit;
 
 namespace TellaLin.Tests.CoreServices
@@ -61,6 +64,27 @@ namespace TellaLin.Tests.CoreServices
             Assert.Contains(context.ActiveProjects, p => p.ProjectName == "Alpha" && p.TaskList.Single().TaskNameId == "Design");
             Assert.Single(context.TodayEntries);
             Assert.Equal("anna", context.Settings.UserProfile.LogonName);
+        }
+
+        [Fact]
+        public void TheRunningEntryAndTheRecordingModeAreChangedByTheEditors()
+        {
+            TpFault fault;
+            List<TimeEntryDto> today;
+            var active = service.StartWorkTimeLogging(out fault, out today, anna, alphaId, null, null, "work", null);
+            active.Description = "changed";
+            Assert.Equal("changed", service.ValidateAndSaveActiveTimeEntry(out fault, anna, active).Description);
+            active.LogonTime = TimeHelper.Now().AddHours(1);
+            service.ValidateAndSaveActiveTimeEntry(out fault, anna, active);
+            Assert.Equal(typeof(LogonTimeIsTooFarInFutureException).FullName, fault.FaultType);
+
+            var settings = service.GetLoggingContext(out fault, anna).Settings;
+            settings.RecordingMode = RecordingMode.Orwell;
+            Assert.Null(service.SaveLoggingSettings(anna, new List<LoggingSettingsDto> { settings }));
+            Assert.Equal(RecordingMode.Orwell, service.GetLoggingContext(out fault, anna).Settings.RecordingMode);
+            TimeSpan? committed;
+            service.EndLogging(out fault, out committed, out today, anna, null);
+            Assert.Equal(typeof(MethodNotAvailableException).FullName, fault.FaultType);
         }
 
         [Fact]
