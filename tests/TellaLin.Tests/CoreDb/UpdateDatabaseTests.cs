@@ -6,6 +6,7 @@ using PrilaVia.Data;
 using TellaLin.Business.Modules;
 using TellaLin.Business.Modules.CoreDb;
 using TellaLin.Dao;
+using TellaLin.Enums.Core;
 using TellaLin.Interfaces.DatabaseProvider;
 using TellaLin.Module.Infrastructure.Configuration;
 using TellaLin.Module.Infrastructure.DatabaseProvider;
@@ -16,7 +17,8 @@ namespace TellaLin.Tests.CoreDb
     /// <summary>
     /// Creates and checks databases the way 018's ClientConnectionProvider.UpdateDatabase does: the
     /// update services of the installed modules (core first) until none applies, then the integrity
-    /// check of each module.
+    /// check of each module. The client is one of the TellaLin Pro line, whose databases also hold
+    /// the tables of the module Datafox.
     /// </summary>
     public class UpdateDatabaseTests : IDisposable
     {
@@ -24,8 +26,19 @@ namespace TellaLin.Tests.CoreDb
 
         private readonly List<ITechModuleInformation> modules = new ModuleProvider().GetInstalledModules();
 
+        private readonly TellaLin.Datafox.TechModuleInformation.TpClientSection clientSection = new TellaLin.Datafox.TechModuleInformation.TpClientSection();
+
+        private readonly string applicationKey;
+
+        public UpdateDatabaseTests()
+        {
+            applicationKey = clientSection.GetValue("ApplicationKey", string.Empty);
+            clientSection.SetValue("ApplicationKey", ApplicationKeys.TELLALIN_PRO);
+        }
+
         public void Dispose()
         {
+            clientSection.SetValue("ApplicationKey", applicationKey);
             File.Delete(file);
         }
 
@@ -66,10 +79,12 @@ namespace TellaLin.Tests.CoreDb
             var informed = UpdateDatabase(connection.ConnectionString);
 
             Assert.Contains("TpCoreDb 2.91 TpCoreDb.Access.ddl", informed);
+            Assert.Contains("Datafox 1.80 DatafoxInit.Access.sql", informed);
             provider.IsDatabaseAvailable(connection);
             provider.IsDatabaseValid(connection);
             var infos = modules.SelectMany(m => m.GetDatabaseProvider().CheckDatabaseIntegrity(connection.ConnectionString)).ToList();
             Assert.Contains(infos, i => i.TableName == "TP_USERS");
+            Assert.Contains(infos, i => i.TableName == "DF_TRANSPONDER_DEVICE");
             Assert.All(infos, i => Assert.Equal(IntegrityState.Ok, i.State));
             Assert.Equal("2.91", provider.CurrentDatabaseVersion(connection.ConnectionString).Version);
         }
