@@ -12,6 +12,7 @@ using TellaLin.Interfaces.DatabaseProvider;
 using TellaLin.Interfaces.LicensingService;
 using TellaLin.Module.Infrastructure.DatabaseProvider;
 using TellaLin.Utils;
+using TellaLin.Wpf.Common.UI.Configuration;
 using LicensingState = TellaLin.Module.Infrastructure.LicensingService.LicensingState;
 
 namespace TellaLin.Xtras
@@ -31,13 +32,18 @@ namespace TellaLin.Xtras
         }
 
         /// <summary>
-        /// Binds the client's connection provider and takes the user interface language from the
-        /// settings (the current one where none is set). The owner is the client's window, none for a
-        /// console.
+        /// Binds the client's connection provider and client settings, and takes the user interface
+        /// language from the settings (the current one where none is set). The owner is the client's
+        /// window, none for a console.
         /// </summary>
         public static void Initialize(IWin32Window owner)
         {
             ClientConnectionProvider.BindClientDatabaseProvider();
+            if (!IoC.Kernel.IsRegistered<IClientRegistry>())
+            {
+                ClientRegistry.InitBindings();
+            }
+
             var culture = ClientFactory.LocalizationProvider.CurrentCultureInfo;
             if (culture != null)
             {
