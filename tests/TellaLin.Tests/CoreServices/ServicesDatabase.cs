@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using PrilaVia.Utils;
 using PrilaVia.Utils.IoC;
 using PrilaVia.Utils.Registry;
@@ -14,7 +13,6 @@ using TellaLin.Enums.Users;
 using TellaLin.Interfaces.LicensingService;
 using TellaLin.Module.Infrastructure.DatabaseProvider;
 using TellaLin.Tests.Business;
-using LicensingState = TellaLin.Module.Infrastructure.LicensingService.LicensingState;
 
 namespace TellaLin.Tests.CoreServices
 {
@@ -99,26 +97,6 @@ namespace TellaLin.Tests.CoreServices
         {
             current = null;
             database.Dispose();
-        }
-
-        /// <summary>
-        /// A licensing service whose every user holds a licence for the first application key.
-        /// </summary>
-        private class Licensed : TellaLin.Business.Services.TpClientLicensingService, ILicensingService
-        {
-            private readonly string[] keys;
-
-            public Licensed(string[] applicationKeys) : base(applicationKeys)
-            {
-                keys = applicationKeys;
-            }
-
-            public new LicensingState GetLicensingState(ITellaLinConnection connection, Guid userId, out int daysLeft, out string applicationKey)
-            {
-                daysLeft = 365;
-                applicationKey = keys.First();
-                return LicensingState.LicenseFound;
-            }
         }
     }
 }
