@@ -198,12 +198,16 @@ namespace TellaLin.Tests.Programs
             StartTwoHoursAgo();
             Run("/principal:anna", "/end");
             var day = Entries(anna).Single().LogonTime;
+            var overtime = Factory.SummaryService.LoadSummary(session.Database.Connection, anna.Id, day.Month, day.Year).TotalOvertime;
+            var user = Factory.UserService.LoadUser(session.Database.Connection, anna.Id);
+            user.PreviousOvertime = 5d;
+            Factory.UserService.SaveUser(session.Database.Connection, user);
 
             Assert.Contains("No sufficient rights", Run("/principal:anna", "/recalcAll"));
-            Assert.Null(Factory.SummaryService.LoadSummary(session.Database.Connection, anna.Id, day.Month, day.Year));
+            Assert.Equal(overtime, Factory.SummaryService.LoadSummary(session.Database.Connection, anna.Id, day.Month, day.Year).TotalOvertime, 2);
 
             Assert.Contains("Neuberechnen der Daten für: anna", Run("/principal:boss", "/pwd:secret", "/recalcAll"));
-            Assert.NotNull(Factory.SummaryService.LoadSummary(session.Database.Connection, anna.Id, day.Month, day.Year));
+            Assert.Equal(overtime + 5d, Factory.SummaryService.LoadSummary(session.Database.Connection, anna.Id, day.Month, day.Year).TotalOvertime, 2);
         }
 
         [Fact]
