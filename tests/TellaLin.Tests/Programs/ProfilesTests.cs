@@ -11,6 +11,8 @@ using TellaLin.Business;
 using TellaLin.Business.Client;
 using TellaLin.Dao.TimeEntries;
 using TellaLin.Dao.Users;
+using TellaLin.Enums.Core;
+using TellaLin.Enums.TimeEntries;
 using TellaLin.Enums.Users;
 using TellaLin.Interfaces.TimeEntryService;
 using TellaLin.Profiles;
