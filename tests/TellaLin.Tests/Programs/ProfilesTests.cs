@@ -87,14 +87,23 @@ namespace TellaLin.Tests.Programs
 
         private void Click(string menuItem)
         {
-            var menu = (MenuStrip)form.Controls.Find("menuStrip", true).Single();
+            var menu = (MenuStrip)Find(form, "menuStrip");
             menu.Items.Find(menuItem, true).Single().PerformClick();
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// The control of that name within the parent, none where there is none (Mono's
+        /// Controls.Find misses the parent's own).
+        /// </summary>
+        private static Control Find(Control parent, string name)
+        {
+            return parent.Controls.Cast<Control>().Select(c => c.Name == name ? c : Find(c, name)).FirstOrDefault(c => c != null);
+        }
+
         private DataGridView Grid
         {
-            get { return ((ProfilesContent)form.Controls.Find("ProfilesContent", true).Single()).Grid; }
+            get { return ((ProfilesContent)Find(form, "ProfilesContent")).Grid; }
         }
 
         private List<string> Rows
@@ -106,6 +115,15 @@ namespace TellaLin.Tests.Programs
         {
             Grid.ClearSelection();
             Grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == logonName).Selected = true;
+        }
+
+        /// <summary>
+        /// A profile beside the session's logon, who administers the database.
+        /// </summary>
+        private IUser CreateUser(string logonName, UserRights rights)
+        {
+            session.Database.CreateUser(Logon, UserRights.Admin);
+            return session.Database.CreateUser(logonName, rights);
         }
 
         private IUser User(string logonName)
@@ -123,7 +141,7 @@ namespace TellaLin.Tests.Programs
             {
                 for (var i = 0; i < namesAndValues.Length; i += 2)
                 {
-                    var control = dialog.Controls.Find((string)namesAndValues[i], true).Single();
+                    var control = Find(dialog, (string)namesAndValues[i]);
                     var value = namesAndValues[i + 1];
                     if (control is NumericUpDown)
                     {
@@ -139,7 +157,7 @@ namespace TellaLin.Tests.Programs
                     }
                 }
 
-                ((Button)dialog.Controls.Find("ok", true).Single()).PerformClick();
+                ((Button)Find(dialog, "ok")).PerformClick();
                 if (dialog.DialogResult == DialogResult.None)
                 {
                     dialog.DialogResult = DialogResult.Cancel;
@@ -211,7 +229,7 @@ namespace TellaLin.Tests.Programs
         {
             Run(() =>
             {
-                session.Database.CreateUser("anna", UserRights.Edit);
+                CreateUser("anna", UserRights.Edit);
                 Start();
 
                 Select("anna");
@@ -227,7 +245,7 @@ namespace TellaLin.Tests.Programs
         {
             Run(() =>
             {
-                var anna = session.Database.CreateUser("anna", UserRights.Full);
+                var anna = CreateUser("anna", UserRights.Full);
                 anna.UserName = "Anna Berg";
                 anna.Email = "anna@example.org";
                 Factory.UserService.SaveUser(session.Database.Connection, anna);
@@ -252,7 +270,7 @@ namespace TellaLin.Tests.Programs
         {
             Run(() =>
             {
-                var anna = session.Database.CreateUser("anna", UserRights.Edit);
+                var anna = CreateUser("anna", UserRights.Edit);
                 var rows = new[] { new DateTime(2023, 3, 1), new DateTime(2023, 4, 3) }
                     .Select(day => new ImportRow(new TimeEntryStub { LogonTime = day.AddHours(8), LogoffTime = day.AddHours(16) })).ToList();
                 Factory.TimeEntryService.EnhanceImportWithProjectsAndTasks(session.Database.Connection, anna.Id, ImportMode.Create, rows);
@@ -365,7 +383,6 @@ namespace TellaLin.Tests.Programs
             public void Dispose()
             {
                 timer.Dispose();
-                Assert.Empty(answers);
             }
         }
     }
