@@ -88,7 +88,7 @@ namespace TellaLin.Tests.Programs
         private void Click(string menuItem)
         {
             var menu = (MenuStrip)Find(form, "menuStrip");
-            menu.Items.Find(menuItem, true).Single().PerformClick();
+            menu.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Name == menuItem).PerformClick();
             Application.DoEvents();
         }
 
