@@ -205,20 +205,20 @@ namespace TellaLin.Profiles.Content
         }
 
         /// <summary>
-        /// Creates the profiles on the clipboard in this database; cut ones are then deleted from
-        /// the database they were cut from.
+        /// Creates the profiles on the clipboard (its CSV, read by the user profile import) in this
+        /// database; cut ones are then deleted from the database they were cut from.
         /// </summary>
         public void OnPasteUserProfiles(object sender, EventArgs e)
         {
             Run(() =>
             {
                 var data = Clipboard.GetDataObject();
-                if (data == null || !data.GetDataPresent(DataFormats.Text))
+                if (data == null || !data.GetDataPresent(DataFormats.CommaSeparatedValue))
                 {
                     return;
                 }
 
-                var lines = ((string)data.GetData(DataFormats.Text)).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                var lines = Convert.ToString(data.GetData(DataFormats.CommaSeparatedValue)).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (var profile in IoC.Kernel.Get<IUserProfileExportImportService>().ImportData(lines))
                 {
                     var user = userService.CreateUser(Connection, profile.Profile.LogonName, Factory.ClientApplicationKeys, profile.Rights.UserRights);
@@ -277,8 +277,8 @@ namespace TellaLin.Profiles.Content
 
         /// <summary>
         /// The selected profiles as the user profile export service lays them out for the
-        /// clipboard; its text goes on the clipboard with the command (Mono's clipboard carries
-        /// text, not the wrapper's streams).
+        /// clipboard; its text and its CSV, which the import reads back, go on the clipboard as
+        /// strings with the command (Mono's clipboard carries strings, not the wrapper's streams).
         /// </summary>
         private void ToClipboard(ClipboardCommand command)
         {
@@ -292,6 +292,7 @@ namespace TellaLin.Profiles.Content
             var wrapper = IoC.Kernel.Get<IUserProfileExportImportService>().CreateClipboardData(Columns, users.Select(ToDto), viewingSystem, command);
             var data = new DataObject();
             data.SetData(DataFormats.Text, Encoding.UTF8.GetString(((MemoryStream)wrapper.GetData(DataFormats.Text)).ToArray()));
+            data.SetData(DataFormats.CommaSeparatedValue, Encoding.UTF8.GetString(((MemoryStream)wrapper.GetData(DataFormats.CommaSeparatedValue)).ToArray()));
             data.SetData(typeof(ClipboardCommand).FullName, command.ToString());
             Clipboard.SetDataObject(data, true);
             cutFrom = command == ClipboardCommand.Move ? Connection.Copy() : null;
