@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using PrilaVia.Model.PublicHolidays;
+using TellaLin.Business.Client;
+using TellaLin.ClientInterfaces.ImportService;
+using TellaLin.Dao;
+using TellaLin.Tests.Programs;
+using Xunit;
+
+namespace TellaLin.Tests.Client
+{
+    /// <summary>
+    /// The client services ClientFactory binds, as the programs start them: the settings in the INI
+    /// file, the CSV import, the languages offered and the holiday files.
+    /// </summary>
+    [Collection("Client programs")]
+    public class ClientServicesTests : IDisposable
+    {
+        private readonly ClientSession session = new ClientSession();
+
+        public void Dispose()
+        {
+            session.Dispose();
+        }
+
+        [Fact]
+        public void TheDefaultConnectionLeadsTheLastConnectionsAndIsStoredEncrypted()
+        {
+            var provider = ClientFactory.TpClientGuiProvider;
+            var other = new TellaLinConnection(Path.Combine(Path.GetTempPath(), "other.mdb"));
+
+            provider.SetDefaultConnection(other);
+            provider.SetDefaultConnection(session.Database.Connection);
+
+            Assert.Equal(session.Database.Connection.DatabaseFile, provider.GetDefaultConnection().DatabaseFile);
+            Assert.Equal(new[] { session.Database.Connection.DatabaseFile, other.DatabaseFile }, provider.GetLastConnections().Select(c => c.DatabaseFile).Take(2));
+            var ini = File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TellaLin", "TellaLin.ini"));
+            Assert.DoesNotContain("other.mdb", ini);
+        }
+
+        [Fact]
+        public void SettingsAreReadBackAsTheyWereSaved()
+        {
+            var settings = ClientFactory.TpClientGuiProvider.LoadRegWatcherSettings();
+            settings.DockedTo = "Left";
+            settings.Opacity = 70;
+            settings.IsCustomerAvailableAtLogonScreen = true;
+
+            ClientFactory.TpClientGuiProvider.SaveRegWatcherSettings(settings);
+
+            var read = ClientFactory.TpClientGuiProvider.LoadRegWatcherSettings();
+            Assert.Equal("Left", read.DockedTo);
+            Assert.Equal(70, read.Opacity);
+            Assert.True(read.IsCustomerAvailableAtLogonScreen);
+        }
+
+        [Fact]
+        public void AnImportNeedsDataLinesUnderAHeaderOfKnownColumns()
+        {
+            var import = ClientFactory.TimeEntryExportService;
+
+            Assert.Throws<NoImportDataFoundException>(() => import.ImportData(new[] { "HeaderDate;HeaderStart;HeaderEnd" }));
+            var refused = Assert.Throws<HeaderNotValidException>(() => import.ImportData(new[] { "HeaderDate;Hours", "2023-03-01;8" }));
+            Assert.Equal("Hours", refused.Header);
+            var entry = import.ImportData(new[] { "HeaderDate;HeaderStart;HeaderEnd", "2023-03-01;08:00;12:30", "2023-03-02;08:00;" }).ToList();
+            Assert.Equal(new DateTime(2023, 3, 1, 12, 30, 0), entry[0].LogoffTime);
+            Assert.False(entry[0].IsVirtual);
+            Assert.True(entry[1].IsVirtual);
+        }
+
+        [Fact]
+        public void TheLanguagesOfferedComeFromTheShippedList()
+        {
+            var languages = ClientFactory.LocalizationProvider.AvailableLanguages;
+
+            Assert.Equal(new[] { "de-DE", "en-GB" }, languages.Select(l => ClientFactory.LocalizationProvider.ConvertToCulture(l).Name));
+        }
+
+        [Fact]
+        public void HolidayDefinitionsAreReadBackFromTheirFile()
+        {
+            var file = Path.GetTempFileName();
+            try
+            {
+                var country = new Country { Name = "Deutschland", Districts = new List<IDistrict> { new District { Name = "Bayern" }, new District { Name = "Berlin" } } };
+
+                ClientFactory.ClientHolidayService.SetHolidayDefinitionsToXml(file, new List<ICountry> { country });
+
+                var read = Assert.Single(ClientFactory.ClientHolidayService.GetHolidayDefinitionsFromXml(file));
+                Assert.Equal("Deutschland", read.Name);
+                Assert.Equal(new[] { "Bayern", "Berlin" }, read.Districts.Select(d => d.Name).OrderBy(n => n));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
