@@ -15,7 +15,10 @@ namespace TellaLin.Business.Client
         /// <summary>
         /// Application keys in a fixed order; callers that index this array depend on that order.
         /// </summary>
-        public static readonly string[] ClientApplicationKeys = { "Tp", "One", "Ten" };
+        public static string[] ClientApplicationKeys
+        {
+            get { return Factory.ClientApplicationKeys; }
+        }
 
         /// <summary>
         /// Each service guards its own binding with a static flag, so calling this more than once

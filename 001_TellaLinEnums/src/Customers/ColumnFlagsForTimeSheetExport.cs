@@ -23,6 +23,7 @@ namespace TellaLin.Enums.Customers {
         Flexitime = 2048,
         Sick = 4096,
         Journey = 8192,
-        HourlyRate = 16384
+        HourlyRate = 16384,
+        Import = 32768
     }
 }

@@ -7,6 +7,7 @@ namespace TellaLin.Enums.Customers {
         Undefined = 0,
         None = 1,
         SyncToSender = 2,
-        SyncToReceiver = 4
+        SyncToReceiver = 4,
+        Import = 8
     }
 }
