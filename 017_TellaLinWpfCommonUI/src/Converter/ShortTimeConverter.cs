@@ -30,11 +30,11 @@ namespace TellaLin.Wpf.Common.UI.Converter
             this.fallbackTime = (double)value;
             // Falls back to clock display when no registry is registered, for example at design
             // time.
-            var viewingSystem = IoC.Kernel.IsRegistered<Configuration.IClientRegistry>() ? IoC.Kernel.Get<Configuration.IClientRegistry>().ViewingSystem : ViewingSystem.TimeSystem;
+            var viewingSystem = IoC.Kernel.IsRegistered<Configuration.IClientRegistry>() ? IoC.Kernel.Get<Configuration.IClientRegistry>().ViewingSystem : ViewingSystem.System60;
             var resultString = string.Empty;
             switch (viewingSystem)
             {
-                case ViewingSystem.TimeSystem:
+                case ViewingSystem.System60:
                     // The hour part is truncated toward zero and the minutes use their absolute
                     // value, so the sign comes only from the hour part. For example, 7.5 hours
                     // shows as "7:30".
@@ -42,7 +42,7 @@ namespace TellaLin.Wpf.Common.UI.Converter
                                    + ":" +                                                      // Alternating separator
                                    Math.Abs(timeSpan.Minutes).ToString("00");                   // Minutes
                     break;
-                case ViewingSystem.DecimalSystem:
+                case ViewingSystem.System100:
                     this.fallbackTime = TimeHelper.TotalHoursRounded(timeSpan);
                     resultString = this.fallbackTime.ToString("0.00");
                     break;
@@ -101,16 +101,16 @@ namespace TellaLin.Wpf.Common.UI.Converter
             value = value ?? 0d;
             var timeSpan = TimeHelper.ToTimeSpan((double)value);
             this.fallbackTime = (double)value;
-            var viewingSystem = IoC.Kernel.IsRegistered<Configuration.IClientRegistry>() ? IoC.Kernel.Get<Configuration.IClientRegistry>().ViewingSystem : ViewingSystem.TimeSystem;
+            var viewingSystem = IoC.Kernel.IsRegistered<Configuration.IClientRegistry>() ? IoC.Kernel.Get<Configuration.IClientRegistry>().ViewingSystem : ViewingSystem.System60;
             var resultString = string.Empty;
             switch (viewingSystem)
             {
-                case ViewingSystem.TimeSystem:
+                case ViewingSystem.System60:
                     resultString = ((int)TimeHelper.TotalHoursRounded(timeSpan)).ToString("0") // Hours
                                    + ":" +                                                      // Alternating separator
                                    Math.Abs(timeSpan.Minutes).ToString("00");                   // Minutes
                     break;
-                case ViewingSystem.DecimalSystem:
+                case ViewingSystem.System100:
                     this.fallbackTime = TimeHelper.TotalHoursRounded(timeSpan);
                     resultString = this.fallbackTime.ToString("0.00");
                     break;
@@ -170,16 +170,16 @@ namespace TellaLin.Wpf.Common.UI.Converter
                 return "-.-";
             }
 
-            var viewingSystem = IoC.Kernel.IsRegistered<Configuration.IClientRegistry>() ? IoC.Kernel.Get<Configuration.IClientRegistry>().ViewingSystem : ViewingSystem.TimeSystem;
+            var viewingSystem = IoC.Kernel.IsRegistered<Configuration.IClientRegistry>() ? IoC.Kernel.Get<Configuration.IClientRegistry>().ViewingSystem : ViewingSystem.System60;
             var resultString = string.Empty;
             switch (viewingSystem)
             {
-                case ViewingSystem.TimeSystem:
+                case ViewingSystem.System60:
                     resultString = ((int)TimeHelper.TotalHoursRounded(timeSpan)).ToString("0") // Hours
                                    + ":"                                                        // Alternating separator
                                    + Math.Abs(timeSpan.Minutes).ToString("00");                 // Minutes
                     break;
-                case ViewingSystem.DecimalSystem:
+                case ViewingSystem.System100:
                     resultString = TimeHelper.TotalHoursRounded(timeSpan).ToString("0.00");
                     break;
             }

@@ -8,7 +8,7 @@ using TellaLin.Enums.Users;
 namespace TellaLin.Wpf.Common.UI.Converter
 {
     /// <summary>
-    /// Gold for Accu, crimson for Fine, and transparent for any other or unparsable value. The
+    /// Gold for Foreseeable, crimson for Cutted, and transparent for any other or unparsable value. The
     /// value is parsed from its string form, so both an enum value and its name work.
     /// </summary>
     public class TimeCutAnalyseToBrushConverter : IValueConverter
@@ -19,9 +19,9 @@ namespace TellaLin.Wpf.Common.UI.Converter
             {
                 switch (analyse)
                 {
-                    case TimeCutAnalyse.Accu:
+                    case TimeCutAnalyse.Foreseeable:
                         return Brushes.Gold;
-                    case TimeCutAnalyse.Fine:
+                    case TimeCutAnalyse.Cutted:
                         return Brushes.Crimson;
                 }
             }

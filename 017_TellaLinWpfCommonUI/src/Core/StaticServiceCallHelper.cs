@@ -111,9 +111,9 @@ namespace TellaLin.Wpf.Common.UI.Core
         {
             switch (fault.Failure)
             {
-                case AuthenticationFailure.UnknownError:
+                case AuthenticationFailure.UnexpectedException:
                     return fault.Message;
-                case AuthenticationFailure.NoDbConnection:
+                case AuthenticationFailure.NoDatabaseConnection:
                     return CoreStrings.NoDatabaseConnection;
                 case AuthenticationFailure.NoRemoteConnection:
                     return CoreStrings.NoRemoteConnection;
@@ -125,13 +125,13 @@ namespace TellaLin.Wpf.Common.UI.Core
                     return CoreStrings.IdentityProfileNotFound;
                 case AuthenticationFailure.PasswordRequired:
                     return CoreStrings.PasswordRequired;
-                case AuthenticationFailure.OldDbVersion:
+                case AuthenticationFailure.OldDatabaseVersion:
                     return CoreStrings.OldDatabaseVersion;
-                case AuthenticationFailure.OldAppVersion:
+                case AuthenticationFailure.TellaLinOutdated:
                     return CoreStrings.TellaLinOutdated;
                 case AuthenticationFailure.NoLogonName:
                     return CoreStrings.NoLogonName;
-                case AuthenticationFailure.DbMigrationInsufficientRights:
+                case AuthenticationFailure.InsufficientRightsToMigrateDatabase:
                     return CoreStrings.InsufficientRightsToMigrateDatabase;
                 case AuthenticationFailure.NotInCoverage:
                     return CoreStrings.NotInCoverage;

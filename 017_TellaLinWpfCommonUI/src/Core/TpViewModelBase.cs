@@ -139,8 +139,7 @@ namespace TellaLin.Wpf.Common.UI.Core
         {
             switch (fault.Failure)
             {
-                case AuthenticationFailure.ObjectNotFound:
-                case AuthenticationFailure.Error:
+                case AuthenticationFailure.UnexpectedException:
                     {
                         return fault.Message;
                     }
@@ -219,19 +218,19 @@ namespace TellaLin.Wpf.Common.UI.Core
 
         /// <summary>
         /// Expiry and no-licence states also publish a navigation event as a side effect.
-        /// NoLicensingCloud and OK give an empty message, which clears the error.
+        /// A licence or trial licence found gives an empty message, which clears the error.
         /// </summary>
         private string HandleLicenseFault(TpLicenseFault fault)
         {
             switch (fault.LicensingState)
             {
-                case Module.Infrastructure.LicensingService.LicensingState.NoLicenseLeft:
+                case Module.Infrastructure.LicensingService.LicensingState.NoLicense:
                     {
                         this.EventAggregator.PublishMessage(new NavigateToNoLicenseLeft());
                         return CoreStrings.NoUserLicenseLeft;
                     }
 
-                case Module.Infrastructure.LicensingService.LicensingState.TrailLicenseExpired:
+                case Module.Infrastructure.LicensingService.LicensingState.TestLicenseExpired:
                     {
                         this.EventAggregator.PublishMessage(new NavigateToTrialLicenseExpired());
                         return CoreStrings.TestLicenseExpired;
@@ -243,13 +242,13 @@ namespace TellaLin.Wpf.Common.UI.Core
                         return CoreStrings.LicenseExpired;
                     }
 
-                case Module.Infrastructure.LicensingService.LicensingState.Invalid:
+                case Module.Infrastructure.LicensingService.LicensingState.Undefined:
                     {
                         return fault.Message;
                     }
 
-                case Module.Infrastructure.LicensingService.LicensingState.NoLicensingCloud:
-                case Module.Infrastructure.LicensingService.LicensingState.OK:
+                case Module.Infrastructure.LicensingService.LicensingState.TestLicenseFound:
+                case Module.Infrastructure.LicensingService.LicensingState.LicenseFound:
                     {
                         return string.Empty;
                     }

@@ -4,13 +4,13 @@ using TellaLin.Wpf.Common.UI.Entities;
 
 namespace TellaLin.Wpf.Common.UI.Events {
   /// <summary>
-  /// The constructor used fixes the mode: without a project it is the default setting, with one it
-  /// is the last used project.
+  /// The constructor used fixes the mode: without a project it is the last used project, with one
+  /// it is the user-defined project.
   /// </summary>
   public class SelectDefaultProjectModeEvent {
 
     public SelectDefaultProjectModeEvent(Guid uniquePageId) {
-      DefaultProjectMode = DefaultProjectMode.DefaultSetting;
+      DefaultProjectMode = DefaultProjectMode.LastUsedProject;
       UniquePageId = uniquePageId;
     }
 
@@ -18,7 +18,7 @@ namespace TellaLin.Wpf.Common.UI.Events {
     /// Project and task may still be null here; only the mode tells the two cases apart.
     /// </summary>
     public SelectDefaultProjectModeEvent(Guid uniquePageId, ProjectItem currentProject, TaskItem currentTask) {
-      DefaultProjectMode = DefaultProjectMode.LastUsedProject;
+      DefaultProjectMode = DefaultProjectMode.UserDefinedProject;
       UniquePageId = uniquePageId;
       CurrentProject = currentProject;
       CurrentTask = currentTask;

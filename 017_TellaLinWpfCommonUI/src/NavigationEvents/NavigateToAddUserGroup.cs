@@ -15,6 +15,6 @@ namespace TellaLin.Wpf.Common.UI.NavigationEvents
 
         public GroupType GroupType { get; private set; }
         public bool DialogResult { get; set; }
-        public Core.Services.UserGroupService.Dto.UserGroupDto UserGroup { get; set; }
+        public TellaLin.Core.Services.UserGroupService.Dto.UserGroupDto UserGroup { get; set; }
     } 
 }

@@ -22,6 +22,6 @@ namespace TellaLin.Wpf.Common.UI.NavigationEvents
         public Guid UserGroupId { get; set; }
 
         //output
-        public Core.Services.UserGroupService.Dto.UserGroupDto Result { get; set; }
+        public TellaLin.Core.Services.UserGroupService.Dto.UserGroupDto Result { get; set; }
     } 
 }

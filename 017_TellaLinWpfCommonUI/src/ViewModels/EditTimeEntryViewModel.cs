@@ -761,7 +761,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
 
 			// Find Customers
 			IsLoading = true;
-			IoC.Kernel.Get<CustomerServiceDelegate>().Invoke(delegate(Core.Wcf.Client.CustomerService.ICustomerService s)
+			IoC.Kernel.Get<CustomerServiceDelegate>().Invoke(delegate(TellaLin.Core.Wcf.Client.CustomerService.ICustomerService s)
 			{
 				s.BeginSearchActiveCustomers(Authentication, searchDto, delegate(IAsyncResult async)
 				{

@@ -272,7 +272,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
       {
           GenericSearch = searchValue,
           UsePaging = this.UsePaging,
-          UserFiltering = UserFiltering.Local,
+          UserFiltering = UserFiltering.AllUser,
           PageSize = EnterPasswordViewModel.MAX_PAGE_SIZE,
       };
 
@@ -291,7 +291,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
 
                 var faultDto = fault as TpAuthenticationFault;
                 this.IsDatabaseUpdateNeeded = faultDto != null &&
-                    faultDto.Failure == AuthenticationFailure.DatabaseUpdateNeeded;
+                    faultDto.Failure == AuthenticationFailure.OldDatabaseVersion;
                 if (this.EvaluateFault(result, fault, null, this.Authentication) || (foundUserProfiles != null && foundUserProfiles.Any()))
                 {
                   this.UserProfiles = foundUserProfiles.ToObservableCollection();
@@ -338,7 +338,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
       {
         TpFault fault = null;
         List<string> permissions = null;
-        var licensedProductLine = ProductLine.None;
+        var licensedProductLine = ProductLine.Undefined;
 
         var result = this.SecuredWebCall(service, () =>
         {
@@ -347,7 +347,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
 
         if (this.EvaluateFault(result, fault, this.OkDialogCommand, this.Authentication))
         {
-          if (licensedProductLine != ProductLine.None)
+          if (licensedProductLine != ProductLine.Undefined)
           {
             this.ClientRegistry.ProductLine = licensedProductLine;
           }
@@ -379,10 +379,10 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
     /// <param name="faultAction">The fault action.</param>
     protected void ValidateDatabase(ProductLine licensedProductLine, Action okAction, Action faultAction)
     {
-      var productLineToCheck = licensedProductLine != ProductLine.None ? licensedProductLine : this.ClientRegistry.ProductLine;
+      var productLineToCheck = licensedProductLine != ProductLine.Undefined ? licensedProductLine : this.ClientRegistry.ProductLine;
       var modulesToCheck = new List<string> { "TpCoreDb" };
 
-      if (productLineToCheck == ProductLine.BasicPlus)
+      if (productLineToCheck == ProductLine.TellaLinPro)
       {
         modulesToCheck.Add("Datafox");
       }
@@ -398,7 +398,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
           });
 
           var faultDto = fault as TpAuthenticationFault;
-          if ((faultDto != null) && faultDto.Failure == AuthenticationFailure.DatabaseUpdateNeeded)
+          if ((faultDto != null) && faultDto.Failure == AuthenticationFailure.OldDatabaseVersion)
           {
             this.IsDatabaseUpdateNeeded = true;
             this.LoginMode = LoginModeType.Migrate;

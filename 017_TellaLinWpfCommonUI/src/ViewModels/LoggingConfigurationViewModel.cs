@@ -130,10 +130,10 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
             // Any other mode leaves the DefaultProjectMode label unchanged.
             switch (eventData.Setttings.DefaultProjectMode)
             {
-                case TellaLin.Enums.Settings.DefaultProjectMode.LastUsed:
+                case TellaLin.Enums.Settings.DefaultProjectMode.LastUsedProject:
                     DefaultProjectMode = LoggingConfigurationStrings.List_DefaultLastUsedProject;
                     break;
-                case TellaLin.Enums.Settings.DefaultProjectMode.UserDefined:
+                case TellaLin.Enums.Settings.DefaultProjectMode.UserDefinedProject:
                     DefaultProjectMode = string.Format(LoggingConfigurationStrings.List_DefaultUserDefinedProject, eventData.Setttings.DefaultProjectName, eventData.Setttings.DefaultTaskName);
                     break;
             }
@@ -356,10 +356,10 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
             // InitializePage does.
             switch (this.defaultProjectMode)
             {
-                case TellaLin.Enums.Settings.DefaultProjectMode.LastUsed:
+                case TellaLin.Enums.Settings.DefaultProjectMode.LastUsedProject:
                     this.DefaultProjectMode = LoggingConfigurationStrings.List_DefaultLastUsedProject;
                     break;
-                case TellaLin.Enums.Settings.DefaultProjectMode.UserDefined:
+                case TellaLin.Enums.Settings.DefaultProjectMode.UserDefinedProject:
                     this.DefaultProjectMode = string.Format(LoggingConfigurationStrings.List_DefaultUserDefinedProject, this.defaultProjectName, this.defaultTaskName);
                     break;
             }

@@ -579,7 +579,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
             {
                 // Only Work and Travel tasks can be selected here. Other usages are dropped before
                 // storing. When the stored value does not change, the current task is left alone.
-                if (!this.SetPropertyValue(() => this.Tasks, value != null ? value.Where(t => t.Usage == TimeEntryType.Work || t.Usage == TimeEntryType.Travel).ToObservableCollection() : null))
+                if (!this.SetPropertyValue(() => this.Tasks, value != null ? value.Where(t => t.Usage == TimeEntryType.Worktime || t.Usage == TimeEntryType.Driving).ToObservableCollection() : null))
                     return;
                 this.UpdateCurrentTask();
             }
@@ -624,7 +624,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
                 ActiveTimeEntryLock.AcquireReaderLock(Timeout.Infinite);
                 try
                 {
-                    return this.ActiveTimeEntry != null && this.ActiveTimeEntry.LoggingState == TimeEntryLoggingState.Paused;
+                    return this.ActiveTimeEntry != null && this.ActiveTimeEntry.LoggingState == TimeEntryLoggingState.BreakTimeLogging;
                 }
                 finally
                 {

@@ -254,7 +254,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
             {
                 IsLoading = true;
                 TpAuthentication authentication = Authentication;
-                service.BeginDownloadProfileImages(authentication, ImageFormat.Png96X96, new List<Guid> { userId }, async =>
+                service.BeginDownloadProfileImages(authentication, ImageFormat.Thumbnail128, new List<Guid> { userId }, async =>
                 {
                     TpFault fault = null;
                     List<UserProfileImageDto> images = null;
@@ -372,7 +372,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
 
                 if (EvaluateFault(result, fault, OkDialogCommand, Authentication))
                 {
-                    ValidateDatabase(ProductLine.Unknown, () =>
+                    ValidateDatabase(ProductLine.Undefined, () =>
                     {
                         Authentication.Permissions = user != null && permissions != null ? new HashSet<string>(permissions) : new HashSet<string>();
                         AfterAction(true);
@@ -420,7 +420,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
                 Authentication.TpHashedPwd = Md5Crypt.ComputeHash(Password);
                 Authentication.Identity = String.Empty;
 
-                NavigateToMigrateDatabaseEvent tokenRequest = new NavigateToMigrateDatabaseEvent(Authentication, RememberUser);
+                NavigateToMigrateDatabaseEvent tokenRequest = new NavigateToMigrateDatabaseEvent(Authentication, RememberUser, AfterAction);
                 EventAggregator.PublishMessage(tokenRequest);
                 InitializePageCore(null);
             }
@@ -517,13 +517,13 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
             {
                 switch (ClientRegistry.ProductLine)
                 {
-                    case ProductLine.TellaLinStandard:
+                    case ProductLine.TellaLinPro:
                         System.Diagnostics.Process.Start(StartupUserProfileStrings.TellaLinPro_Url);
                         break;
                     case ProductLine.TellaLinOne:
                         System.Diagnostics.Process.Start(StartupUserProfileStrings.TellaLinOne_Url);
                         break;
-                    case ProductLine.TellaLinTenant:
+                    case ProductLine.TellaLinTen:
                         System.Diagnostics.Process.Start(StartupUserProfileStrings.TellaLinTen_Url);
                         break;
                     default:
@@ -561,12 +561,12 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
                     {
                         TpFault authFault = null;
                         List<string> permissions = new List<string>();
-                        ProductLine licensedProductLine = ProductLine.Unknown;
+                        ProductLine licensedProductLine = ProductLine.Undefined;
                         bool authResult = SecuredWebCall(authService, () =>  permissions = authService.EndValidateAuthenticationWithProductLine(out authFault, out licensedProductLine, async2));
 
                         if (EvaluateFault(authResult, authFault, RegisterLicenseCommand, Authentication))
                         {
-                            if (licensedProductLine != ProductLine.Unknown)
+                            if (licensedProductLine != ProductLine.Undefined)
                             {
                                 ClientRegistry.ProductLine = licensedProductLine;
                             }

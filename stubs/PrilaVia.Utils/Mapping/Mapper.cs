@@ -1,8 +1,10 @@
 // Stands in for the maker's PrilaVia.Utils library (not available here): the object mapper, written
 // from the tree's callers. A map copies every writable destination property from the configured
 // source (MapFrom, UseValue) or else from the source property of the same name; Ignore skips one.
+// A destination without a parameterless constructor is built by the application's kernel.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace PrilaVia.Utils.Mapping
 {
@@ -34,7 +36,18 @@ namespace PrilaVia.Utils.Mapping
                 return default(TDst);
             }
 
-            return Map(source, (TDst)Activator.CreateInstance(typeof(TDst), true));
+            return Map(source, (TDst)Create(typeof(TDst)));
+        }
+
+        /// <summary>
+        /// A new instance by the parameterless constructor, else from the kernel, which fills the
+        /// constructor's parameters (the client's picker items take the client registry).
+        /// </summary>
+        internal static object Create(Type type)
+        {
+            return type.IsValueType || type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
+                ? Activator.CreateInstance(type, true)
+                : IoC.IoC.Kernel.Get(type);
         }
 
         /// <summary>

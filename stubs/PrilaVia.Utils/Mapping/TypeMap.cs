@@ -135,7 +135,7 @@ namespace PrilaVia.Utils.Mapping
 
             if (Mapper.HasMap(value.GetType(), type))
             {
-                object result = Activator.CreateInstance(type, true);
+                object result = Mapper.Create(type);
                 Mapper.FindMap(value.GetType(), type).Map(value, result);
                 return result;
             }

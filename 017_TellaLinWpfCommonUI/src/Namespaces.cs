@@ -1,0 +1,31 @@
+// Namespaces that the tree imports without using anything from them: this assembly's Services and
+// Client (TpMainWindowViewModelBase) and UC (016 DisplaySettingsViewModel), and the data contracts'
+// ContextService.Dto (CreateUserProfileViewModel). A namespace only exists through a type, so each
+// holds one empty internal marker.
+namespace TellaLin.Wpf.Common.UI.Services
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
+
+namespace TellaLin.Wpf.Common.UI.Client
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
+
+namespace TellaLin.Wpf.Common.UI.UC
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
+
+namespace TellaLin.Core.Services.ContextService.Dto
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
