@@ -31,6 +31,7 @@ namespace TellaLin.Studio
     using TellaLin.Studio.Resources;
 
     using ClientSetting = TellaLin.Module.Infrastructure.Core.ClientSetting;
+    using StaticServiceCallHelper = TellaLin.Wpf.Common.UI.Core.StaticServiceCallHelper;
 
     /// <summary>
     /// Interaction logic for App.xaml
