@@ -550,7 +550,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
 
 				IsLoading = false;
 				RefreshContent();
-			}, null), ClientSetting.None, false);
+			}, null), ClientSetting.Default, false);
 		}
 
 		protected virtual void ReloadTimeEntry(ICommand callingCommand)
@@ -583,7 +583,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
 				}
 
 				IsLoading = false;
-			}, null), ClientSetting.None, false);
+			}, null), ClientSetting.Default, false);
 		}
 
 		protected virtual void SaveTimeEntry(ICommand callingCommand, Action onOkAction)
@@ -613,7 +613,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
 					}
 
 					IsLoading = false;
-				}, null), ClientSetting.None, false);
+				}, null), ClientSetting.Default, false);
 			}
 			else
 			{
@@ -638,7 +638,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
 					}
 
 					IsLoading = false;
-				}, null), ClientSetting.None, false);
+				}, null), ClientSetting.Default, false);
 			}
 
 		}
@@ -779,7 +779,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
 
 					IsLoading = false;
 				}, null);
-			}, ClientSetting.None, false);
+			}, ClientSetting.Default, false);
 		}
 
 		#region AddEditCustomerCommand
@@ -1186,7 +1186,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
 					}
 
 					IsLoading = false;
-				}, null), ClientSetting.None, false);
+				}, null), ClientSetting.Default, false);
 			}
 			else
 			{
@@ -1211,7 +1211,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
 					}
 
 					IsLoading = false;
-				}, null), ClientSetting.None, false);
+				}, null), ClientSetting.Default, false);
 			}
 		}
 
