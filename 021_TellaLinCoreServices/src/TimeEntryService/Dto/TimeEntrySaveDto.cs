@@ -10,7 +10,7 @@ namespace TellaLin.Core.Services.TimeEntryService.Dto
     /// complete.
     /// </summary>
     [DataContract]
-    public class TimeEntrySaveDto : EntityDto
+    public class TimeEntrySaveDto : AuditEntityDto
     {
         [DataMember]
         public DateTime LogonTime { get; set; }
