@@ -1,0 +1,46 @@
+using System;
+using TellaLin.Core.Services.TimeEntryLoggingService.Dto;
+using TellaLin.Core.Services.TimeEntryService.Dto;
+using TellaLin.Wpf.Common.UI.Mappings;
+using Xunit;
+
+namespace TellaLin.Tests.Client
+{
+    /// <summary>
+    /// 017's mappings as the Studio and Watcher controllers set them up. The picker items are view
+    /// models (WPF), so only their maps' checks run here; the restricted save maps records alone.
+    /// </summary>
+    public class MappingTests
+    {
+        [Fact]
+        public void EveryMapPassesItsCheckAndARestrictedSaveKeepsAssignmentAndNotesButNoTimes()
+        {
+            TaskDtoMapping.Init();
+            ProjectDtoMapping.Init();
+            CustomerDtoMapping.Init();
+            TimeEntryDtoMapping.Init();
+
+            var entry = new TimeEntryDto
+            {
+                Id = Guid.NewGuid(),
+                ProjectId = Guid.NewGuid(),
+                TaskId = Guid.NewGuid(),
+                CustomerId = Guid.NewGuid(),
+                Description = "Review",
+                IsOnSite = true,
+                LogonTime = new DateTime(2026, 3, 2, 8, 0, 0)
+            };
+            var restricted = TimeEntryDtoMapping.ToRestrictedTimeEntryDto(entry);
+            Assert.Equal(entry.Id, restricted.Id);
+            Assert.Equal(entry.ProjectId, restricted.ProjectId);
+            Assert.Equal(entry.TaskId, restricted.TaskId);
+            Assert.Equal(entry.CustomerId, restricted.CustomerId);
+            Assert.Equal("Review", restricted.Description);
+            Assert.True(restricted.IsOnSite);
+
+            var running = new ActiveTimeEntryDto { Id = Guid.NewGuid(), IsImportant = true };
+            Assert.True(TimeEntryDtoMapping.ToRestrictedTimeEntryDto(running).IsImportant);
+            Assert.Equal(running.Id, TimeEntryDtoMapping.ToRestrictedTimeEntryDto(running).Id);
+        }
+    }
+}
