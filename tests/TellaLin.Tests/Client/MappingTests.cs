@@ -13,7 +13,7 @@ namespace TellaLin.Tests.Client
     public class MappingTests
     {
         [Fact]
-        public void EveryMapPassesItsCheckAndARestrictedSaveKeepsAssignmentAndNotesButNoTimes()
+        public void EveryMapPassesItsCheckAndARestrictedSaveCarriesTheEntrysAssignmentAndDescription()
         {
             TaskDtoMapping.Init();
             ProjectDtoMapping.Init();
@@ -26,9 +26,7 @@ namespace TellaLin.Tests.Client
                 ProjectId = Guid.NewGuid(),
                 TaskId = Guid.NewGuid(),
                 CustomerId = Guid.NewGuid(),
-                Description = "Review",
-                IsOnSite = true,
-                LogonTime = new DateTime(2026, 3, 2, 8, 0, 0)
+                Description = "Review"
             };
             var restricted = TimeEntryDtoMapping.ToRestrictedTimeEntryDto(entry);
             Assert.Equal(entry.Id, restricted.Id);
@@ -36,11 +34,10 @@ namespace TellaLin.Tests.Client
             Assert.Equal(entry.TaskId, restricted.TaskId);
             Assert.Equal(entry.CustomerId, restricted.CustomerId);
             Assert.Equal("Review", restricted.Description);
-            Assert.True(restricted.IsOnSite);
 
-            var running = new ActiveTimeEntryDto { Id = Guid.NewGuid(), IsImportant = true };
-            Assert.True(TimeEntryDtoMapping.ToRestrictedTimeEntryDto(running).IsImportant);
+            var running = new ActiveTimeEntryDto { Id = Guid.NewGuid(), Description = "Standup" };
             Assert.Equal(running.Id, TimeEntryDtoMapping.ToRestrictedTimeEntryDto(running).Id);
+            Assert.Equal("Standup", TimeEntryDtoMapping.ToRestrictedTimeEntryDto(running).Description);
         }
     }
 }

@@ -5,9 +5,8 @@ using TellaLin.Core.Services.Core.Dto;
 namespace TellaLin.Core.Services.TimeEntryService.Dto
 {
     /// <summary>
-    /// What a user without the manage permission may change on a time entry or on the running
-    /// one: its assignment and notes, not its times. 017's TimeEntryDtoMapping fills it from the
-    /// entry's members of the same names.
+    /// What a user without the right to manage time entries may change of one of his entries (or of
+    /// his running one): its project, task, customer and description, not its times.
     /// </summary>
     [DataContract]
     public class TimeEntryRestrictedSaveDto : EntityDto
@@ -23,11 +22,5 @@ namespace TellaLin.Core.Services.TimeEntryService.Dto
 
         [DataMember]
         public string Description { get; set; }
-
-        [DataMember]
-        public bool IsImportant { get; set; }
-
-        [DataMember]
-        public bool IsOnSite { get; set; }
     }
 }
