@@ -74,6 +74,7 @@ namespace TellaLin.Core.Services
                 Mapper.CreateMap<ITimeEntry, TimeEntryDto>()
                     .ForMember(dto => dto.BreakTime, opt => opt.MapFrom(src => src.BreakTime100))
                     .ForMember(dto => dto.WorkTime, opt => opt.MapFrom(src => src.WorkTime100))
+                    .ForMember(dto => dto.HasBeenPaid, opt => opt.MapFrom(src => src.IsPaid))
                     .AssertConfigurationIsValid();
                 Mapper.CreateMap<IActiveTimeEntry, ActiveTimeEntryDto>()
                     .ForMember(dto => dto.BreakTime, opt => opt.MapFrom(src => src.BreakTime100))
