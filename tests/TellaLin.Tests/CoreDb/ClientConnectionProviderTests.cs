@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using PrilaVia.Utils;
 using PrilaVia.Utils.IoC;
+using PrilaVia.Utils.Registry;
 using TellaLin.Business;
 using TellaLin.Core.Services.AuthenticationService.Dto;
 using TellaLin.Dao;
 using TellaLin.Enums.Core;
-using TellaLin.Enums.Settings;
 using TellaLin.Enums.Users;
 using TellaLin.Wpf.Common.UI.Configuration;
 using TellaLin.Xtras;
@@ -30,7 +29,8 @@ namespace TellaLin.Tests.CoreDb
 
         static ClientConnectionProviderTests()
         {
-            IoC.Kernel.Bind<IClientRegistry>().ToConstant(new ClientRegistry { ProductLine = ProductLine.TellaLinPro });
+            var sections = new InMemoryRegistry();
+            IoC.Kernel.Bind<IClientRegistry>().ToConstant(new ClientRegistry(sections, sections, sections, sections) { ProductLine = ProductLine.TellaLinOne });
         }
 
         public void Dispose()
@@ -59,29 +59,6 @@ namespace TellaLin.Tests.CoreDb
             Assert.Equal(AuthenticationFailure.IncorrectPassword, ((TpAuthenticationFault)UpdateDatabase("boss", "wrong")).Failure);
             Assert.Equal(AuthenticationFailure.UserProfileNotFound, ((TpAuthenticationFault)UpdateDatabase("nobody", null)).Failure);
             Assert.Null(UpdateDatabase("boss", Md5Crypt.ComputeHash("secret")));
-        }
-
-        private class ClientRegistry : IClientRegistry
-        {
-            public bool IsTouchSelectionEnabled { get; set; }
-
-            public CultureInfo CurrentUiCulture { get; set; }
-
-            public string CoreServiceBaseUri { get; set; }
-
-            public string UserName { get; set; }
-
-            public string Password { get; set; }
-
-            public bool RememberUser { get; set; }
-
-            public ProductLine ProductLine { get; set; }
-
-            public string ApplicationKey { get; set; }
-
-            public bool IsFlaggedForJustTimeTracking { get; set; }
-
-            public ViewingSystem ViewingSystem { get; set; }
         }
     }
 }
