@@ -23,6 +23,8 @@ namespace TellaLin.Xtras
     /// </summary>
     public static class TellaLinHelper
     {
+        private static bool isClientRegistryBound;
+
         /// <summary>
         /// The folder the client was started from.
         /// </summary>
@@ -39,9 +41,13 @@ namespace TellaLin.Xtras
         public static void Initialize(IWin32Window owner)
         {
             ClientConnectionProvider.BindClientDatabaseProvider();
-            if (!IoC.Kernel.IsRegistered<IClientRegistry>())
+            lock (IoC.Kernel)
             {
-                ClientRegistry.InitBindings();
+                if (!isClientRegistryBound)
+                {
+                    ClientRegistry.InitBindings();
+                    isClientRegistryBound = true;
+                }
             }
 
             var culture = ClientFactory.LocalizationProvider.CurrentCultureInfo;

@@ -27,14 +27,24 @@ namespace TellaLin.Tests.CoreDb
 
         private readonly ClientConnectionProvider provider = new ClientConnectionProvider(Factory.UserService);
 
+        // The client settings of this test's thread; the programs' tests use those of the run's INI.
+        [ThreadStatic]
+        private static bool isRunning;
+
         static ClientConnectionProviderTests()
         {
             var sections = new InMemoryRegistry();
-            IoC.Kernel.Bind<IClientRegistry>().ToConstant(new ClientRegistry(sections, sections, sections, sections) { ProductLine = ProductLine.TellaLinOne });
+            IoC.Kernel.Bind<IClientRegistry>().ToConstant(new ClientRegistry(sections, sections, sections, sections) { ProductLine = ProductLine.TellaLinOne }).When(request => isRunning);
+        }
+
+        public ClientConnectionProviderTests()
+        {
+            isRunning = true;
         }
 
         public void Dispose()
         {
+            isRunning = false;
             File.Delete(file);
         }
 

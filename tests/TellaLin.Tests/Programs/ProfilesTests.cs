@@ -319,11 +319,11 @@ namespace TellaLin.Tests.Programs
 
                     Click("fileOpen");
 
+                    Assert.Empty(dialogs.Messages);
                     Assert.True(File.Exists(file));
                     Assert.Equal(file, ClientFactory.TpClientGuiProvider.GetDefaultConnection().DatabaseFile);
                     Assert.Equal(file, form.Connection.DatabaseFile);
                     Assert.Equal(new[] { Logon }, Rows);
-                    Assert.Empty(dialogs.Messages);
                 }
                 finally
                 {
