@@ -288,6 +288,20 @@ namespace TellaLin.Tests.Programs
         }
 
         [Fact]
+        public void StartingTellaLinWhereItIsNotInstalledIsReported()
+        {
+            Run(() =>
+            {
+                Start();
+
+                Select(Logon);
+                Click("menuEditStartTellaLin");
+
+                Assert.Contains(dialogs.Messages, m => m.StartsWith("TellaLin is not installed beside this program"));
+            });
+        }
+
+        [Fact]
         public void AUserWhoIsNoAdministratorIsRefused()
         {
             Run(() =>
