@@ -38,7 +38,7 @@ namespace TellaLin.Business.Client.Registry
         /// </summary>
         protected void ReadEntries()
         {
-            PinStyle = GetString("PinStyle", "AlwaysOff");
+            PinStyle = GetString("PinStyle", "Docked");
             ActiveScreen = GetInteger("Screen", 0);
             DockedTo = GetString("DockedTo", "Right");
             Opacity = GetInteger("Opacity", 100);

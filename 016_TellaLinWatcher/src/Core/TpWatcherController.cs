@@ -119,7 +119,7 @@ namespace TellaLin.Watcher.Core
         {
             // 0xFFFF is the broadcast handle, so every top-level window gets the message; hung
             // windows are skipped and each waits at most 100 ms.
-            NativeMethods.SendMessageTimeout(new IntPtr(0xFFFF), NativeTpMessages.WM_UPDATE_CLIENT_CONTEXT, IntPtr.Zero, IntPtr.Zero, NativeMethods.SendMessageTimeoutFlags.SMTO_ABORTIFHUNG, 100, out IntPtr _);
+            NativeMethods.SendMessageTimeout(new IntPtr(0xFFFF), NativeTpMessages.WM_UPDATE_CLIENT_CONTEXT, IntPtr.Zero, IntPtr.Zero, NativeMethods.SendMessageTimeoutFlags.AbortIfHung, 100, out IntPtr _);
         }
 
         public void Handle(NavigateToStartupUserProfile message)

@@ -34,42 +34,42 @@ namespace TellaLin.Watcher.Core
         /// </summary>
         public static Uri AuthenticationServiceBaseAddress
         {
-            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.TpWatcher]).AuthenticationServiceUrl); }
+            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]).AuthenticationServiceUrl); }
         }
 
         public static Uri TimeEntryLoggingServiceBaseAddress
         {
-            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.TpWatcher]).TimeEntryLoggingServiceUrl); }
+            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]).TimeEntryLoggingServiceUrl); }
         }
 
         public static Uri ProjectServiceBaseAddress
         {
-            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.TpWatcher]).ProjectServiceUrl); }
+            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]).ProjectServiceUrl); }
         }
 
         public static Uri CommonTaskServiceBaseAddress
         {
-            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.TpWatcher]).CommonTaskServiceUrl); }
+            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]).CommonTaskServiceUrl); }
         }
 
         public static Uri TimeEntryServiceBaseAddress
         {
-            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.TpWatcher]).TimeEntryServiceUrl); }
+            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]).TimeEntryServiceUrl); }
         }
 
         public static Uri LicensingServiceBaseAddress
         {
-            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.TpWatcher]).LicensingServiceUrl); }
+            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]).LicensingServiceUrl); }
         }
 
         public static Uri CustomerServiceBaseAddress
         {
-            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.TpWatcher]).CustomerServiceUrl); }
+            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]).CustomerServiceUrl); }
         }
 
         public static Uri UserProfileServiceBaseAddress
         {
-            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.TpWatcher]).UserProfileServiceUrl); }
+            get { return new Uri(IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]).UserProfileServiceUrl); }
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace TellaLin.Watcher.Core
                 // service endpoint.
                 registry.SetValue("ServiceBaseUrl", "net.pipe://localhost/" + Guid.NewGuid());
                 IoC.Kernel.Bind<IRegistry>().ToConstant(registry).WhenInjectedInto<TellaLin.Core.Services.Config.ITpServiceConfiguration>();
-                serviceLocator.InitServiceBindings(ClientSetting.Watcher);
+                serviceLocator.InitServiceBindings(ClientSetting.LocalMachine);
 
                 // Singleton, so one identity is reused until RebindTpAuthentication releases it.
                 IoC.Kernel.Bind<TpAuthentication>().ToMethod(CreateAuthentication).InSingletonScope();

@@ -26,6 +26,10 @@ namespace TellaLin.Watcher.Core
             IoC.Kernel.Bind<EnterPasswordViewModel>().ToProvider<ViewModelProvider<LogonViewModel>>();
             IoC.Kernel.Bind<StartupUserProfileViewModel>().ToProvider<ViewModelProvider<LogonViewModel>>().InTransientScope();
             IoC.Kernel.Bind<ChangePasswordViewModel>().ToProvider<ViewModelProvider<ChangePasswordViewModel>>().InTransientScope();
+            // The project pages keep their edit contexts while the editors they open answer back.
+            IoC.Kernel.Bind<EditProjectsViewModel>().ToProvider<ViewModelProvider<EditProjectsViewModel>>().InSingletonScope();
+            IoC.Kernel.Bind<EditProjectViewModel>().ToProvider<ViewModelProvider<EditProjectViewModel>>().InSingletonScope();
+            IoC.Kernel.Bind<EditTaskViewModel>().ToProvider<ViewModelProvider<EditTaskViewModel>>().InSingletonScope();
         }
 
         /// <summary>
@@ -75,6 +79,21 @@ namespace TellaLin.Watcher.Core
         public static ChangePasswordViewModel ChangePasswordViewModel
         {
             get { return IoC.Kernel.Get<ChangePasswordViewModel>(); }
+        }
+
+        public static EditProjectsViewModel EditProjectsViewModel
+        {
+            get { return IoC.Kernel.Get<EditProjectsViewModel>(); }
+        }
+
+        public static EditProjectViewModel EditProjectViewModel
+        {
+            get { return IoC.Kernel.Get<EditProjectViewModel>(); }
+        }
+
+        public static EditTaskViewModel EditTaskViewModel
+        {
+            get { return IoC.Kernel.Get<EditTaskViewModel>(); }
         }
 
         private static StartupUserProfileViewModel backingStartupUserProfileViewModel;

@@ -18,7 +18,6 @@ using TellaLin.Watcher.Resources;
 
 using TellaLin.Wpf.Common.UI.Configuration;
 using TellaLin.Wpf.Common.UI.Core;
-using TellaLin.Wpf.Common.UI.UC;
 using TellaLin.Wpf.Extensions.Entities;
 
 namespace TellaLin.Watcher.ViewModels
@@ -61,13 +60,15 @@ namespace TellaLin.Watcher.ViewModels
             AddPropertyChangedNotification(() => Opacity, ApplyCommand);
             AddPropertyChangedNotification(() => ActiveScreen, ApplyCommand);
 
+            // The styles the main window knows: a plain window with a minimize button, docked and
+            // never hidden, fixed, slid in and out by click, slid out until hovered.
             PinStyles = new List<Resource<PinStyle>>
             {
-                new Resource<PinStyle>(DisplaySettingsStrings.PinStyle_TouchFriendly, PinStyle.PartiallyRevealed),
-                new Resource<PinStyle>(DisplaySettingsStrings.PinStyle_AlwaysOff, PinStyle.Hidden),
-                new Resource<PinStyle>(DisplaySettingsStrings.PinStyle_Fixed, PinStyle.Revealed),
-                new Resource<PinStyle>(DisplaySettingsStrings.PinStyle_Manual, PinStyle.Manual),
-                new Resource<PinStyle>(DisplaySettingsStrings.PinStyle_Invisible, PinStyle.Invisible)
+                new Resource<PinStyle>(DisplaySettingsStrings.PinStyle_TouchFriendly, PinStyle.Window),
+                new Resource<PinStyle>(DisplaySettingsStrings.PinStyle_AlwaysOff, PinStyle.Docked),
+                new Resource<PinStyle>(DisplaySettingsStrings.PinStyle_Fixed, PinStyle.Fixed),
+                new Resource<PinStyle>(DisplaySettingsStrings.PinStyle_Manual, PinStyle.SoftHide),
+                new Resource<PinStyle>(DisplaySettingsStrings.PinStyle_Invisible, PinStyle.Hover)
             };
 
             Screens = new List<Resource<int>>
@@ -192,10 +193,10 @@ namespace TellaLin.Watcher.ViewModels
             get { return GetPropertyValue(() => CurrentPinStyle); }
             set
             {
-                // Choosing Manual also switches the icon to the tray icon, but only when the value
+                // Choosing Manual (SoftHide) also switches the icon to the tray icon, but only when the value
                 // actually changed; reselecting Manual keeps whatever icon the user picked
                 // afterwards.
-                if (SetPropertyValue(() => CurrentPinStyle, value) && value.Value == PinStyle.Manual)
+                if (SetPropertyValue(() => CurrentPinStyle, value) && value.Value == PinStyle.SoftHide)
                 {
                     CurrentWatcherIcon = WatcherIcons.First(wi => wi.Value == TpWatcherIcon.SysTray);
                 }
@@ -331,9 +332,9 @@ namespace TellaLin.Watcher.ViewModels
 
         public void ExecuteApplyCommand(object sender, ExecutedRoutedEventArgs eventArgs)
         {
-            // Invisible is saved and the page closed right away rather than previewed, since Save
+            // Slide Out is saved and the page closed right away rather than previewed, since Save
             // also leaves the page.
-            if (CurrentPinStyle.Value == PinStyle.Invisible)
+            if (CurrentPinStyle.Value == PinStyle.Hover)
             {
                 ExecuteSaveCommand(sender, eventArgs);
             }
@@ -354,7 +355,7 @@ namespace TellaLin.Watcher.ViewModels
 
             // Stored values are strings matched case-insensitively against enum names; an unknown
             // or missing value falls back to the first entry, e.g. a stored pin style that no
-            // longer exists becomes PartiallyRevealed.
+            // longer exists becomes Window.
             CurrentPinStyle = (PinStyles.FirstOrDefault(ps => string.Equals(ps.Value.ToString(), Settings.PinStyle, StringComparison.InvariantCultureIgnoreCase))
                 ?? PinStyles.First());
 

@@ -6,8 +6,7 @@ using System.Windows.Input;
 using System.Windows.Interop;
 using PrilaVia.Utils;
 using PrilaVia.Utils.Logging;
-using TellaLin.Business.Client.ClientFactory;
-using TellaLin.Client.Enums;
+using TellaLin.Business.Client;
 using TellaLin.Common.Wpf.ViewModel;
 using TellaLin.Core.Services.AuthenticationService.Dto;
 using TellaLin.Enums.Settings;
@@ -34,7 +33,7 @@ namespace TellaLin.Watcher.ViewModels {
         public bool CanQuitAppCommand
         {
             get { return GetPropertyValue(() => CanQuitAppCommand); }
-            set { SetPropertyValue(() => CanQuitAppCommand, value, NotifyChangeType.RefreshContent); }
+            set { SetPropertyValue(() => CanQuitAppCommand, value, NotifyChangeType.Force); }
         }
          
 		public MainWindowViewModel(IClientRegistry clientRegistry)
@@ -155,7 +154,7 @@ namespace TellaLin.Watcher.ViewModels {
 	    public bool IsSplashScreenVisible
 	    {
 	        get { return GetPropertyValue(() => IsSplashScreenVisible); }
-            set { SetPropertyValue(() => IsSplashScreenVisible, value, NotifyChangeType.None); }
+            set { SetPropertyValue(() => IsSplashScreenVisible, value, NotifyChangeType.Auto); }
 	    }
 
         public void CanExecuteCloseCommand(object sender, CanExecuteRoutedEventArgs e)
@@ -181,7 +180,7 @@ namespace TellaLin.Watcher.ViewModels {
         public bool IndicateReminderAnimation
         {
             get { return GetPropertyValue(() => IndicateReminderAnimation); }
-            set { SetPropertyValue(() => IndicateReminderAnimation, value, NotifyChangeType.RefreshContent); }
+            set { SetPropertyValue(() => IndicateReminderAnimation, value, NotifyChangeType.Force); }
         }
 
         public void Handle(StopReminderEvent message)
@@ -231,9 +230,9 @@ namespace TellaLin.Watcher.ViewModels {
 
         public void Handle(UpdateLoggingSettingsEvent message)
         {
-            // Quitting is disabled while the recording mode is Persistent and allowed in every
-            // other mode.
-            CanQuitAppCommand = (message.Settings.RecordingMode != RecordingMode.Persistent);
+            // Quitting is disabled while the recording mode is Orwell, whose recording the user
+            // cannot end, and allowed in every other mode.
+            CanQuitAppCommand = (message.Settings.RecordingMode != RecordingMode.Orwell);
         }
 
         public ICommand ReLogonCommand
@@ -267,8 +266,9 @@ namespace TellaLin.Watcher.ViewModels {
             if (message != null && message.Settings != null)
             {
                 PinStyle pinStyle;
-                // The parse ignores case. A null, empty or unknown value falls back to Invisible.
-                PinStyle = Enum.TryParse(message.Settings.PinStyle, true, out pinStyle) ? pinStyle : PinStyle.Invisible;
+                // The parse ignores case. A null, empty or unknown value falls back to SoftHide,
+                // as in the main window.
+                PinStyle = Enum.TryParse(message.Settings.PinStyle, true, out pinStyle) ? pinStyle : PinStyle.SoftHide;
             }
         }
     }

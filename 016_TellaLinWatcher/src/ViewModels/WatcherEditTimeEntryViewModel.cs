@@ -27,9 +27,9 @@ namespace TellaLin.Watcher.ViewModels {
         public override ObservableCollection<TaskItem> Tasks
         {
             get { return base.Tasks; }
-            // Only ProductivePunch and NonproductivePunch tasks are kept. A null assignment passes
-            // through as null instead of failing in Where.
-            set { base.Tasks = value == null ? null : value.Where(t => t.Usage == TimeEntryType.ProductivePunch || t.Usage == TimeEntryType.NonproductivePunch).ToObservableCollection(); }
+            // Only the tasks a stopwatch records, work and driving, are kept. A null assignment
+            // passes through as null instead of failing in Where.
+            set { base.Tasks = value == null ? null : value.Where(t => t.Usage == TimeEntryType.Worktime || t.Usage == TimeEntryType.Driving).ToObservableCollection(); }
         }
 	}
 }

@@ -67,6 +67,9 @@ namespace TellaLin.Watcher.Views
             // Pass frame to kernel controller to manage pages
             Kernel.Instance.Controller.SetRootFrame(ContentFrame);
 
+            // The view model signs in on its creation, which navigates in the frame set above.
+            DataContext = TpWatcherViewModelLocator.MainWindowViewModel;
+
             // Add this instance to the subscribers of the 
             // global event aggregator
             Kernel.Instance.EventAggregator.Subscribe(this);
@@ -95,7 +98,6 @@ namespace TellaLin.Watcher.Views
 
             notifyIcon.MouseUp += OnClickNotification;
             notifyIcon.MouseMove += OnUpdateNotificationText;
-            notifyIcon.Visible = true;
             notifyIcon.Icon = Properties.Resources.TpDeactivated;
 
             // At start-up no recent entries are known, so the menu has only the fixed items until
@@ -333,7 +335,7 @@ namespace TellaLin.Watcher.Views
 
             var state = activeTimeEntry != null
                 ? activeTimeEntry.LoggingState
-                : TimeEntryLoggingState.Unknown;
+                : TimeEntryLoggingState.Undefined;
 
             var project = string.Empty;
             // A single space marks "no working line". The tooltip code below then shows only the
@@ -342,7 +344,7 @@ namespace TellaLin.Watcher.Views
 
             switch (state)
             {
-                case TimeEntryLoggingState.Activated:
+                case TimeEntryLoggingState.WorkTimeLogging:
                 {
                     if (activeTimeEntry != null)
                     {
@@ -365,14 +367,14 @@ namespace TellaLin.Watcher.Views
                 }
                     break;
 
-                case TimeEntryLoggingState.Deactivated:
-                case TimeEntryLoggingState.Unknown:
+                case TimeEntryLoggingState.NoActiveEntry:
+                case TimeEntryLoggingState.Undefined:
                 {
                     project = StopWatchStrings.ToolTip_NotActivated;
                 }
                     break;
 
-                case TimeEntryLoggingState.OnBreak:
+                case TimeEntryLoggingState.BreakTimeLogging:
                 {
                     if (activeTimeEntry != null)
                     {
@@ -544,23 +546,23 @@ namespace TellaLin.Watcher.Views
 
         public void Handle(ActiveTimeEntryChangedEvent message)
         {
-            // A null entry is treated as Unknown, which shows the deactivated icon.
+            // A null entry is treated as Undefined, which shows the deactivated icon.
             activeTimeEntry = message.ActiveTimeEntry;
-            switch (activeTimeEntry != null ? activeTimeEntry.LoggingState : TimeEntryLoggingState.Unknown)
+            switch (activeTimeEntry != null ? activeTimeEntry.LoggingState : TimeEntryLoggingState.Undefined)
             {
-                case TimeEntryLoggingState.Unknown:
+                case TimeEntryLoggingState.Undefined:
                     notifyIcon.Icon = Properties.Resources.TpDeactivated;
                     break;
 
-                case TimeEntryLoggingState.Deactivated:
+                case TimeEntryLoggingState.NoActiveEntry:
                     notifyIcon.Icon = Properties.Resources.TpDeactivated;
                     break;
 
-                case TimeEntryLoggingState.Activated:
+                case TimeEntryLoggingState.WorkTimeLogging:
                     notifyIcon.Icon = Properties.Resources.TpActivated;
                     break;
 
-                case TimeEntryLoggingState.OnBreak:
+                case TimeEntryLoggingState.BreakTimeLogging:
                     notifyIcon.Icon = Properties.Resources.TpBreak;
                     break;
 
