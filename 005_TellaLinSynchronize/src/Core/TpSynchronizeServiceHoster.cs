@@ -24,6 +24,11 @@ namespace TellaLin.Synchronize.Core
 
         private static readonly AutoResetEvent StartEvent = new AutoResetEvent(false);
 
+        /// <summary>
+        /// Why a host could not be opened; Start hands it to its caller.
+        /// </summary>
+        private static Exception startFailure;
+
         public static void Init()
         {
             MappingDefinitions.Init();
@@ -35,7 +40,7 @@ namespace TellaLin.Synchronize.Core
             {
                 // The configuration is resolved on every read, so each address reflects the
                 // current binding for the service client setting.
-                var configService = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.ServiceClient]);
+                var configService = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]);
                 return new Uri(configService.AuthenticationServiceUrl);
             }
         }
@@ -44,7 +49,7 @@ namespace TellaLin.Synchronize.Core
         {
             get
             {
-                var configService = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.ServiceClient]);
+                var configService = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]);
                 return new Uri(configService.SyncServiceUrl);
             }
         }
@@ -53,7 +58,7 @@ namespace TellaLin.Synchronize.Core
         {
             get
             {
-                var configService = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.ServiceClient]);
+                var configService = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]);
                 return new Uri(configService.SyncAsyncServiceUrl);
             }
         }
@@ -62,7 +67,7 @@ namespace TellaLin.Synchronize.Core
         {
             get
             {
-                var configService = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.ServiceClient]);
+                var configService = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]);
                 return new Uri(configService.ProjectServiceUrl);
             }
         }
@@ -71,7 +76,7 @@ namespace TellaLin.Synchronize.Core
         {
             get
             {
-                var configService = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.ServiceClient]);
+                var configService = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]);
                 return new Uri(configService.CommonTaskServiceUrl);
             }
         }
@@ -82,11 +87,25 @@ namespace TellaLin.Synchronize.Core
         /// </summary>
         private static void RunServiceHost()
         {
+            try
+            {
+                OpenServiceHosts();
+            }
+            catch (Exception e)
+            {
+                IoC.TechLogService.LogException(typeof(TpSynchronizeServiceHoster), e);
+                startFailure = e;
+                StartEvent.Set();
+            }
+        }
+
+        private static void OpenServiceHosts()
+        {
             IoC.TechLogService.LogInformation(typeof(TpSynchronizeServiceHoster), "Starting TpAuthenticationService ...");
             var authenticationService = new ServiceHost(typeof(TpAuthenticationService), AuthenticationServiceBaseAddress);
             authenticationService.Faulted += OnFaultedState;
-            // Open throws if the address is already in use, in which case StartEvent is never set
-            // and Start keeps waiting.
+            // Open throws if the address is already in use; RunServiceHost then releases Start
+            // with the failure.
             authenticationService.Open();
 
             IoC.TechLogService.LogInformation(typeof(TpSynchronizeServiceHoster), "Starting SyncService ...");
@@ -132,8 +151,12 @@ namespace TellaLin.Synchronize.Core
             serverAction.BeginInvoke(null, null);
 
             // Blocks the caller, typically the UI thread, until RunServiceHost signals that all
-            // hosts are open.
+            // hosts are open, or that one of them failed to.
             StartEvent.WaitOne();
+            if (startFailure != null)
+            {
+                throw new CommunicationException("The local services could not be started.", startFailure);
+            }
         }
 
         public static void Stop()

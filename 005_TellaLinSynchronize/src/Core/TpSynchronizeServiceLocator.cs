@@ -39,7 +39,7 @@ namespace TellaLin.Synchronize.Core
                 IoC.Kernel.Bind<IRegistry>().ToConstant(registry)
                     .WhenInjectedInto<ITpServiceConfiguration>();
 
-                serviceLocator.InitServiceBindings(ClientSetting.ServiceClient);
+                serviceLocator.InitServiceBindings(ClientSetting.LocalMachine);
 
                 IoC.Kernel.Bind<TpSyncServiceClient>()
                     .ToProvider(new WcfServiceProvider<TpSyncServiceClient>());
@@ -80,7 +80,7 @@ namespace TellaLin.Synchronize.Core
         /// Duplex variant; the callback is passed by constructor argument name, so renaming that
         /// parameter breaks resolution.
         /// </summary>
-        public static void TpSyncService(ITpSyncCallbackService callback, Action<ITpSyncAsyncService> serviceCall)
+        public static void TpSyncService(ITpSyncAsyncServiceCallback callback, Action<ITpSyncAsyncService> serviceCall)
         {
             var duplexClient = IoC.Kernel.Get<TpSyncAsyncServiceClient>(new ConstructorArgument("callbackInstance", callback));
             try

@@ -15,8 +15,8 @@ namespace TellaLin.Synchronize.Mappings
         public static void Init()
         {
             // Cloud to desktop. A deleted flag becomes ProjectLifeCycle.Deleted and anything else
-            // becomes Normal, so Archived is never produced in this direction. ManualProjectState
-            // is always reset to ProjectState.None, and every field the cloud does not carry is
+            // becomes Active, so Done is never produced in this direction. ManualProjectState
+            // is always reset to ProjectState.Calculated, and every field the cloud does not carry is
             // ignored so that AssertConfigurationIsValid accepts the map. A new desktop property
             // needs a map or an Ignore in this list, or the check fails.
             Mapper.CreateMap<TpCloudSyncService.ProjectDto, ProjectDto>()
@@ -25,7 +25,7 @@ namespace TellaLin.Synchronize.Mappings
                 .ForMember(dto => dto.EndDate, opt => opt.MapFrom(src => src.EndDate))
                 .ForMember(dto => dto.Id, opt => opt.MapFrom(src => src.Id))
                 .ForMember(dto => dto.IsPaid, opt => opt.MapFrom(src => src.IsPaid))
-                .ForMember(dto => dto.ProjectLifeCycle, opt => opt.MapFrom(src => (src.IsProjectDeleted ? ProjectLifeCycle.Deleted : ProjectLifeCycle.Normal)))
+                .ForMember(dto => dto.ProjectLifeCycle, opt => opt.MapFrom(src => (src.IsProjectDeleted ? ProjectLifeCycle.Deleted : ProjectLifeCycle.Active)))
                 .ForMember(dto => dto.IsProjectTimeLimited, opt => opt.MapFrom(src => src.IsProjectTimeLimited))
                 .ForMember(dto => dto.MaxWorkingTime, opt => opt.MapFrom(src => src.MaxWorkingTime))
                 .ForMember(dto => dto.PricePerHour, opt => opt.MapFrom(src => src.PricePerHour))
@@ -38,7 +38,7 @@ namespace TellaLin.Synchronize.Mappings
                 .ForMember(dto => dto.IsWorkingTimeRestricted, opt => opt.MapFrom(src => src.WorkingTimeRestriction))
                 .ForMember(dto => dto.LastUpdate, opt => opt.Ignore())
                 .ForMember(dto => dto.Customer, opt => opt.Ignore())
-                .ForMember(dto => dto.ManualProjectState, opt => opt.UseValue(ProjectState.None))
+                .ForMember(dto => dto.ManualProjectState, opt => opt.UseValue(ProjectState.Calculated))
                 .ForMember(dto => dto.ProjectStateDescription, opt => opt.Ignore())
                 .ForMember(dto => dto.DontInheritCommonTasks, opt => opt.Ignore())
                 .ForMember(dto => dto.IsOrderBased, opt => opt.Ignore())
@@ -61,9 +61,9 @@ namespace TellaLin.Synchronize.Mappings
 
             // Desktop to cloud. A missing start or end date is sent as DateTime.MinValue, because
             // the cloud fields are filled even when the desktop has no date; a project with no end
-            // date comes back with MinValue rather than null. Both Archived and Deleted become
-            // IsProjectDeleted, so an archived project returns from the cloud as Deleted and the
-            // archive state is lost on a round trip. ExtensionData is ignored so the configuration
+            // date comes back with MinValue rather than null. Both Done and Deleted become
+            // IsProjectDeleted, so a finished project returns from the cloud as Deleted and the
+            // finished state is lost on a round trip. ExtensionData is ignored so the configuration
             // check passes.
             Mapper.CreateMap<ProjectDto, TpCloudSyncService.ProjectDto>()
                 .ForMember(dto => dto.BackgroundColor, opt => opt.MapFrom(src => src.BackgroundColor))
@@ -71,7 +71,7 @@ namespace TellaLin.Synchronize.Mappings
                 .ForMember(dto => dto.EndDate, opt => opt.MapFrom(src => src.EndDate ?? DateTime.MinValue))
                 .ForMember(dto => dto.Id, opt => opt.MapFrom(src => src.Id))
                 .ForMember(dto => dto.IsPaid, opt => opt.MapFrom(src => src.IsPaid))
-                .ForMember(dto => dto.IsProjectDeleted, opt => opt.MapFrom(src => src.ProjectLifeCycle == ProjectLifeCycle.Archived || src.ProjectLifeCycle == ProjectLifeCycle.Deleted))
+                .ForMember(dto => dto.IsProjectDeleted, opt => opt.MapFrom(src => src.ProjectLifeCycle == ProjectLifeCycle.Done || src.ProjectLifeCycle == ProjectLifeCycle.Deleted))
                 .ForMember(dto => dto.IsProjectTimeLimited, opt => opt.MapFrom(src => src.IsProjectTimeLimited))
                 .ForMember(dto => dto.MaxWorkingTime, opt => opt.MapFrom(src => src.MaxWorkingTime))
                 .ForMember(dto => dto.PricePerHour, opt => opt.MapFrom(src => src.PricePerHour))

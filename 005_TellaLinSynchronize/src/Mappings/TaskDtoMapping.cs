@@ -18,18 +18,18 @@ namespace TellaLin.Synchronize.Mappings
         public static void Init()
         {
             // read tasks from TP-MAIN
-            Mapper.CreateMap<TaskDto, Core.Services.ProjectService.Dto.TaskDto>()
+            Mapper.CreateMap<TaskDto, global::TellaLin.Core.Services.ProjectService.Dto.TaskDto>()
                 .ForMember(dto => dto.Id, opt => opt.MapFrom(src => src.Id))
                 .ForMember(dto => dto.TaskDescription, opt => opt.MapFrom(src => src.TaskName))
                 .ForMember(dto => dto.IsDeleted, opt => opt.MapFrom(src => src.IsDeleted))
-                .ForMember(dto => dto.Usage, opt => opt.UseValue(TimeEntryType.Standard))
+                .ForMember(dto => dto.Usage, opt => opt.UseValue(TimeEntryType.Worktime))
                 .ForMember(dto => dto.TaskNameId, opt => opt.Ignore())
                 .ForMember(dto => dto.CostFactor, opt => opt.UseValue(1d))
                 .AssertConfigurationIsValid();
 
             // write tasks to TP-CLOUD
-            Mapper.CreateMap<Core.Services.ProjectService.Dto.TaskDto, TaskDto>()
-                .ForMember(dto => dto.Id, opt => opt.MapFrom(src => ((Core.Services.Core.Dto.EntityDto)src).Id)) // cast to EntityDto then get Id
+            Mapper.CreateMap<global::TellaLin.Core.Services.ProjectService.Dto.TaskDto, TaskDto>()
+                .ForMember(dto => dto.Id, opt => opt.MapFrom(src => ((global::TellaLin.Core.Services.Core.Dto.EntityDto)src).Id)) // cast to EntityDto then get Id
                 .ForMember(dto => dto.TaskName, opt => opt.MapFrom(src => src.TaskDescription))
                 .ForMember(dto => dto.IsDeleted, opt => opt.MapFrom(src => src.IsDeleted))
                 .ForMember(dto => dto.ExtensionData, opt => opt.Ignore())
@@ -37,18 +37,18 @@ namespace TellaLin.Synchronize.Mappings
         }
 
         /// <summary>
-        /// Cloud to local, so the task comes back with Usage Standard and CostFactor 1.
+        /// Cloud to local, so the task comes back with Usage Worktime and CostFactor 1.
         /// </summary>
-        public static Core.Services.ProjectService.Dto.TaskDto ToTaskDto(this TaskDto task)
+        public static global::TellaLin.Core.Services.ProjectService.Dto.TaskDto ToTaskDto(this TaskDto task)
         {
-            return Mapper.Map<TaskDto, Core.Services.ProjectService.Dto.TaskDto>(task);
+            return Mapper.Map<TaskDto, global::TellaLin.Core.Services.ProjectService.Dto.TaskDto>(task);
         }
         /// <summary>
         /// Local to cloud; ExtensionData is left unset.
         /// </summary>
-        public static TaskDto ToTaskDto(this Core.Services.ProjectService.Dto.TaskDto task)
+        public static TaskDto ToTaskDto(this global::TellaLin.Core.Services.ProjectService.Dto.TaskDto task)
         {
-            return Mapper.Map<Core.Services.ProjectService.Dto.TaskDto, TaskDto>(task);
+            return Mapper.Map<global::TellaLin.Core.Services.ProjectService.Dto.TaskDto, TaskDto>(task);
         }
     }
 }

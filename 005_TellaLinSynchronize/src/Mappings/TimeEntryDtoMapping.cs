@@ -3,6 +3,9 @@ using TellaLin.Core.Services.Core.Dto;
 using TellaLin.Core.Services.TimeEntryService.Dto;
 using TellaLin.Enums.TimeEntries;
 using TellaLin.Synchronize.TpCloudSyncService;
+using TimeEntryDto = TellaLin.Synchronize.TpCloudSyncService.TimeEntryDto;
+using LocalTimeEntryDto = TellaLin.Core.Services.TimeEntryService.Dto.TimeEntryDto;
+using TimeEntryType = TellaLin.Enums.TimeEntries.TimeEntryType;
 
 namespace TellaLin.Synchronize.Mappings
 {
@@ -61,6 +64,23 @@ namespace TellaLin.Synchronize.Mappings
                 .ForMember(dto => dto.Usage, opt => opt.MapFrom(src => MapUsageEnumeration(src.Usage)))
                 .ForMember(dto => dto.ExtensionData, opt => opt.Ignore())
                 .AssertConfigurationIsValid();
+
+            // The entries found for an upload are the time entry service's own DTOs, which carry
+            // no paid flag and no logon name.
+            Mapper
+                .CreateMap<LocalTimeEntryDto, TimeEntryDto>()
+                .ForMember(dto => dto.BreakTime, opt => opt.MapFrom(src => src.BreakTime))
+                .ForMember(dto => dto.Description, opt => opt.MapFrom(src => src.Description))
+                .ForMember(dto => dto.HasBeenPaid, opt => opt.UseValue(false))
+                .ForMember(dto => dto.Id, opt => opt.MapFrom(src => src.Id))
+                .ForMember(dto => dto.LogoffTime, opt => opt.MapFrom(src => src.LogoffTime))
+                .ForMember(dto => dto.LogonName, opt => opt.UseValue((string) null))
+                .ForMember(dto => dto.LogonTime, opt => opt.MapFrom(src => src.LogonTime))
+                .ForMember(dto => dto.ProjectId, opt => opt.MapFrom(src => src.ProjectId))
+                .ForMember(dto => dto.TaskId, opt => opt.MapFrom(src => src.TaskId))
+                .ForMember(dto => dto.Usage, opt => opt.MapFrom(src => MapUsageEnumeration(src.Usage)))
+                .ForMember(dto => dto.ExtensionData, opt => opt.Ignore())
+                .AssertConfigurationIsValid();
         }
 
         /// <summary>
@@ -86,6 +106,14 @@ namespace TellaLin.Synchronize.Mappings
         }
 
         /// <summary>
+        /// Converts a time entry found for an upload to the cloud service's type.
+        /// </summary>
+        public static TimeEntryDto ToTimeEntryDto(this LocalTimeEntryDto timeEntry)
+        {
+            return Mapper.Map<LocalTimeEntryDto, TimeEntryDto>(timeEntry);
+        }
+
+        /// <summary>
         /// Converts the <see cref="TellaLin.Synchronize.TpCloudSyncService.TimeEntryType"/> enumeration used
         /// in the <see cref="TimeEntryDto"/> type to the Reports service's <see cref="TellaLin.Enums.TimeEntries.TimeEntryType"/>
         /// type.
@@ -97,17 +125,17 @@ namespace TellaLin.Synchronize.Mappings
             switch (usage)
             {
                 case TellaLin.Synchronize.TpCloudSyncService.TimeEntryType.WorkTime:
-                    return TimeEntryType.WorkTime;
+                    return TimeEntryType.Worktime;
                 case TellaLin.Synchronize.TpCloudSyncService.TimeEntryType.DrivingTime:
-                    return TimeEntryType.DrivingTime;
+                    return TimeEntryType.Driving;
                 case TellaLin.Synchronize.TpCloudSyncService.TimeEntryType.Leave:
                     return TimeEntryType.Leave;
                 case TellaLin.Synchronize.TpCloudSyncService.TimeEntryType.Sickness:
                     return TimeEntryType.Sickness;
                 case TellaLin.Synchronize.TpCloudSyncService.TimeEntryType.TakeOvertime:
-                    return TimeEntryType.TakeOvertime;
+                    return TimeEntryType.TakenOvertime;
                 case TellaLin.Synchronize.TpCloudSyncService.TimeEntryType.BankHoliday:
-                    return TimeEntryType.BankHoliday;
+                    return TimeEntryType.PublicHoliday;
                 // Any cloud usage value without a case here, such as one added to the service
                 // later, makes the mapping throw instead of falling back to a default type, so a
                 // single unknown entry fails the whole conversion.
@@ -127,22 +155,22 @@ namespace TellaLin.Synchronize.Mappings
         {
             switch (usage)
             {
-                case TimeEntryType.WorkTime:
+                case TimeEntryType.Worktime:
                     return TellaLin.Synchronize.TpCloudSyncService.TimeEntryType.WorkTime;
-                case TimeEntryType.DrivingTime:
+                case TimeEntryType.Driving:
                     return TellaLin.Synchronize.TpCloudSyncService.TimeEntryType.DrivingTime;
                 case TimeEntryType.Leave:
                     return TellaLin.Synchronize.TpCloudSyncService.TimeEntryType.Leave;
                 case TimeEntryType.Sickness:
                     return TellaLin.Synchronize.TpCloudSyncService.TimeEntryType.Sickness;
-                // SicknessWithCertificate has no cloud counterpart and is sent as plain Sickness,
-                // so the certificate distinction is lost on upload and an entry that goes up and
-                // comes back down returns as Sickness.
-                case TimeEntryType.SicknessWithCertificate:
+                // SicknessNotPaid has no cloud counterpart and is sent as plain Sickness, so the
+                // distinction is lost on upload and an entry that goes up and comes back down
+                // returns as Sickness.
+                case TimeEntryType.SicknessNotPaid:
                     return TellaLin.Synchronize.TpCloudSyncService.TimeEntryType.Sickness;
-                case TimeEntryType.TakeOvertime:
+                case TimeEntryType.TakenOvertime:
                     return TellaLin.Synchronize.TpCloudSyncService.TimeEntryType.TakeOvertime;
-                case TimeEntryType.BankHoliday:
+                case TimeEntryType.PublicHoliday:
                     return TellaLin.Synchronize.TpCloudSyncService.TimeEntryType.BankHoliday;
                 // Any local type added without a case here throws rather than being sent with a
                 // guessed cloud type.

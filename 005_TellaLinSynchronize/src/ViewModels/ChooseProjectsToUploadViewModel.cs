@@ -19,7 +19,6 @@ namespace TellaLin.Synchronize.ViewModels
     using TellaLin.Core.Wcf.Client.SyncService;
     using TellaLin.Metro.Wpf.Commands;
     using TellaLin.Synchronize.Core;
-    using TellaLin.Synchronize.Properties;
     using TellaLin.Wpf.Common.UI.Configuration;
     using TellaLin.Wpf.Common.UI.Core;
 
@@ -82,7 +81,7 @@ namespace TellaLin.Synchronize.ViewModels
                                          // triggers InitializeProjects through the setter.
                                          this.SelectedUserProfile = defaultUserProfile;
                                      }
-                                 });
+                                 }, null);
                      });
         }
 
@@ -125,7 +124,7 @@ namespace TellaLin.Synchronize.ViewModels
                              // the common-task load shares this flag, whichever call finishes
                              // first clears it.
                              this.IsLoading = false;
-                         }));
+                         }, null));
         }
 
         private void InitializeCommonTasks()
@@ -148,7 +147,7 @@ namespace TellaLin.Synchronize.ViewModels
                              }
 
                              this.IsLoading = false;
-                         }));
+                         }, null));
         }
 
         #region Properties

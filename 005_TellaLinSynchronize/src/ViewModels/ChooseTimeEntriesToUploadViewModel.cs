@@ -94,7 +94,7 @@ namespace TellaLin.Synchronize.ViewModels
                     SelectedSyncOption = SelectedUserProfile.LastSyncTime == DateTime.MinValue
                                              ? SyncOptions.First()
                                              : SyncOptions.Single(so => so.Value == SyncOption.SyncSinceLastSynchronization);
-                }, null), ClientSetting.User, false);
+                }, null), ClientSetting.Default, false);
         }
 
         public List<SyncUserProfileDto> ValidUserProfiles
@@ -280,7 +280,7 @@ namespace TellaLin.Synchronize.ViewModels
                                                                                                                              // Cleared on every path, including errors, so Next
                                                                                                                              // becomes available again.
                                                                                                                              IsLoading = false;
-                                                                                                                         }, null), ClientSetting.User, false);
+                                                                                                                         }, null), ClientSetting.Default, false);
         }
     }
 }

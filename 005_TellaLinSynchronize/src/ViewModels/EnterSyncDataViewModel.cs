@@ -16,6 +16,7 @@ using TellaLin.Synchronize.Entities;
 using TellaLin.Synchronize.NavigationEvents;
 using TellaLin.Synchronize.Resources;
 using TellaLin.Synchronize.TpCloudSyncService;
+using TpSyncServiceClient = TellaLin.Synchronize.TpCloudSyncService.TpSyncServiceClient;
 using TellaLin.UIDataModel.Settings;
 using TellaLin.Wpf.Common.UI.Configuration;
 using TellaLin.Wpf.Common.UI.Core;
@@ -190,7 +191,7 @@ namespace TellaLin.Synchronize.ViewModels
                                                               EMailAddress,
                                                               timeEntries,
                                                               referencedProjects,
-                                                              referencedCommonTasks));
+                                                              referencedCommonTasks) { TargetIdentity = SelectedUserProfile?.LogonName });
             }
         }
 
@@ -203,7 +204,7 @@ namespace TellaLin.Synchronize.ViewModels
             List<ProjectDto> projects = null;
             List<TaskDto> commonTasks = null;
 
-            ConnectionState = Resource.Sync_PullTimeEntries;
+            ConnectionState = Resource.Sync_PullProjects;
             TpSyncFault fault = null;
             SecuredWebCall(service, () => fault = service.EndPullProjects(out projects,
                                                                           out commonTasks,
@@ -230,7 +231,7 @@ namespace TellaLin.Synchronize.ViewModels
                     new NavigateToValidatePulledProjectsPage(AccessCode,
                                                              EMailAddress,
                                                              projects,
-                                                             commonTasks));
+                                                             commonTasks) { TargetIdentity = SelectedUserProfile?.LogonName });
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq.Expressions;
+using System.Windows.Navigation;
 using System.Windows.Input;
 using PrilaVia.Utils.IoC;
 using TellaLin.Business.Client;
@@ -67,10 +68,10 @@ namespace TellaLin.Synchronize.ViewModels
 						SecuredWebCall(service, () => permissions = service.EndValidateAuthentication(out fault, async));
 
 						var authenticationFault = fault as TpAuthenticationFault;
-						// These two failures mean a password is required for this login, not that
-						// the check went wrong, so they switch on the password box instead of
-						// raising an error.
-						bool protect = authenticationFault != null && (authenticationFault.Failure == AuthenticationFailure.PasswordNotUserEditable || authenticationFault.Failure == AuthenticationFailure.PasswordNotEditable);
+						// This failure means a password is required for this login, not that the
+						// check went wrong, so it switches on the password box instead of raising
+						// an error.
+						bool protect = authenticationFault != null && authenticationFault.Failure == AuthenticationFailure.PasswordRequired;
 
 						if (protect)
 						{
@@ -250,7 +251,7 @@ namespace TellaLin.Synchronize.ViewModels
 		{
 			// Only a fresh arrival runs the check; coming back to this page keeps the current
 			// state.
-			if (message.NavigationMode != TpNavigationMode.New)
+			if (message.NavigationMode != NavigationMode.New)
 			{
 				return;
 			}

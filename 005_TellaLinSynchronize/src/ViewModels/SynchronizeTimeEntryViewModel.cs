@@ -15,7 +15,6 @@ using TellaLin.Synchronize.Core;
 using TellaLin.Synchronize.Entities;
 using TellaLin.Synchronize.NavigationEvents;
 using TellaLin.Synchronize.TpCloudSyncService;
-using TellaLin.Wpf.Common.UI.Assistance;
 using TellaLin.Wpf.Common.UI.Configuration;
 using TellaLin.Wpf.Common.UI.Core;
 

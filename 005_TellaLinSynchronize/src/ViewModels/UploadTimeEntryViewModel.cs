@@ -3,9 +3,6 @@ namespace TellaLin.Synchronize.ViewModels
     using System;
     using System.Linq;
 
-    using PrilaVia.Utils.ExceptionHandling;
-
-    using TellaLin.Core.Services.ExceptionStuff;
     using TellaLin.Synchronize.Mappings;
     using TellaLin.Synchronize.NavigationEvents;
     using TellaLin.Synchronize.TpCloudSyncService;
@@ -59,13 +56,6 @@ namespace TellaLin.Synchronize.ViewModels
             var timeEntriesToUpload = message.TimeEntries.Select(te => TimeEntryDtoMapping.ToTimeEntryDto(te)).ToList();
             var tasksToUpload = message.ReferencedCommonTasks.Select(t => TaskDtoMapping.ToTaskDto(t)).ToList();
             var projectsToUpload = message.ReferencedProjects.Select(p => ProjectDtoMapping.ToProjectDto(p)).ToList();
-
-            // Time entries alone are never sent; with no referenced projects the method returns
-            // before any call.
-            if (projectsToUpload.Count == 0)
-            {
-                return;
-            }
 
             IsLoading = true;
             SynchronizationFinished = false;

@@ -84,7 +84,7 @@ namespace TellaLin.Synchronize.ViewModels
                 InitializationData.AccessCode,
                 InitializationData.EmailAdress,
                 InitializationData.Projects.Select(p => ProjectDtoMapping.ToProjectDto(p)).ToList(),
-                InitializationData.CommonTasks.Select(t => TaskDtoMapping.ToTaskDto(t)).ToList()));
+                InitializationData.CommonTasks.Select(t => TaskDtoMapping.ToTaskDto(t)).ToList()) { TargetIdentity = InitializationData.TargetIdentity });
         }
         #endregion
         #region Step 5 Properties
