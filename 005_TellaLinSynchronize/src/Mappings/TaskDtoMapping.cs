@@ -1,6 +1,7 @@
 using PrilaVia.Utils.Mapping;
 using TellaLin.Enums.TimeEntries;
 using TellaLin.Synchronize.TpCloudSyncService;
+using TimeEntryType = TellaLin.Enums.TimeEntries.TimeEntryType;
 
 namespace TellaLin.Synchronize.Mappings
 {

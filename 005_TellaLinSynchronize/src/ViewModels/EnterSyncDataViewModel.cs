@@ -110,7 +110,7 @@ namespace TellaLin.Synchronize.ViewModels
 
             SyncMode = navigateTo.SyncMode;
 
-            IoC.IoC.Kernel.Get<SyncServiceDelegate>().Invoke
+            PrilaVia.Utils.IoC.IoC.Kernel.Get<SyncServiceDelegate>().Invoke
                 (syncService =>
                     syncService.BeginGetUseableSyncUserProfiles(
                         TpSynchronizeServiceLocator.Authentication,
