@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
+using PrilaVia.Utils;
 using PrilaVia.Utils.IoC;
 using TellaLin.Core.Services.AuthenticationService.Dto;
 using TellaLin.Core.Services.ProjectService.Dto;
 using TellaLin.Core.Wcf.Client;
+using TellaLin.Enums.Projects;
 using TellaLin.Metro.Wpf.EventAggregation;
 using TellaLin.Watcher.Core;
 using TellaLin.Watcher.Events;
@@ -17,8 +19,8 @@ using TellaLin.Wpf.Common.UI.Core;
 namespace TellaLin.Watcher.ViewModels
 {
     /// <summary>
-    /// Edits one project, a new one from the project service or a stored one loaded by its id,
-    /// with its own tasks; OK hands it back to the opener's edit context, which saves it.
+    /// Edits one project, a new one or a stored one loaded by its id, with its own tasks; OK hands
+    /// it back to the opener's edit context, which saves it.
     /// </summary>
     public class EditProjectViewModel : TpViewModelBase, IHandleMessage<ApplyTaskEvent>
     {
@@ -54,37 +56,31 @@ namespace TellaLin.Watcher.ViewModels
             taskContext = Guid.NewGuid();
             Project = null;
             Tasks = null;
+            if (navigation.ProjectId == Guid.Empty)
+            {
+                SetProject(new ProjectDto { Id = Guid.NewGuid(), ProjectLifeCycle = ProjectLifeCycle.Active, StartDate = TimeHelper.Today });
+                return;
+            }
             var authentication = TpWatcherServiceLocator.Authentication;
             IsLoading = true;
-            IoC.Kernel.Get<ProjectServiceDelegate>()(service =>
+            IoC.Kernel.Get<ProjectServiceDelegate>()(service => service.BeginLoadProject(authentication, navigation.ProjectId, async =>
             {
-                Action<IAsyncResult> completed = async =>
+                TpFault fault = null;
+                ProjectDto project = null;
+                var executed = SecuredWebCall(service, () => project = service.EndLoadProject(out fault, async));
+                if (EvaluateFault(executed, fault, null, authentication))
                 {
-                    TpFault fault = null;
-                    ProjectDto project = null;
-                    var executed = SecuredWebCall(service, () => project = navigation.ProjectId == Guid.Empty
-                        ? service.EndCreateProject(out fault, async)
-                        : service.EndLoadProject(out fault, async));
-                    if (EvaluateFault(executed, fault, null, authentication))
-                    {
-                        project.TaskList = project.TaskList ?? new List<TaskDto>();
-                        Dispatch(() =>
-                        {
-                            Project = project;
-                            Tasks = new ObservableCollection<TaskDto>(project.TaskList);
-                        });
-                    }
-                    IsLoading = false;
-                };
-                if (navigation.ProjectId == Guid.Empty)
-                {
-                    service.BeginCreateProject(authentication, string.Empty, string.Empty, null, completed.Invoke, null);
+                    Dispatch(() => SetProject(project));
                 }
-                else
-                {
-                    service.BeginLoadProject(authentication, navigation.ProjectId, completed.Invoke, null);
-                }
-            });
+                IsLoading = false;
+            }, null));
+        }
+
+        private void SetProject(ProjectDto project)
+        {
+            project.TaskList = project.TaskList ?? new List<TaskDto>();
+            Project = project;
+            Tasks = new ObservableCollection<TaskDto>(project.TaskList.Where(task => !task.IsDeleted));
         }
 
         public Guid Context { get; private set; }

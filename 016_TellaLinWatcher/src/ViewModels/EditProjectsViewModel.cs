@@ -116,11 +116,11 @@ namespace TellaLin.Watcher.ViewModels
                 ProjectLifeCycle = ShowDeletedProjects ? ProjectLifeCycle.All : ProjectLifeCycle.Planning | ProjectLifeCycle.Active | ProjectLifeCycle.Done
             };
             IsLoading = true;
-            IoC.Kernel.Get<ProjectServiceDelegate>()(service => service.BeginSearchProjects(Authentication, search, async =>
+            IoC.Kernel.Get<ProjectServiceDelegate>()(service => service.BeginSearchAuthorizedProjects(Authentication, search, async =>
             {
                 TpFault fault = null;
                 List<ProjectDto> projects = null;
-                var executed = SecuredWebCall(service, () => projects = service.EndSearchProjects(out fault, async));
+                var executed = SecuredWebCall(service, () => projects = service.EndSearchAuthorizedProjects(out fault, async));
                 if (EvaluateFault(executed, fault, null, Authentication))
                 {
                     Dispatch(() => Projects = new ObservableCollection<ProjectDto>(projects));
@@ -143,16 +143,25 @@ namespace TellaLin.Watcher.ViewModels
             }, null));
         }
 
+        /// <summary>
+        /// A deleted project stays stored, in the life cycle Deleted.
+        /// </summary>
         private void ExecuteDeleteProjectsCommand(object sender, ExecutedRoutedEventArgs eventArgs)
         {
-            var projectIds = new List<Guid> { SelectedProject.Id };
-            IoC.Kernel.Get<ProjectServiceDelegate>()(service => service.BeginSetProjectLifeCycle(Authentication, projectIds, ProjectLifeCycle.Deleted, async =>
+            SelectedProject.ProjectLifeCycle = ProjectLifeCycle.Deleted;
+            SaveProject(SelectedProject);
+        }
+
+        private void SaveProject(ProjectDto project)
+        {
+            IoC.Kernel.Get<ProjectServiceDelegate>()(service => service.BeginSaveProject(Authentication, project, async =>
             {
                 TpFault fault = null;
-                var executed = SecuredWebCall(service, () => fault = service.EndSetProjectLifeCycle(async));
-                if (EvaluateFault(executed, fault, DeleteProjectsCommand, Authentication))
+                var executed = SecuredWebCall(service, () => service.EndSaveProject(out fault, async));
+                if (EvaluateFault(executed, fault, null, Authentication))
                 {
                     LoadProjects();
+                    EventAggregator.PublishMessage(new UpdateEntriesEvent());
                 }
             }, null));
         }
@@ -178,20 +187,10 @@ namespace TellaLin.Watcher.ViewModels
 
         public void Handle(ApplyProjectEvent message)
         {
-            if (message.Context != Context)
+            if (message.Context == Context)
             {
-                return;
+                SaveProject(message.Project);
             }
-            IoC.Kernel.Get<ProjectServiceDelegate>()(service => service.BeginSaveProject(Authentication, message.Project, async =>
-            {
-                TpFault fault = null;
-                var executed = SecuredWebCall(service, () => service.EndSaveProject(out fault, async));
-                if (EvaluateFault(executed, fault, null, Authentication))
-                {
-                    LoadProjects();
-                    EventAggregator.PublishMessage(new UpdateEntriesEvent());
-                }
-            }, null));
         }
 
         public void Handle(ApplyTaskEvent message)
