@@ -44,6 +44,18 @@ namespace TellaLin.Core.Services
             });
         }
 
+        /// <summary>
+        /// Stores a new or a changed project with its own tasks (Watcher's edit projects).
+        /// </summary>
+        public ProjectDto SaveProject(out TpFault fault, TpAuthentication authentication, ProjectDto project)
+        {
+            return Execute(authentication, CorePermissions.CAN_MANAGE_PROJECTS, out fault, connection =>
+            {
+                var saved = Factory.ProjectService.SaveProject(connection, Mapper.Map<ProjectDto, ProjectStub>(project));
+                return ToProjectDto(saved, Factory.CustomerService.SearchCustomers(connection, new CustomerSearchStub()));
+            });
+        }
+
         private static ProjectDto ToProjectDto(IProject project, List<ICustomer> customers)
         {
             var dto = MappingDefinitions.ToProjectDto(project);

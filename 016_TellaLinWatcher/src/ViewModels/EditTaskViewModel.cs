@@ -47,7 +47,7 @@ namespace TellaLin.Watcher.ViewModels
             }
             Context = navigation.Context;
             Task = navigation.Task ?? new TaskDto { Id = Guid.NewGuid(), Usage = TimeEntryType.Worktime, CostFactor = 1d };
-            TaskName = Task.TaskDescription;
+            TaskName = Task.TaskDescription ?? Task.TaskNameId;
             CostFactor = Task.CostFactor;
             CurrentUsage = Usages.FirstOrDefault(usage => usage.Value == Task.Usage) ?? Usages.First();
         }
@@ -88,7 +88,9 @@ namespace TellaLin.Watcher.ViewModels
 
         public override void ExecuteOkDialogCommand(object sender, ExecutedRoutedEventArgs eventArgs)
         {
+            // A new task is stored under its name too.
             Task.TaskDescription = TaskName;
+            Task.TaskNameId = string.IsNullOrEmpty(Task.TaskNameId) ? TaskName : Task.TaskNameId;
             Task.CostFactor = CostFactor;
             Task.Usage = CurrentUsage.Value;
             EventAggregator.PublishMessage(new ApplyTaskEvent(Context, Task));

@@ -30,6 +30,9 @@ namespace TellaLin.Core.Services.Contracts
 
         [OperationContract]
         ProjectDto LoadProject(out TpFault fault, TpAuthentication authentication, Guid projectId);
+
+        [OperationContract]
+        ProjectDto SaveProject(out TpFault fault, TpAuthentication authentication, ProjectDto project);
     }
 
     [ServiceContract]
@@ -37,6 +40,10 @@ namespace TellaLin.Core.Services.Contracts
     {
         [OperationContract]
         List<TaskDto> GetActiveCommonTasks(out TpFault fault, TpAuthentication authentication);
+
+        [OperationContract]
+        [return: MessageParameter(Name = "fault")]
+        TpFault SaveCommonTasks(TpAuthentication authentication, List<TaskDto> tasks);
     }
 
     [ServiceContract]
