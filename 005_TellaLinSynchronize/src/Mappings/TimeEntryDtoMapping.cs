@@ -4,7 +4,6 @@ using TellaLin.Core.Services.TimeEntryService.Dto;
 using TellaLin.Enums.TimeEntries;
 using TellaLin.Synchronize.TpCloudSyncService;
 using TimeEntryDto = TellaLin.Synchronize.TpCloudSyncService.TimeEntryDto;
-using LocalTimeEntryDto = TellaLin.Core.Services.TimeEntryService.Dto.TimeEntryDto;
 using TimeEntryType = TellaLin.Enums.TimeEntries.TimeEntryType;
 
 namespace TellaLin.Synchronize.Mappings
@@ -65,22 +64,6 @@ namespace TellaLin.Synchronize.Mappings
                 .ForMember(dto => dto.ExtensionData, opt => opt.Ignore())
                 .AssertConfigurationIsValid();
 
-            // The entries found for an upload are the time entry service's own DTOs, which carry
-            // no paid flag and no logon name.
-            Mapper
-                .CreateMap<LocalTimeEntryDto, TimeEntryDto>()
-                .ForMember(dto => dto.BreakTime, opt => opt.MapFrom(src => src.BreakTime))
-                .ForMember(dto => dto.Description, opt => opt.MapFrom(src => src.Description))
-                .ForMember(dto => dto.HasBeenPaid, opt => opt.UseValue(false))
-                .ForMember(dto => dto.Id, opt => opt.MapFrom(src => src.Id))
-                .ForMember(dto => dto.LogoffTime, opt => opt.MapFrom(src => src.LogoffTime))
-                .ForMember(dto => dto.LogonName, opt => opt.UseValue((string) null))
-                .ForMember(dto => dto.LogonTime, opt => opt.MapFrom(src => src.LogonTime))
-                .ForMember(dto => dto.ProjectId, opt => opt.MapFrom(src => src.ProjectId))
-                .ForMember(dto => dto.TaskId, opt => opt.MapFrom(src => src.TaskId))
-                .ForMember(dto => dto.Usage, opt => opt.MapFrom(src => MapUsageEnumeration(src.Usage)))
-                .ForMember(dto => dto.ExtensionData, opt => opt.Ignore())
-                .AssertConfigurationIsValid();
         }
 
         /// <summary>
@@ -105,13 +88,6 @@ namespace TellaLin.Synchronize.Mappings
             return Mapper.Map<TimeEntrySaveDto, TimeEntryDto>(timeEntry);
         }
 
-        /// <summary>
-        /// Converts a time entry found for an upload to the cloud service's type.
-        /// </summary>
-        public static TimeEntryDto ToTimeEntryDto(this LocalTimeEntryDto timeEntry)
-        {
-            return Mapper.Map<LocalTimeEntryDto, TimeEntryDto>(timeEntry);
-        }
 
         /// <summary>
         /// Converts the <see cref="TellaLin.Synchronize.TpCloudSyncService.TimeEntryType"/> enumeration used
