@@ -197,7 +197,8 @@ namespace TellaLin.Metro.Wpf.ViewModel
 
         /// <summary>
         /// Binds the handlers to an existing routed command, such as ApplicationCommands.Close, for
-        /// every window.
+        /// every window. A command given a parameter hands it to the handlers as their sender, as
+        /// the edit commands of a list's items expect.
         /// </summary>
         protected void RegisterApplicationCommand(
             RoutedCommand command,
@@ -212,9 +213,9 @@ namespace TellaLin.Metro.Wpf.ViewModel
                     this.Error = string.Empty;
                 }
 
-                executed(sender, e);
+                executed(e.Parameter ?? sender, e);
             };
-            CommandManager.RegisterClassCommandBinding(typeof(Window), new CommandBinding(command, run, canExecute));
+            CommandManager.RegisterClassCommandBinding(typeof(Window), new CommandBinding(command, run, (sender, e) => canExecute(e.Parameter ?? sender, e)));
         }
 
         /// <summary>
