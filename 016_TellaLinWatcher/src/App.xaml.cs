@@ -25,8 +25,8 @@ namespace TellaLin.Watcher
         public static IEnumerable<string> WatcherApplicationKeys => ClientFactory.ClientApplicationKeys;
 
         /// <summary>
-        /// Set when another watcher already runs for this user: that one is brought to the front
-        /// and this process ends before anything is set up, so its main window stays empty.
+        /// Set when another watcher already runs: that one is brought to the front and this process
+        /// ends before anything is set up or any window is opened.
         /// </summary>
         public static bool EarlyExit { get; private set; }
 
@@ -40,6 +40,7 @@ namespace TellaLin.Watcher
             if (Process.GetProcessesByName(currentProcess.ProcessName).Length > 1)
             {
                 EarlyExit = true;
+                StartupUri = null;
                 NativeMethods.SendMessageTimeout(NativeMethods.HWND.Broadcast, NativeTpMessages.WM_SHOWME, System.IntPtr.Zero, System.IntPtr.Zero,
                     NativeMethods.SendMessageTimeoutFlags.AbortIfHung, 100, out System.IntPtr _);
                 Current.Shutdown();
