@@ -55,6 +55,7 @@ namespace TellaLin.Synchronize
             catch (CommunicationException exception)
             {
                 MessageBox.Show(exception.InnerException?.Message ?? exception.Message, exception.Message);
+                StartupUri = null;
                 Current.Shutdown();
                 return;
             }
