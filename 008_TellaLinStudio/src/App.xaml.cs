@@ -21,6 +21,7 @@ namespace TellaLin.Studio
     using TellaLin.Metro.Wpf;
     using TellaLin.Metro.Wpf.Resources;
     using TellaLin.Studio.Core;
+    using TellaLin.Studio.Entities;
     using TellaLin.Studio.NavigationEvents;
     using TellaLin.UIDataModel.Settings;
     using TellaLin.Utils;
@@ -31,6 +32,7 @@ namespace TellaLin.Studio
     using TellaLin.Studio.Resources;
 
     using ClientSetting = TellaLin.Module.Infrastructure.Core.ClientSetting;
+    using StaticServiceCallHelper = TellaLin.Wpf.Common.UI.Core.StaticServiceCallHelper;
 
     /// <summary>
     /// Interaction logic for App.xaml
@@ -38,7 +40,7 @@ namespace TellaLin.Studio
     public partial class App
     {
         /// <summary>
-        /// Application keys listed for the studio; nothing in this class reads them.
+        /// Application keys of the studio: its main window keeps them and its password prompt validates with them.
         /// </summary>
         public static readonly List<string> StudioApplicationKeys = new List<string> { "Tp", "STU" };
 
@@ -95,14 +97,14 @@ namespace TellaLin.Studio
                             // server order. A name listed twice yields that profile twice.
                             var profilList = profiles.Join(enabledUserProfiles, profile => profile.LogonName,
                                 enabledProfile => enabledProfile,
-                                (profile, enabledProfile) => profile).ToObservableCollection();
+                                (profile, enabledProfile) => new UserProfileItem(profile)).ToObservableCollection();
 
                             RentaVioKernel.StartEvent = new NavigateToTellaLinStudioView(profilList, studioSettings);
                         }
                         else
                         {
                             // On failure the start event stays at the default start view.
-                            MessageBox.Show(StaticServiceCallHelper.Error, ApplicationHelper.GetProductLabel(ProductLine.TellaLinLive));
+                            MessageBox.Show(StaticServiceCallHelper.Error, ApplicationHelper.GetProductLabel(ProductLine.TellaLinPro));
                         }
 
                         // Signalled on both paths, so the wait below always ends once the callback

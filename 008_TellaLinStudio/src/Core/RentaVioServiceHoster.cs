@@ -51,7 +51,7 @@ namespace TellaLin.Studio.Core
       {
         // Each address property resolves the configuration for the local client setting. The URL
         // must be absolute, because new Uri throws on a relative or null value.
-        var con = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.Local]);
+        var con = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]);
 
         var authenticationServiceUrl = con.AuthenticationServiceUrl;
 
@@ -66,13 +66,13 @@ namespace TellaLin.Studio.Core
     /// Gets the configured base address for the TimeEntryLoggingService.
     /// </summary>
     /// <remarks>
-    /// <see cref="ClientSetting.Local"/> is used to retrieve the respective settings from the configuration.
+    /// <see cref="ClientSetting.LocalMachine"/> is used to retrieve the respective settings from the configuration.
     /// </remarks>
     public static Uri TimeEntryLoggingServiceBaseAddress
     {
       get
       {
-        var configuration = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.Local]);
+        var configuration = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]);
 
         var timeEntryLoggingServiceUrl = configuration.TimeEntryLoggingServiceUrl;
 
@@ -88,7 +88,7 @@ namespace TellaLin.Studio.Core
     {
       get
       {
-        var configuration = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.Local]);
+        var configuration = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]);
 
         var timeEntryServiceUrl = configuration.TimeEntryServiceUrl;
 
@@ -103,7 +103,7 @@ namespace TellaLin.Studio.Core
     {
       get
       {
-        var configuration = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.Local]);
+        var configuration = IoC.Kernel.Get<ITpServiceConfiguration>(ServiceLocator.ClientParameter[ClientSetting.LocalMachine]);
 
         var customerServiceUrl = configuration.CustomerServiceUrl;
 

@@ -8,6 +8,7 @@ using PrilaVia.Utils.Registry;
 using Ninject;
 using Ninject.Activation;
 using Ninject.Parameters;
+using TellaLin.Business.Client;
 using TellaLin.Core.Services.AuthenticationService.Dto;
 using TellaLin.Core.Services.Config;
 using TellaLin.Core.Wcf.Client;
@@ -51,11 +52,11 @@ namespace TellaLin.Studio.Core
 
         // Runs after the registry binding, so the local service bindings see the in-memory
         // registry with the pipe URL.
-        sl.InitServiceBindings(ClientSetting.Local);
+        sl.InitServiceBindings(ClientSetting.LocalMachine);
 
         // Overrides the in-proc credentials used by the client.
         // ReSharper disable once AccessToStaticMemberViaDerivedType
-        IoC.Kernel.Bind<TpAuthentication>().ToMethod(ctx => new TpAuthentication(Thread.CurrentThread.CurrentUICulture, EnvironmentHelper.LogonName, String.Empty)).InTransientScope();
+        IoC.Kernel.Bind<TpAuthentication>().ToMethod(ctx => new TpAuthentication(Thread.CurrentThread.CurrentUICulture, ClientFactory.TpClientGuiProvider.GetLogonName(), String.Empty)).InTransientScope();
 
         return sl;
       });
@@ -69,7 +70,7 @@ namespace TellaLin.Studio.Core
 
     /// <summary>
     /// Transient: each read builds a new TpAuthentication from the calling thread's current UI
-    /// culture and logon name, with an empty third argument.
+    /// culture and the client's logon name, with an empty third argument.
     /// </summary>
     public static TpAuthentication CreateNewAuthentication
     {

@@ -6,7 +6,7 @@ using System.Windows.Input;
 using PrilaVia.Utils;
 using PrilaVia.Utils.IoC;
 using Ninject;
-using TellaLin.Business.Client.ClientFactory;
+using TellaLin.Business.Client;
 using TellaLin.Core.Services.AuthenticationService.Dto;
 using TellaLin.Core.Wcf.Client;
 using TellaLin.Enums.TpEntities;
@@ -327,7 +327,7 @@ namespace TellaLin.Studio.ViewModels
             ClientFactory.TpClientGuiProvider.SaveRegRentaVioSettings(studioSettings);
 
             // Navigate to regular Studio view...
-            EventAggregator.PublishMessage(new NavigateToTellaLinStudioView(EnabledProfiles, studioSettings));
+            EventAggregator.PublishMessage(new NavigateToTellaLinStudioView(EnabledProfiles.Select(profile => new UserProfileItem(profile)), studioSettings));
         }
 
         #endregion

@@ -29,12 +29,14 @@ namespace TellaLin.Studio.ViewModels
   using TellaLin.Metro.Wpf.Events;
   using TellaLin.Module.Infrastructure.Core;
   using TellaLin.Studio.Core.Properties;
+  using TellaLin.Studio.Entities;
   using TellaLin.UIDataModel.Settings;
   using TellaLin.Utils.Logging;
   using TellaLin.Wpf.Common.UI.Configuration;
   using TellaLin.Wpf.Common.UI.Entities;
   using TellaLin.Wpf.Common.UI.Events;
   using TellaLin.Wpf.Common.UI.Mappings;
+  using TellaLin.Wpf.Common.UI.NavigationEvents;
   using TellaLin.Wpf.Common.UI.ViewModels;
 
   /// <summary>
@@ -63,6 +65,9 @@ namespace TellaLin.Studio.ViewModels
 
       this.ResetProfileCommand = this.RegisterCommand(this.ExecuteResetProfileCommand, this.CanExecuteResetProfileCommand);
       this.AddPropertyChangedNotification(() => this.CurrentProfile, this.ResetProfileCommand);
+
+      this.ChangePasswordCommand = this.RegisterCommand(this.ExecuteChangePasswordCommand, this.CanExecuteChangePasswordCommand);
+      this.AddPropertyChangedNotification(() => this.Connected, this.ChangePasswordCommand);
     }
 
     public override void InitializePage(object extraData)
@@ -103,7 +108,7 @@ namespace TellaLin.Studio.ViewModels
       set { this.SetPropertyValue(() => this.StudioSettings, value); }
     }
 
-    public ObservableCollection<UserProfileDto> EnabledProfiles
+    public ObservableCollection<UserProfileItem> EnabledProfiles
     {
       get { return this.GetPropertyValue(() => this.EnabledProfiles); }
       set { this.SetPropertyValue(() => this.EnabledProfiles, value); }
@@ -176,7 +181,8 @@ namespace TellaLin.Studio.ViewModels
             var errorLevel = this.EvaluateFault(
               protectionPassed,
               fault,
-              new DynamicCommand(sender => this.EvaluatePasswordProtection()));
+              new DynamicCommand(sender => this.EvaluatePasswordProtection()),
+              this.Authentication);
 
             if (errorLevel)
             {
@@ -224,7 +230,7 @@ namespace TellaLin.Studio.ViewModels
             // Loading ends on every path, including faults and the password prompt.
             this.IsLoading = false;
           }, null);
-      }, ClientSetting.AssemblyInfoApplication, false);
+      }, ClientSetting.Default, false);
     }
 
     /// <summary>
@@ -345,7 +351,7 @@ namespace TellaLin.Studio.ViewModels
           // see null.
           this.CommonTasks = this.CommonTasks ?? new ObservableCollection<TaskItem>();
         }, null);
-      }, ClientSetting.AssemblyInfoApplication, false);
+      }, ClientSetting.Default, false);
     }
 
     /// <summary>
@@ -383,6 +389,30 @@ namespace TellaLin.Studio.ViewModels
     public void ExecuteResetProfileCommand(object sender, ExecutedRoutedEventArgs eventArgs)
     {
       this.CurrentProfile = null;
+    }
+
+    public ICommand ChangePasswordCommand
+    {
+      get { return this.GetPropertyValue(() => this.ChangePasswordCommand); }
+      set { this.SetPropertyValue(() => this.ChangePasswordCommand, value); }
+    }
+
+    public void CanExecuteChangePasswordCommand(object sender, CanExecuteRoutedEventArgs eventArgs)
+    {
+      eventArgs.CanExecute = this.Connected;
+    }
+
+    /// <summary>
+    /// Once the new password is set, the profile is validated again without a password, so the new
+    /// one is asked for.
+    /// </summary>
+    public void ExecuteChangePasswordCommand(object sender, ExecutedRoutedEventArgs eventArgs)
+    {
+      this.EventAggregator.PublishMessage(new NavigateToChangePassword(this.Authentication, () =>
+      {
+        this.Authentication.TpHashedPwd = string.Empty;
+        this.EvaluatePasswordProtection();
+      }));
     }
 
     public override void Handle(UpdateEntriesEvent message)
