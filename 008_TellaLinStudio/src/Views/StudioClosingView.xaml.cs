@@ -1,5 +1,7 @@
 namespace TellaLin.Studio.Views
 {
+  using System.Windows;
+  using TellaLin.Studio.ViewModels;
   using TellaLin.Wpf.Extensions.ViewTemplates;
 
   /// <summary>
@@ -13,6 +15,14 @@ namespace TellaLin.Studio.Views
     public StudioClosingView()
     {
       this.InitializeComponent();
+    }
+
+    /// <summary>
+    /// A password box cannot be bound, so its text is handed to the view model on each change.
+    /// </summary>
+    private void OnPasswordChanged(object sender, RoutedEventArgs e)
+    {
+      ((StudioClosingViewModel)this.DataContext).Password = this.pwdBox.Password;
     }
   }
 }
