@@ -27,3 +27,10 @@ namespace TellaLin.Enums.TpEntities
     {
     }
 }
+
+namespace TellaLin.Utils.Logging
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
