@@ -43,7 +43,7 @@ namespace TellaLin.Studio.ViewModels
                 // be chosen in the studio; null is passed through unchanged.
                 base.Tasks = 
                     value != null ?
-                        value.Where(t => t.Usage == TimeEntryType.Work).ToObservableCollection() : 
+                        value.Where(t => t.Usage == TimeEntryType.Worktime).ToObservableCollection() : 
                         null;
             }
         }
