@@ -2,6 +2,8 @@ using System;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
+using PrilaVia.Utils.IoC;
+using PrilaVia.Utils.Logging;
 using TellaLin.Business;
 using TellaLin.Business.Client;
 using TellaLin.Dao;
@@ -9,6 +11,7 @@ using TellaLin.Dao.Licensing;
 using TellaLin.Enums.Core;
 using TellaLin.Interfaces.LicensingService;
 using TellaLin.Utils;
+using TellaLin.Wpf.Common.UI.Configuration;
 using LicensingState = TellaLin.Module.Infrastructure.LicensingService.LicensingState;
 
 namespace TellaLin.Xtras
@@ -43,12 +46,14 @@ namespace TellaLin.Xtras
         }
 
         /// <summary>
-        /// Initializes a WPF client, whose start binds the business and client services first, and
-        /// returns its user interface culture.
+        /// Initializes a WPF client, whose start binds the business and client services, the
+        /// technical log and the client's settings first, and returns its user interface culture.
         /// </summary>
         public static CultureInfo InitializeWpfClient(WindowWrapper owner)
         {
             Factory.Init();
+            IoC.Kernel.Bind<ITechLogService>().To<TechLogService>().InSingletonScope();
+            ClientRegistry.InitBindings();
             ClientFactory.InitBindings();
             Initialize(owner);
             return Thread.CurrentThread.CurrentUICulture;
