@@ -8,7 +8,6 @@ using PrilaVia.Utils.Registry;
 using Ninject;
 using Ninject.Activation;
 using Ninject.Parameters;
-using TellaLin.Business.Client;
 using TellaLin.Core.Services.AuthenticationService.Dto;
 using TellaLin.Core.Services.Config;
 using TellaLin.Core.Wcf.Client;
@@ -56,7 +55,7 @@ namespace TellaLin.Studio.Core
 
         // Overrides the in-proc credentials used by the client.
         // ReSharper disable once AccessToStaticMemberViaDerivedType
-        IoC.Kernel.Bind<TpAuthentication>().ToMethod(ctx => new TpAuthentication(Thread.CurrentThread.CurrentUICulture, ClientFactory.TpClientGuiProvider.GetLogonName(), String.Empty)).InTransientScope();
+        IoC.Kernel.Bind<TpAuthentication>().ToMethod(ctx => new TpAuthentication(Thread.CurrentThread.CurrentUICulture, EnvironmentHelper.LogonName, String.Empty)).InTransientScope();
 
         return sl;
       });
@@ -70,7 +69,7 @@ namespace TellaLin.Studio.Core
 
     /// <summary>
     /// Transient: each read builds a new TpAuthentication from the calling thread's current UI
-    /// culture and the client's logon name, with an empty third argument.
+    /// culture and logon name, with an empty third argument.
     /// </summary>
     public static TpAuthentication CreateNewAuthentication
     {
