@@ -461,7 +461,7 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
             var authentication = AuthentificationHelper.CreateAuthentication();
             UserSearchDto userFilter = new UserSearchDto
                                        {
-                                           UserFiltering = Enums.Users.UserFiltering.AnnualLeaveCalculation
+                                           UserFiltering = TellaLin.Enums.Users.UserFiltering.AllUser
                                        };
 
             // One AutoResetEvent serves both loads. It resets itself when it releases WaitOne, so
@@ -478,7 +478,7 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
             // The callbacks run on another thread, and the locals they set are read only after
             // WaitOne returns. An error message is wrapped in a plain Exception and thrown, so
             // when the balances fail the project load below never starts. Time accounts are loaded
-            // for every user matching the AnnualLeaveCalculation filter; GetDeviceBalances later
+            // for every user matching the AllUser filter; GetDeviceBalances later
             // narrows them by joining on the transponders.
             LoadBalancesAsync(
                 authentication,
@@ -1006,7 +1006,7 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
                 {
                     userProfiles = s.GetEntitledUserProfiles(out fault, authentication) ?? new List<UserProfileDto>();
                 },
-                ClientSetting.None);
+                ClientSetting.Default);
 
             // On a fault the message is logged and an empty list is returned, so every upload for
             // this device then receives no transponders.
@@ -1089,7 +1089,7 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
                            onOk(timeAccounts);
                        }, null);
                    },
-                   ClientSetting.None);
+                   ClientSetting.Default);
         }
 
         /// <summary>
@@ -1130,7 +1130,7 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
                            onOk(project);
                        }, null);
                    },
-                   ClientSetting.None);
+                   ClientSetting.Default);
         }
 
         /// <summary>
