@@ -212,9 +212,12 @@ namespace TellaLin.Metro.Wpf.ViewModel
                     this.Error = string.Empty;
                 }
 
-                executed(sender, e);
+                executed(e.Parameter ?? sender, e);
             };
-            CommandManager.RegisterClassCommandBinding(typeof(Window), new CommandBinding(command, run, canExecute));
+
+            // The handlers get the command parameter (such as a list's clicked item) as sender when one is bound.
+            CanExecuteRoutedEventHandler can = (sender, e) => canExecute(e.Parameter ?? sender, e);
+            CommandManager.RegisterClassCommandBinding(typeof(Window), new CommandBinding(command, run, can));
         }
 
         /// <summary>
