@@ -197,8 +197,7 @@ namespace TellaLin.Metro.Wpf.ViewModel
 
         /// <summary>
         /// Binds the handlers to an existing routed command, such as ApplicationCommands.Close, for
-        /// every window. A command given a parameter hands it to the handlers as their sender, as
-        /// the edit commands of a list's items expect.
+        /// every window.
         /// </summary>
         protected void RegisterApplicationCommand(
             RoutedCommand command,
@@ -215,7 +214,10 @@ namespace TellaLin.Metro.Wpf.ViewModel
 
                 executed(e.Parameter ?? sender, e);
             };
-            CommandManager.RegisterClassCommandBinding(typeof(Window), new CommandBinding(command, run, (sender, e) => canExecute(e.Parameter ?? sender, e)));
+
+            // The handlers get the command parameter (such as a list's clicked item) as sender when one is bound.
+            CanExecuteRoutedEventHandler can = (sender, e) => canExecute(e.Parameter ?? sender, e);
+            CommandManager.RegisterClassCommandBinding(typeof(Window), new CommandBinding(command, run, can));
         }
 
         /// <summary>
