@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using PrilaVia.Utils.IoC;
+using PrilaVia.Utils.Logging;
 using TellaLin.Business;
 using TellaLin.Business.Client;
 using TellaLin.Dao;
@@ -58,12 +59,14 @@ namespace TellaLin.Xtras
         }
 
         /// <summary>
-        /// Initializes a WPF client, whose start binds the business and client services first, and
-        /// returns its user interface culture.
+        /// Initializes a WPF client, whose start binds the business and client services and the
+        /// technical log first (Initialize binds the client's settings), and returns its user
+        /// interface culture.
         /// </summary>
         public static CultureInfo InitializeWpfClient(WindowWrapper owner)
         {
             Factory.Init();
+            IoC.Kernel.Bind<ITechLogService>().To<TechLogService>().InSingletonScope();
             ClientFactory.InitBindings();
             Initialize(owner);
             return Thread.CurrentThread.CurrentUICulture;

@@ -51,7 +51,7 @@ namespace TellaLin.Studio.Core
 
         // Runs after the registry binding, so the local service bindings see the in-memory
         // registry with the pipe URL.
-        sl.InitServiceBindings(ClientSetting.Local);
+        sl.InitServiceBindings(ClientSetting.LocalMachine);
 
         // Overrides the in-proc credentials used by the client.
         // ReSharper disable once AccessToStaticMemberViaDerivedType
