@@ -31,7 +31,15 @@ namespace TellaLin.Tests
             Directory.CreateDirectory(Path.Combine(folder, "TellaLin"));
             File.WriteAllText(Path.Combine(folder, "TellaLin", "TellaLin.ini"), "[TpClient]\r\nApplicationKey=Tp\r\n");
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
-            AppDomain.CurrentDomain.ProcessExit += (sender, e) => Directory.Delete(folder, true);
+            EventHandler delete = (sender, e) =>
+            {
+                if (Directory.Exists(folder))
+                {
+                    Directory.Delete(folder, true);
+                }
+            };
+            AppDomain.CurrentDomain.DomainUnload += delete;
+            AppDomain.CurrentDomain.ProcessExit += delete;
         }
     }
 }
