@@ -39,6 +39,10 @@ namespace TellaLin.Examples.DatafoxHost
         {
             string folder = args.Length > 0 ? args[0] : Path.Combine(Path.GetTempPath(), "DatafoxHost-" + DateTime.Now.ToString("yyyyMMdd-HHmmss"));
             Directory.CreateDirectory(folder);
+
+            // The host's client settings live in the folder too (Mono takes the application data folder from
+            // XDG_CONFIG_HOME), so those of this machine's user are neither read nor changed.
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(folder, "Settings"));
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DFCOMDLL_FOLDER")))
             {
                 Environment.SetEnvironmentVariable("DFCOMDLL_FOLDER", Path.Combine(folder, "Terminal"));
