@@ -48,10 +48,10 @@ namespace TellaLin.Core.Services
                 Mapper.CreateMap<ICustomer, CustomerDto>().AssertConfigurationIsValid();
                 Mapper.CreateMap<ITask, TaskDto>()
                     .ForMember(dto => dto.TaskNameId, opt => opt.MapFrom(src => src.TaskName))
-                    .ForMember(dto => dto.TaskDescription, opt => opt.MapFrom(src => src.Description))
+                    .ForMember(dto => dto.TaskDescription, opt => opt.MapFrom(src => string.IsNullOrEmpty(src.Description) ? src.TaskName : src.Description))
                     .AssertConfigurationIsValid();
                 Mapper.CreateMap<TaskDto, TaskStub>()
-                    .ForMember(task => task.TaskName, opt => opt.MapFrom(src => src.TaskNameId))
+                    .ForMember(task => task.TaskName, opt => opt.MapFrom(src => string.IsNullOrEmpty(src.TaskNameId) ? src.TaskDescription : src.TaskNameId))
                     .ForMember(task => task.Description, opt => opt.MapFrom(src => src.TaskDescription))
                     .IgnoreUnmappedProperties()
                     .AssertConfigurationIsValid();

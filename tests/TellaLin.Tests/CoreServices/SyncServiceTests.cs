@@ -104,6 +104,21 @@ namespace TellaLin.Tests.CoreServices
         }
 
         [Fact]
+        public void ADownloadedTaskKeepsItsNameAndIsFoundByItOnTheNextDownload()
+        {
+            var gamma = Gamma();
+            gamma.TaskList = new List<TaskDto> { new TaskDto { Id = Guid.NewGuid(), TaskDescription = "Build" } };
+            new CallingBack(this).ApplyProjects(ServicesDatabase.LogOn("anna"), new List<ProjectDto> { gamma }, new List<TaskDto>());
+            gamma.TaskList = new List<TaskDto> { new TaskDto { Id = Guid.NewGuid(), TaskDescription = "Build" } };
+            new CallingBack(this).ApplyProjects(ServicesDatabase.LogOn("anna"), new List<ProjectDto> { gamma }, new List<TaskDto>());
+            Assert.Null(failed);
+
+            TpFault fault;
+            var task = new TpSyncServiceImpl().SearchProjectsForSynchronisation(out fault, ServicesDatabase.LogOn("anna")).Single(p => p.ProjectName == "Gamma").TaskList.Single();
+            Assert.Equal("Build", task.TaskNameId);
+        }
+
+        [Fact]
         public void ANewProjectNeedsTheRightToManageProjects()
         {
             new CallingBack(this).ApplyProjects(ServicesDatabase.LogOn("bob"), new List<ProjectDto> { Gamma() }, new List<TaskDto>());
