@@ -12,6 +12,11 @@ namespace TellaLin.Core.Services
     /// </summary>
     public class LicensingServiceImpl : ServiceImplBase, Contracts.ILicensingService
     {
+        protected override bool IsLicenseRequired
+        {
+            get { return false; }
+        }
+
         public ApplicationLicenseDto AddLicense(out TpFault fault, TpAuthentication authentication, List<string> applicationKeys, string licensedFor, string licenseCode)
         {
             return Execute(authentication, CorePermissions.CAN_LOGON, out fault, connection =>

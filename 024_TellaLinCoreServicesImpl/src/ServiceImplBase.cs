@@ -26,10 +26,19 @@ namespace TellaLin.Core.Services
             get { return ApplicationHelper.Identity ?? Guid.Empty; }
         }
 
+        /// <summary>
+        /// Whether the caller, unless he is a module's technical user, must hold a licence of the
+        /// client products; the licensing service's own operations need none.
+        /// </summary>
+        protected virtual bool IsLicenseRequired
+        {
+            get { return true; }
+        }
+
         protected T Execute<T>(TpAuthentication authentication, string right, out TpFault fault, Func<ITellaLinConnection, T> work)
         {
             var result = default(T);
-            var connection = Authentication.Evaluate(authentication, out fault, right);
+            var connection = Authentication.Evaluate(authentication, out fault, right, IsLicenseRequired);
             if (fault == null)
             {
                 fault = ServiceHelper.ExecuteSafeCall(LogException, () => result = work(connection));

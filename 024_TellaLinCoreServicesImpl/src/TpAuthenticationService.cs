@@ -4,6 +4,7 @@ using System.Linq;
 using PrilaVia.Utils.IoC;
 using TellaLin.Business;
 using TellaLin.Business.Modules.CoreDb;
+using TellaLin.Core.Services.AuthenticationService;
 using TellaLin.Core.Services.AuthenticationService.Dto;
 using TellaLin.Dao;
 using TellaLin.Dao.Users;
@@ -57,15 +58,10 @@ namespace TellaLin.Core.Services
             var productLine = ProductLine.Undefined;
             var permissions = Execute(authentication, CorePermissions.CAN_LOGON, out fault, connection =>
             {
-                int daysLeft;
                 string applicationKey;
-                var state = Factory.GetTpClientLicensingService(applicationKeys.ToArray()).GetLicensingState(connection, ApplicationHelper.Principal.Value, out daysLeft, out applicationKey);
-                if (state != LicensingState.LicenseFound && state != LicensingState.TestLicenseFound)
+                licenseFault = InternalAuthentication.LicenseFault(connection, ApplicationHelper.Principal.Value, ApplicationHelper.PrincipalLogon, applicationKeys.ToArray(), out applicationKey);
+                if (licenseFault != null)
                 {
-                    var refusal = state == LicensingState.LicenseExpired || state == LicensingState.TestLicenseExpired
-                        ? (Exception)new LicenseExpiredException()
-                        : new NoUserLicenseLeftException(ApplicationHelper.PrincipalLogon, applicationKey);
-                    licenseFault = new TpLicenseFault(refusal, state);
                     return null;
                 }
 

@@ -5,6 +5,7 @@ using PrilaVia.Utils.IoC;
 using PrilaVia.Utils.Mapping;
 using TellaLin.Business;
 using TellaLin.Business.Modules.CoreDb;
+using TellaLin.Core.Services.AuthenticationService;
 using TellaLin.Core.Services.AuthenticationService.Dto;
 using TellaLin.Core.Services.ProfileService.Dto;
 using TellaLin.Dao.Users;
@@ -27,7 +28,8 @@ namespace TellaLin.Core.Services
         /// the database registers unknown logons (or has no profile yet, whose first one is an
         /// administrator), and he is logged on with it. Else an administrator makes the profile of the
         /// logon named as identity: a copy of another profile, or one with the autoregistration's
-        /// rights. Returns the new profile with the functions of the caller.
+        /// rights. Returns the new profile with the functions of the caller; with direct logon, when he
+        /// holds no licence for the application keys, the licence fault instead (the profile stays).
         /// </summary>
         public UserProfileRightsDto CreateNewUserProfile(out TpFault fault, out List<string> permissions, TpAuthentication authentication, string userName, Guid? copyFromUserId, List<string> applicationKeys, bool directLogon)
         {
@@ -61,6 +63,9 @@ namespace TellaLin.Core.Services
                     user.UserName = userName;
                     user = userService.SaveUser(connection, user);
                 });
+
+                string applicationKey;
+                fault = fault ?? (directLogon ? InternalAuthentication.LicenseFault(connection, user.Id, user.LogonName, keys, out applicationKey) : null);
             }
 
             permissions = fault == null ? ApplicationHelper.PrincipalPermissions.ToList() : null;

@@ -11,7 +11,7 @@ namespace TellaLin.Core.Services.AuthenticationService
         /// <summary>
         /// The connection of the server's database for the caller, who is logged on as the thread's
         /// principal and works on the data of his identity; null with the fault when the database, the
-        /// caller, his password, his identity or the right fails.
+        /// caller, his password, his licence, his identity or the right fails.
         /// </summary>
         ITellaLinConnection Evaluate(TpAuthentication authentication, out TpFault fault, string right);
     }

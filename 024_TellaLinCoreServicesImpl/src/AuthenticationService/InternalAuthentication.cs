@@ -9,20 +9,31 @@ using TellaLin.Dao;
 using TellaLin.Dao.Users;
 using TellaLin.Enums.Users;
 using TellaLin.Interfaces.DatabaseProvider;
+using TellaLin.Interfaces.LicensingService;
 using TellaLin.Module.Infrastructure.DatabaseProvider;
 using TellaLin.Utils;
+using LicensingState = TellaLin.Module.Infrastructure.LicensingService.LicensingState;
 
 namespace TellaLin.Core.Services.AuthenticationService
 {
     /// <summary>
     /// Checks a caller against the database that the host's connection provider names: the database
     /// must have this version, the logon a profile (or be a module's technical user, who acts with
-    /// every function) and the password hash his (the hash of an empty password counts as none). The
-    /// identity, when one is given, must be the user himself or one he covers.
+    /// every function) and the password hash his (the hash of an empty password counts as none); a user
+    /// must hold a licence of the client products. The identity, when one is given, must be the user
+    /// himself or one he covers.
     /// </summary>
     public class InternalAuthentication : IInternalAuthentication
     {
         public ITellaLinConnection Evaluate(TpAuthentication authentication, out TpFault fault, string right)
+        {
+            return Evaluate(authentication, out fault, right, true);
+        }
+
+        /// <summary>
+        /// Without checkLicense the user needs no licence (the licensing service's own operations).
+        /// </summary>
+        internal ITellaLinConnection Evaluate(TpAuthentication authentication, out TpFault fault, string right, bool checkLicense)
         {
             var connection = Connect(out fault);
             if (fault != null)
@@ -43,8 +54,10 @@ namespace TellaLin.Core.Services.AuthenticationService
                 user = new UserStub { LogonName = authentication.TpUser, UserAccountType = UserAccountType.TechincalAccount, Rights = UserRights.Admin };
             }
 
+            string applicationKey;
             fault = user == null ? new TpAuthenticationFault(AuthenticationFailure.UserProfileNotFound)
-                : user.UserAccountType == UserAccountType.TechincalAccount ? null : CheckPassword(user.Md5PassHash, authentication.TpHashedPwd);
+                : user.UserAccountType == UserAccountType.TechincalAccount ? null
+                : CheckPassword(user.Md5PassHash, authentication.TpHashedPwd) ?? (checkLicense ? LicenseFault(connection, user.Id, user.LogonName, Factory.ClientApplicationKeys, out applicationKey) : null);
             if (fault != null)
             {
                 return null;
@@ -111,6 +124,25 @@ namespace TellaLin.Core.Services.AuthenticationService
             }
 
             return fault == null ? connection : null;
+        }
+
+        /// <summary>
+        /// The licence fault with the user's licensing state when he holds no licence for one of the
+        /// application keys; else null, with the key of his licence.
+        /// </summary>
+        internal static TpFault LicenseFault(ITellaLinConnection connection, Guid userId, string logonName, string[] applicationKeys, out string applicationKey)
+        {
+            int daysLeft;
+            var state = Factory.GetTpClientLicensingService(applicationKeys).GetLicensingState(connection, userId, out daysLeft, out applicationKey);
+            if (state == LicensingState.LicenseFound || state == LicensingState.TestLicenseFound)
+            {
+                return null;
+            }
+
+            var refusal = state == LicensingState.LicenseExpired || state == LicensingState.TestLicenseExpired
+                ? (Exception)new LicenseExpiredException()
+                : new NoUserLicenseLeftException(logonName, applicationKey);
+            return new TpLicenseFault(refusal, state);
         }
 
         private static TpFault CheckPassword(string storedHash, string givenHash)

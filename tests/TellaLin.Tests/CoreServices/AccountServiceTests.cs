@@ -16,7 +16,7 @@ namespace TellaLin.Tests.CoreServices
     /// </summary>
     public class AccountServiceTests : IDisposable
     {
-        private readonly ServicesDatabase db = new ServicesDatabase();
+        private readonly ServicesDatabase db = new ServicesDatabase { IsLicensed = true };
 
         public void Dispose()
         {

@@ -20,7 +20,7 @@ namespace TellaLin.Tests.CoreServices
     {
         private static readonly List<string> ProKeys = new List<string> { ApplicationKeys.TELLALIN_PRO };
 
-        private readonly ServicesDatabase db = new ServicesDatabase();
+        private readonly ServicesDatabase db = new ServicesDatabase { IsLicensed = true };
         private readonly TpAuthenticationService service = new TpAuthenticationService();
 
         public void Dispose()
@@ -39,7 +39,6 @@ namespace TellaLin.Tests.CoreServices
         {
             db.CreateUser("anna", UserRights.Edit, "secret");
             db.CreateUser("bob", UserRights.Edit);
-            db.IsLicensed = true;
 
             TpFault fault;
             ProductLine productLine;
@@ -76,10 +75,10 @@ namespace TellaLin.Tests.CoreServices
             new TimeEntryLoggingServiceImpl().StartBreakTimeLogging(out fault, ServicesDatabase.LogOn("anna", "secret"));
             Assert.Equal(AuthenticationFailure.InsufficientRights, Failure(fault));
 
+            db.IsLicensed = false;
             service.ValidateAuthentication(out fault, ServicesDatabase.LogOn("bob"), ProKeys);
             var licenseFault = Assert.IsType<TpLicenseFault>(fault);
             Assert.Equal(LicensingState.NoLicense, licenseFault.LicensingState);
-            Assert.Empty(service.GetLicensedUserProfiles(out fault, ServicesDatabase.LogOn("bob"), ProKeys));
         }
 
         [Fact]

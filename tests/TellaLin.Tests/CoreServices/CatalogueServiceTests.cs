@@ -17,7 +17,7 @@ namespace TellaLin.Tests.CoreServices
     /// </summary>
     public class CatalogueServiceTests : IDisposable
     {
-        private readonly ServicesDatabase db = new ServicesDatabase();
+        private readonly ServicesDatabase db = new ServicesDatabase { IsLicensed = true };
         private readonly TpAuthentication anna = ServicesDatabase.LogOn("anna");
 
         public CatalogueServiceTests()

@@ -6,6 +6,7 @@ using TellaLin.Core.Services.AuthenticationService.Dto;
 using TellaLin.Enums.Core;
 using TellaLin.Enums.Users;
 using TellaLin.Interfaces.LicensingService;
+using TellaLin.Module.Infrastructure.LicensingService;
 using Xunit;
 
 namespace TellaLin.Tests.CoreServices
@@ -18,7 +19,7 @@ namespace TellaLin.Tests.CoreServices
     {
         private static readonly List<string> ProKeys = new List<string> { ApplicationKeys.TELLALIN_PRO };
 
-        private readonly ServicesDatabase db = new ServicesDatabase();
+        private readonly ServicesDatabase db = new ServicesDatabase { IsLicensed = true };
         private readonly UserProfileServiceImpl service = new UserProfileServiceImpl();
 
         public ProfileServiceTests()
@@ -54,6 +55,19 @@ namespace TellaLin.Tests.CoreServices
         }
 
         [Fact]
+        public void ASignUpWithoutALicenceKeepsTheProfileButAnswersTheLicenceFaultAsEveryLaterCallDoes()
+        {
+            db.IsLicensed = false;
+            TpFault fault;
+            List<string> permissions;
+            Assert.Null(service.CreateNewUserProfile(out fault, out permissions, ServicesDatabase.LogOn("anna", "secret"), "Anna", null, ProKeys, true));
+            Assert.Equal(LicensingState.NoLicense, Assert.IsType<TpLicenseFault>(fault).LicensingState);
+
+            new TimeEntryLoggingServiceImpl().GetLoggingContext(out fault, ServicesDatabase.LogOn("anna", "secret"));
+            Assert.Equal(LicensingState.NoLicense, Assert.IsType<TpLicenseFault>(fault).LicensingState);
+        }
+
+        [Fact]
         public void PicturesAreBlankPngsOfTheFormatsSizeAndLicenceCodesAreRefused()
         {
             TpFault fault;
@@ -63,6 +77,7 @@ namespace TellaLin.Tests.CoreServices
                 Assert.Equal(64, image.Width);
             }
 
+            db.IsLicensed = false;
             new LicensingServiceImpl().AddLicense(out fault, ServicesDatabase.LogOn("boss"), ProKeys, "ACME", "ANY-CODE");
             Assert.Equal(typeof(ApplicationLicenseException).FullName, fault.FaultType);
         }

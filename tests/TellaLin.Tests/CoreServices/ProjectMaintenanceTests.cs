@@ -15,7 +15,7 @@ namespace TellaLin.Tests.CoreServices
     /// </summary>
     public class ProjectMaintenanceTests : IDisposable
     {
-        private readonly ServicesDatabase db = new ServicesDatabase();
+        private readonly ServicesDatabase db = new ServicesDatabase { IsLicensed = true };
 
         public void Dispose()
         {

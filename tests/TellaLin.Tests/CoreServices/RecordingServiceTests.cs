@@ -20,7 +20,7 @@ namespace TellaLin.Tests.CoreServices
     /// </summary>
     public class RecordingServiceTests : IDisposable
     {
-        private readonly ServicesDatabase db = new ServicesDatabase();
+        private readonly ServicesDatabase db = new ServicesDatabase { IsLicensed = true };
         private readonly TimeEntryLoggingServiceImpl service = new TimeEntryLoggingServiceImpl();
         private readonly TpAuthentication anna = ServicesDatabase.LogOn("anna");
         private readonly Guid alphaId;

@@ -19,7 +19,7 @@ namespace TellaLin.Tests.CoreServices
     /// </summary>
     public class SyncServiceTests : IDisposable, ITpSyncAsyncServiceCallback
     {
-        private readonly ServicesDatabase db = new ServicesDatabase();
+        private readonly ServicesDatabase db = new ServicesDatabase { IsLicensed = true };
         private readonly List<int> progress = new List<int>();
         private TpFault failed;
         private bool succeeded;

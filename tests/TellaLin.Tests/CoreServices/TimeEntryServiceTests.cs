@@ -16,7 +16,7 @@ namespace TellaLin.Tests.CoreServices
     /// </summary>
     public class TimeEntryServiceTests : IDisposable
     {
-        private readonly ServicesDatabase db = new ServicesDatabase();
+        private readonly ServicesDatabase db = new ServicesDatabase { IsLicensed = true };
         private readonly TimeEntryServiceImpl service = new TimeEntryServiceImpl();
         private readonly TpAuthentication anna = ServicesDatabase.LogOn("anna");
         private readonly Guid alphaId;

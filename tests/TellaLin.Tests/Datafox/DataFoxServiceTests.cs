@@ -42,7 +42,7 @@ namespace TellaLin.Tests.Datafox
         [ThreadStatic]
         private static bool inProcess;
 
-        private readonly ServicesDatabase db = new ServicesDatabase();
+        private readonly ServicesDatabase db = new ServicesDatabase { IsLicensed = true };
 
         private readonly string terminal = Path.Combine(Path.GetTempPath(), "terminal-" + Guid.NewGuid().ToString("N"));
 
