@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -28,6 +30,11 @@ namespace TellaLin.Metro.Wpf.Controller
         private Window window;
         private NavigationMode navigationMode;
 
+        // The journal's pages, each with the extra data it was first shown with and its view model,
+        // and the index of the page shown (the count of those behind it in the journal).
+        private readonly List<Tuple<object, ViewModelBase>> shownPages = new List<Tuple<object, ViewModelBase>>();
+        private int shownPage;
+
         protected BaseController()
         {
             this.EventAggregator.Subscribe(this);
@@ -40,7 +47,10 @@ namespace TellaLin.Metro.Wpf.Controller
         /// </summary>
         public FrameworkElement CurrentPage { get; private set; }
 
-        public bool CanGoBack => this.rootFrame != null && this.rootFrame.CanGoBack;
+        /// <summary>
+        /// May be called from any thread.
+        /// </summary>
+        public bool CanGoBack => this.rootFrame != null && this.rootFrame.Dispatcher.Invoke(() => this.rootFrame.CanGoBack);
 
         public bool ForceClosing { get; private set; }
 
@@ -59,6 +69,7 @@ namespace TellaLin.Metro.Wpf.Controller
             frame.Navigating += (sender, e) =>
             {
                 this.navigationMode = e.NavigationMode;
+                this.shownPage = frame.Content == null ? -1 : frame.BackStack.Cast<object>().Count();
                 this.EventAggregator.PublishMessage(new NavigationEvent());
             };
             frame.Navigated += this.OnNavigated;
@@ -85,14 +96,30 @@ namespace TellaLin.Metro.Wpf.Controller
 
         /// <summary>
         /// Runs for every navigation of the root frame, also back: the page's view model (its
-        /// DataContext) gets the navigation data, which is null when going back; then
-        /// NavigatedEvent and NavigationCompletedEvent of the view model's type are published.
+        /// DataContext) gets the navigation data; going back or forward, a view model made anew
+        /// gets the data the page was first shown with, one the page kept gets null and keeps its
+        /// state. Then NavigatedEvent and NavigationCompletedEvent of the view model's type are
+        /// published.
         /// </summary>
         protected virtual void OnNavigated(object sender, NavigationEventArgs e)
         {
             this.CurrentPage = e.Content as FrameworkElement;
             var viewModel = this.CurrentPage?.DataContext as ViewModelBase;
-            viewModel?.InitializePage(e.ExtraData);
+            var extraData = e.ExtraData;
+            if (this.navigationMode == NavigationMode.New)
+            {
+                this.shownPages.RemoveRange(++this.shownPage, this.shownPages.Count - this.shownPage);
+                this.shownPages.Add(Tuple.Create(extraData, viewModel));
+            }
+            else if (this.navigationMode != NavigationMode.Refresh)
+            {
+                this.shownPage += this.navigationMode == NavigationMode.Back ? -1 : 1;
+                var shown = this.shownPages[this.shownPage];
+                extraData = shown.Item2 == viewModel ? null : shown.Item1;
+                this.shownPages[this.shownPage] = Tuple.Create(shown.Item1, viewModel);
+            }
+
+            viewModel?.InitializePage(extraData);
 
             this.EventAggregator.PublishMessage(new NavigatedEvent());
             if (viewModel != null)

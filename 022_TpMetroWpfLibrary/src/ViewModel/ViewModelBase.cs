@@ -6,6 +6,7 @@ using System.Linq.Expressions;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
+using TellaLin.Metro.Wpf.Commands;
 using TellaLin.Metro.Wpf.Controller;
 using TellaLin.Metro.Wpf.EventAggregation;
 
@@ -77,7 +78,8 @@ namespace TellaLin.Metro.Wpf.ViewModel
 
         /// <summary>
         /// Runs each time the page bound to this view model is navigated to, with the navigation
-        /// data (null when going back).
+        /// data; going back, with the data the page was first shown with if this view model is new,
+        /// else null.
         /// </summary>
         public virtual void InitializePage(object extraData)
         {
@@ -180,7 +182,8 @@ namespace TellaLin.Metro.Wpf.ViewModel
 
         /// <summary>
         /// Returns a routed command whose handlers are these methods; it works for the controls of
-        /// every window. With clearError, executing it first clears Error.
+        /// every window and, run from code, also without focus and from any thread. With
+        /// clearError, executing it first clears Error.
         /// </summary>
         protected ICommand RegisterCommand(
             ExecutedRoutedEventHandler executed,
@@ -190,7 +193,7 @@ namespace TellaLin.Metro.Wpf.ViewModel
             string name = null,
             InputGestureCollection inputGestures = null)
         {
-            var command = new RoutedUICommand(text ?? string.Empty, name ?? executed.Method.Name, this.GetType(), inputGestures ?? new InputGestureCollection());
+            var command = new WindowRoutedCommand(text ?? string.Empty, name ?? executed.Method.Name, this.GetType(), inputGestures ?? new InputGestureCollection());
             this.RegisterApplicationCommand(command, executed, canExecute, clearError);
             return command;
         }

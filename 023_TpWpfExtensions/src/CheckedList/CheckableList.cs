@@ -34,11 +34,12 @@ namespace TellaLin.Wpf.Extensions.CheckedList
         public event Action<Visibility> CheckVisibilityChanged;
 
         /// <summary>
-        /// Tells the view to show the rows anew after they changed inside.
+        /// Tells the view to show the rows anew after they changed inside; may be called from any
+        /// thread (such as a timer's), the view is told on the UI thread without waiting for it.
         /// </summary>
         public void NotifyCollectionChanged()
         {
-            this.OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
+            Application.Current.Dispatcher.InvokeAsync(() => this.OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset)));
         }
 
         protected override void InsertItem(int index, TItem item)
