@@ -31,7 +31,8 @@ namespace TellaLin.Examples.DatafoxHost
     /// a database, starts the module through its service factory, binds the core services in process,
     /// and calls DataFoxService as WCF dispatch would, against the simulated terminal of
     /// stubs/DFComDLL. Usage: DatafoxHost.exe [folder]; the database and, unless DFCOMDLL_FOLDER names
-    /// one, the terminal's folder are made there (default: a new folder in the temp folder).
+    /// one, the terminal's folder are made there (default: a new folder in the temp folder). A fault of
+    /// a call (such as the licence the admin lacks) is printed and ends the run.
     /// </summary>
     public static class Program
     {
@@ -214,7 +215,8 @@ namespace TellaLin.Examples.DatafoxHost
         {
             if (fault != null)
             {
-                throw new InvalidOperationException(fault.Message);
+                Console.Error.WriteLine(fault.Message);
+                Environment.Exit(1);
             }
         }
     }
