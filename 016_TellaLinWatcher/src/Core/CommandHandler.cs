@@ -20,7 +20,7 @@ namespace TellaLin.Watcher.Core
             }
             boundCommand = command;
             boundCommand.CanExecuteChanged += OnExecuteChanged;
-            item.Enabled = CanExecute(this);
+            item.Enabled = boundCommand.CanExecute(this);
         }
 
         /// <summary>
@@ -44,19 +44,7 @@ namespace TellaLin.Watcher.Core
             {
                 return;
             }
-            menuItem.Enabled = CanExecute(sender);
-        }
-
-        /// <summary>
-        /// The tray's menu has no keyboard focus in a window, so a routed command is asked at the
-        /// main window, where the view models bind theirs.
-        /// </summary>
-        private bool CanExecute(object parameter)
-        {
-            var routedCommand = boundCommand as RoutedCommand;
-            return routedCommand != null
-                ? routedCommand.CanExecute(parameter, System.Windows.Application.Current.MainWindow)
-                : boundCommand.CanExecute(parameter);
+            menuItem.Enabled = boundCommand.CanExecute(sender);
         }
         #endregion
 
@@ -68,17 +56,9 @@ namespace TellaLin.Watcher.Core
         {
             return (sender, arg) =>
                 {
-                    if (boundCommand != null && CanExecute(sender))
+                    if (boundCommand != null && boundCommand.CanExecute(sender))
                     {
-                        var routedCommand = boundCommand as RoutedCommand;
-                        if (routedCommand != null)
-                        {
-                            routedCommand.Execute(sender, System.Windows.Application.Current.MainWindow);
-                        }
-                        else
-                        {
-                            boundCommand.Execute(sender);
-                        }
+                        boundCommand.Execute(sender);
                     }
                 };
         }
