@@ -1,12 +1,13 @@
 // Stands in for the maker's cloud sync server (not available here), written from the calls of
 // 005's proxy (TellaLin.Synchronize.TpCloudSyncService): time entries or projects pushed for a
 // recipient's e-mail address are kept in memory under a new access code, which the recipient pulls
-// them with until they are marked as processed or the ticket expires.
+// them with until they are marked as processed or the ticket expires. Its data contracts are
+// 005's (TpCloudSyncService/DataContracts.cs, compiled in), so both ends share one wire format.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Runtime.Serialization;
 using System.ServiceModel;
+using TellaLin.Synchronize.TpCloudSyncService;
 
 namespace TpCloudSync
 {
@@ -133,82 +134,5 @@ namespace TpCloudSync
             public List<ProjectDto> Projects;
             public List<TaskDto> CommonTasks;
         }
-    }
-
-    internal static class CloudSync
-    {
-        public const string Namespace = "urn:TellaLin.CloudSync";
-    }
-
-    [DataContract(Namespace = CloudSync.Namespace)]
-    public class ProjectDto : IExtensibleDataObject
-    {
-        [DataMember] public int BackgroundColor { get; set; }
-        [DataMember] public string Currency { get; set; }
-        [DataMember] public DateTime EndDate { get; set; }
-        [DataMember] public Guid Id { get; set; }
-        [DataMember] public bool IsPaid { get; set; }
-        [DataMember] public bool IsProjectDeleted { get; set; }
-        [DataMember] public bool IsProjectTimeLimited { get; set; }
-        [DataMember] public double MaxWorkingTime { get; set; }
-        [DataMember] public double PricePerHour { get; set; }
-        [DataMember] public string ProjectDescription { get; set; }
-        [DataMember] public string ProjectName { get; set; }
-        [DataMember] public DateTime StartDate { get; set; }
-        [DataMember] public List<TaskDto> TaskList { get; set; }
-        [DataMember] public int TextColor { get; set; }
-        [DataMember] public double Vat { get; set; }
-        [DataMember] public bool WorkingTimeRestriction { get; set; }
-        public ExtensionDataObject ExtensionData { get; set; }
-    }
-
-    [DataContract(Namespace = CloudSync.Namespace)]
-    public class TaskDto : IExtensibleDataObject
-    {
-        [DataMember] public Guid Id { get; set; }
-        [DataMember] public string TaskName { get; set; }
-        [DataMember] public bool IsDeleted { get; set; }
-        public ExtensionDataObject ExtensionData { get; set; }
-    }
-
-    [DataContract(Namespace = CloudSync.Namespace)]
-    public class TimeEntryDto : IExtensibleDataObject
-    {
-        [DataMember] public double BreakTime { get; set; }
-        [DataMember] public string Description { get; set; }
-        [DataMember] public bool HasBeenPaid { get; set; }
-        [DataMember] public Guid Id { get; set; }
-        [DataMember] public DateTime LogoffTime { get; set; }
-        [DataMember] public string LogonName { get; set; }
-        [DataMember] public DateTime LogonTime { get; set; }
-        [DataMember] public Guid ProjectId { get; set; }
-        [DataMember] public Guid TaskId { get; set; }
-        [DataMember] public TimeEntryType Usage { get; set; }
-        public ExtensionDataObject ExtensionData { get; set; }
-    }
-
-    [DataContract(Namespace = CloudSync.Namespace)]
-    public enum TimeEntryType
-    {
-        [EnumMember] WorkTime,
-        [EnumMember] DrivingTime,
-        [EnumMember] Leave,
-        [EnumMember] Sickness,
-        [EnumMember] TakeOvertime,
-        [EnumMember] BankHoliday
-    }
-
-    [DataContract(Namespace = CloudSync.Namespace)]
-    public class SyncTicketDto
-    {
-        [DataMember] public string AccessCode { get; set; }
-        [DataMember] public DateTime ExpirationDate { get; set; }
-    }
-
-    [DataContract(Namespace = CloudSync.Namespace)]
-    public class TpSyncFault
-    {
-        [DataMember] public int ErrorCode { get; set; }
-        [DataMember] public string Reason { get; set; }
     }
 }
