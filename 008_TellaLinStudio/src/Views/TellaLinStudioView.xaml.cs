@@ -1,7 +1,6 @@
 namespace TellaLin.Studio.Views
 {
   using System.Windows;
-  using TellaLin.Studio.ViewModels;
   using TellaLin.Wpf.Extensions.ViewTemplates;
 
   public partial class TellaLinStudioView : TpApplicationBarView
@@ -9,15 +8,6 @@ namespace TellaLin.Studio.Views
     public TellaLinStudioView()
     {
       this.InitializeComponent();
-    }
-
-    /// <summary>
-    /// A row's button edits that entry: the view model's edit handler takes the row as its sender.
-    /// </summary>
-    private void OnEditTimeEntry(object sender, RoutedEventArgs e)
-    {
-      var viewModel = (TellaLinStudioViewModel)this.DataContext;
-      viewModel.ExecuteEditTimeEntryCommand(((FrameworkElement)sender).DataContext, null);
     }
 
     /// <summary>
