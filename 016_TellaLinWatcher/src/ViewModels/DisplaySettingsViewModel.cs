@@ -18,6 +18,7 @@ using TellaLin.Watcher.Resources;
 
 using TellaLin.Wpf.Common.UI.Configuration;
 using TellaLin.Wpf.Common.UI.Core;
+using TellaLin.Wpf.Common.UI.UC;
 using TellaLin.Wpf.Extensions.Entities;
 
 namespace TellaLin.Watcher.ViewModels
