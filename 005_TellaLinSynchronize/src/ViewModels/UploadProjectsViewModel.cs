@@ -3,6 +3,9 @@ namespace TellaLin.Synchronize.ViewModels
     using System;
     using System.Linq;
 
+    using PrilaVia.Utils.ExceptionHandling;
+
+    using TellaLin.Core.Services.ExceptionStuff;
     using TellaLin.Synchronize.Mappings;
     using TellaLin.Synchronize.NavigationEvents;
     using TellaLin.Synchronize.TpCloudSyncService;
