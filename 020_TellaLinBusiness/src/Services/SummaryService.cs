@@ -53,14 +53,14 @@ namespace TellaLin.Business.Services
                     .Select(e => CopyColumns(e, new TimeEntryStub())).ToList();
                 entries.ForEach(e => e.RecalcDuration());
                 var summaries = mapper.Query<Summary>().Where(s => s.UserId == userId).ToList();
-                var months = entries.Select(e => e.LogonTime).Concat(summaries.Select(s => s.Date)).Select(FirstOfMonth).ToList();
+                var months = entries.Select(e => e.LogonTime).Concat(summaries.Select(s => s.Date)).Select(TimeHelper.FirstDateInMonth).ToList();
                 if (months.Count == 0)
                 {
                     return;
                 }
 
-                var month = FirstOfMonth(from > months.Min() ? from : months.Min());
-                var lastMonth = FirstOfMonth(new[] { TimeHelper.Today, months.Max() }.Max());
+                var month = TimeHelper.FirstDateInMonth(from > months.Min() ? from : months.Min());
+                var lastMonth = TimeHelper.FirstDateInMonth(new[] { TimeHelper.Today, months.Max() }.Max());
                 var previous = summaries.FirstOrDefault(s => s.Date == month.AddMonths(-1));
                 var previousOvertime = previous == null ? user.PreviousOvertime : previous.TotalOvertime;
                 for (; month <= lastMonth; month = month.AddMonths(1))
@@ -93,7 +93,7 @@ namespace TellaLin.Business.Services
         /// </summary>
         private static Summary Calculate(IUser user, List<TimeEntryStub> allEntries, DateTime month, double previousOvertime, Summary summary)
         {
-            var entries = allEntries.Where(e => FirstOfMonth(e.LogonTime) == month).ToList();
+            var entries = allEntries.Where(e => TimeHelper.FirstDateInMonth(e.LogonTime) == month).ToList();
             var days = Enumerable.Range(0, DateTime.DaysInMonth(month.Year, month.Month)).Select(d => ExpectedWorkday(user, month.AddDays(d))).ToList();
             summary.EstimatedWorktime = days.Sum(d => d.EstimatedWorkTime);
             summary.EstimatedPaidtime = days.Sum(d => d.EstimatedPaidTime);
@@ -203,11 +203,6 @@ namespace TellaLin.Business.Services
             return WorkModelStub.GetWorkDayModel(model, date);
         }
 
-        private static DateTime FirstOfMonth(DateTime date)
-        {
-            return new DateTime(date.Year, date.Month, 1);
-        }
-
         public bool IsSummaryLocked(ITellaLinConnection connection, Guid userId, int month, int year)
         {
             using (var mapper = CreateMapper(connection))
@@ -244,14 +239,14 @@ namespace TellaLin.Business.Services
         /// </summary>
         public void SetSummaryLocking(ITellaLinConnection connection, Guid userId, DateTime lockUpTo)
         {
-            if (FirstOfMonth(lockUpTo) >= FirstOfMonth(TimeHelper.Today))
+            if (TimeHelper.FirstDateInMonth(lockUpTo) >= TimeHelper.FirstDateInMonth(TimeHelper.Today))
             {
                 throw new NoLockingAllowedException(lockUpTo);
             }
 
             using (var ta = new Transaction(this, connection))
             {
-                foreach (var summary in ta.Mapper.Query<Summary>().Where(s => s.UserId == userId && s.Date <= FirstOfMonth(lockUpTo)).ToList())
+                foreach (var summary in ta.Mapper.Query<Summary>().Where(s => s.UserId == userId && s.Date <= TimeHelper.FirstDateInMonth(lockUpTo)).ToList())
                 {
                     summary.Locked = true;
                     ta.Mapper.FlatSave(summary);
