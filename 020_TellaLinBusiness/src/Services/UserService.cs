@@ -93,16 +93,7 @@ namespace TellaLin.Business.Services
                 var profile = mapper.FlatLoad(typeof(UserProfile), user.Id) as UserProfile;
                 var isNew = profile == null;
                 mapper.FlatSave(Audit(CopyColumns(user, profile ?? new UserProfile()), isNew, connection));
-
-                foreach (var model in mapper.Query<WorkModel>().Where(m => m.UserId == user.Id).ToList())
-                {
-                    foreach (var day in mapper.Query<Workday>().Where(d => d.WorkModelId == model.Id).ToList())
-                    {
-                        mapper.Delete(typeof(Workday), day.Id);
-                    }
-
-                    mapper.Delete(typeof(WorkModel), model.Id);
-                }
+                DeleteWorkModels(mapper, user.Id);
 
                 var models = (user.WorkModels ?? new List<IWorkModel>()).ToList();
                 if (user.DefaultWorkModel != null)
@@ -256,12 +247,7 @@ namespace TellaLin.Business.Services
             using (var ta = new Transaction(this, connection))
             {
                 var mapper = ta.Mapper;
-                foreach (var model in mapper.Query<WorkModel>().Where(m => m.UserId == deleteUser).ToList())
-                {
-                    Delete(mapper, mapper.Query<Workday>().Where(d => d.WorkModelId == model.Id));
-                    mapper.Delete(typeof(WorkModel), model.Id);
-                }
-
+                DeleteWorkModels(mapper, deleteUser);
                 Delete(mapper, mapper.Query<WatcherSettings>().Where(e => e.UserId == deleteUser));
                 Delete(mapper, mapper.Query<TimeEntry>().Where(e => e.UserId == deleteUser));
                 Delete(mapper, mapper.Query<ActiveTimeEntry>().Where(e => e.UserId == deleteUser));
@@ -271,6 +257,18 @@ namespace TellaLin.Business.Services
                 Delete(mapper, mapper.Query<UserLicense>().Where(e => e.UserId == deleteUser));
                 mapper.Delete(typeof(UserProfile), deleteUser);
                 ta.Commit();
+            }
+        }
+
+        /// <summary>
+        /// Removes the user's working time models with their days.
+        /// </summary>
+        private static void DeleteWorkModels(ObjectMapper mapper, Guid userId)
+        {
+            foreach (var model in mapper.Query<WorkModel>().Where(m => m.UserId == userId).ToList())
+            {
+                Delete(mapper, mapper.Query<Workday>().Where(d => d.WorkModelId == model.Id));
+                mapper.Delete(typeof(WorkModel), model.Id);
             }
         }
 
