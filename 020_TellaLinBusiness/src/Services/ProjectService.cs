@@ -96,14 +96,7 @@ namespace TellaLin.Business.Services
                 entity = Audit(CopyColumns(project, entity ?? new Project()), isNew, connection);
                 entity.ProjectOwnerId = targetUser ?? entity.ProjectOwnerId;
                 ta.Mapper.FlatSave(entity);
-                foreach (var task in project.TaskList ?? new List<ITask>())
-                {
-                    var taskEntity = CopyColumns(task, new ProjectTask());
-                    taskEntity.IsNew = ta.Mapper.FlatLoad(typeof(ProjectTask), task.Id) == null;
-                    taskEntity.ProjectId = entity.Id;
-                    ta.Mapper.FlatSave(taskEntity);
-                }
-
+                SaveTasks(ta.Mapper, project.TaskList ?? new List<ITask>(), entity.Id);
                 ta.Commit();
             }
 
@@ -203,15 +196,22 @@ namespace TellaLin.Business.Services
         {
             using (var ta = new Transaction(this, connection))
             {
-                foreach (var task in taskList)
-                {
-                    var entity = CopyColumns(task, new ProjectTask());
-                    entity.IsNew = ta.Mapper.FlatLoad(typeof(ProjectTask), task.Id) == null;
-                    entity.ProjectId = Guid.Empty;
-                    ta.Mapper.FlatSave(entity);
-                }
-
+                SaveTasks(ta.Mapper, taskList, Guid.Empty);
                 ta.Commit();
+            }
+        }
+
+        /// <summary>
+        /// Stores the tasks as tasks of the project (Guid.Empty: common tasks), new or changed.
+        /// </summary>
+        private static void SaveTasks(ObjectMapper mapper, IEnumerable<ITask> tasks, Guid projectId)
+        {
+            foreach (var task in tasks)
+            {
+                var entity = CopyColumns(task, new ProjectTask());
+                entity.IsNew = mapper.FlatLoad(typeof(ProjectTask), task.Id) == null;
+                entity.ProjectId = projectId;
+                mapper.FlatSave(entity);
             }
         }
 
