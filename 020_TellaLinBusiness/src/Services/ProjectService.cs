@@ -131,8 +131,7 @@ namespace TellaLin.Business.Services
                     .Where(p => (p.ProjectLifeCycle & lifeCycles) != 0
                                 && ((p.ProjectName ?? string.Empty).IndexOf(text, StringComparison.InvariantCultureIgnoreCase) >= 0
                                     || (p.ProjectDescription ?? string.Empty).IndexOf(text, StringComparison.InvariantCultureIgnoreCase) >= 0))
-                    .Select(p => ToProject(mapper, p, false))
-                    .Select(p => { p.TaskList = searchCriteria.EnrichWithTasks ? p.TaskList : new List<ITask>(); return p; })
+                    .Select(p => searchCriteria.EnrichWithTasks ? ToProject(mapper, p, false) : CopyColumns(p, new ProjectStub()))
                     .OrderBy(p => p.ProjectName).ToList();
             }
         }
