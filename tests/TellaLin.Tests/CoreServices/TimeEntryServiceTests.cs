@@ -33,15 +33,6 @@ namespace TellaLin.Tests.CoreServices
             db.Dispose();
         }
 
-        private static TimeEntrySaveDto ToSaveDto(TimeEntryDto entry)
-        {
-            return new TimeEntrySaveDto
-            {
-                Id = entry.Id, LogonTime = entry.LogonTime, LogoffTime = entry.LogoffTime, BreakTime = entry.BreakTime,
-                ProjectId = entry.ProjectId, TaskId = entry.TaskId, CustomerId = entry.CustomerId, Description = entry.Description, Usage = entry.Usage
-            };
-        }
-
         [Fact]
         public void ANewEntryIsSavedLoadedAndDeleted()
         {
@@ -53,7 +44,7 @@ namespace TellaLin.Tests.CoreServices
 
             entry.ProjectId = alphaId;
             entry.Description = "planning";
-            service.ValidateAndSaveTimeEntry(out fault, anna, ToSaveDto(entry));
+            service.ValidateAndSaveTimeEntry(out fault, anna, entry);
             Assert.Null(fault);
             var loaded = Assert.Single(service.LoadTimeEntries(out fault, anna, new List<Guid> { entry.Id }));
             Assert.Equal("Alpha", loaded.ProjectName);
@@ -71,12 +62,12 @@ namespace TellaLin.Tests.CoreServices
             TpFault fault;
             var entry = service.CreateNewTimeEntry(out fault, anna, new DateTime(2024, 3, 4));
             entry.ProjectId = Guid.Empty;
-            service.ValidateAndSaveTimeEntry(out fault, anna, ToSaveDto(entry));
+            service.ValidateAndSaveTimeEntry(out fault, anna, entry);
             Assert.Equal(typeof(TellaLin.Interfaces.TimeEntryService.ProjectIsRequiredException).FullName, fault.FaultType);
 
             entry.ProjectId = alphaId;
-            service.ValidateAndSaveTimeEntry(out fault, anna, ToSaveDto(entry));
-            service.ValidateAndSaveTimeEntry(out fault, ServicesDatabase.LogOn("bob"), ToSaveDto(entry));
+            service.ValidateAndSaveTimeEntry(out fault, anna, entry);
+            service.ValidateAndSaveTimeEntry(out fault, ServicesDatabase.LogOn("bob"), entry);
             Assert.Equal(AuthenticationFailure.DataBelongsToDifferentProfile, ((TpAuthenticationFault)fault).Failure);
         }
 
@@ -86,7 +77,7 @@ namespace TellaLin.Tests.CoreServices
             TpFault fault;
             var entry = service.CreateNewTimeEntry(out fault, anna, new DateTime(2024, 3, 4));
             entry.ProjectId = alphaId;
-            service.ValidateAndSaveTimeEntry(out fault, anna, ToSaveDto(entry));
+            service.ValidateAndSaveTimeEntry(out fault, anna, entry);
 
             var restricted = new TimeEntryRestrictedSaveDto { Id = entry.Id, ProjectId = alphaId, Description = "changed" };
             service.ValidateAndSaveRestrictedTimeEntry(out fault, anna, restricted);
