@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using PrilaVia.Utils.Mapping;
 
 namespace PrilaVia.Utils
 {
@@ -55,37 +56,15 @@ namespace PrilaVia.Utils
 
         private static void CopyMembers(Type type, object source, object destination)
         {
-            foreach (PropertyInfo property in GetProperties(type))
+            foreach (PropertyInfo property in TypeMap.AllProperties(type).Where(p => p.CanRead))
             {
-                if (!property.CanRead || property.GetIndexParameters().Length > 0)
+                // An interface may declare a getter only while the class also offers a setter.
+                PropertyInfo target = TypeMap.FindSetter(property, destination);
+                if (target != null && target.PropertyType.IsAssignableFrom(property.PropertyType))
                 {
-                    continue;
+                    target.SetValue(destination, property.GetValue(source, null), null);
                 }
-
-                PropertyInfo target = property;
-                if (property.GetSetMethod() == null || !property.DeclaringType.IsInstanceOfType(destination))
-                {
-                    // An interface may declare a getter only while the class also offers a setter.
-                    target = destination.GetType().GetProperty(property.Name, BindingFlags.Instance | BindingFlags.Public);
-                    if (target == null || target.GetSetMethod() == null || target.GetIndexParameters().Length > 0
-                        || !target.PropertyType.IsAssignableFrom(property.PropertyType))
-                    {
-                        continue;
-                    }
-                }
-
-                target.SetValue(destination, property.GetValue(source, null), null);
             }
-        }
-
-        private static IEnumerable<PropertyInfo> GetProperties(Type type)
-        {
-            if (!type.IsInterface)
-            {
-                return type.GetProperties(BindingFlags.Instance | BindingFlags.Public);
-            }
-
-            return new[] { type }.Concat(type.GetInterfaces()).SelectMany(t => t.GetProperties());
         }
     }
 }

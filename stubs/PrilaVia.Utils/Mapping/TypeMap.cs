@@ -143,7 +143,7 @@ namespace PrilaVia.Utils.Mapping
             throw new InvalidCastException(string.Format("{0} cannot be mapped to {1}.", value.GetType(), type));
         }
 
-        private static PropertyInfo FindSetter(PropertyInfo property, object destination)
+        internal static PropertyInfo FindSetter(PropertyInfo property, object destination)
         {
             if (property.GetSetMethod() != null && property.DeclaringType.IsInstanceOfType(destination))
             {
@@ -167,7 +167,7 @@ namespace PrilaVia.Utils.Mapping
                 .Select(g => g.First());
         }
 
-        private static IEnumerable<PropertyInfo> AllProperties(Type type)
+        internal static IEnumerable<PropertyInfo> AllProperties(Type type)
         {
             IEnumerable<Type> types = type.IsInterface ? new[] { type }.Concat(type.GetInterfaces()) : new[] { type };
             return types.SelectMany(t => t.GetProperties(BindingFlags.Instance | BindingFlags.Public))
