@@ -293,18 +293,20 @@ namespace TellaLin.Dao {
                 {
                     // Fallback for TellaLin 2.x: Access
                     string[] sConParts = value.Split(";".ToCharArray());
+                    string sFile = null;
                     foreach (string sConPart in sConParts)
                     {
-                        // Only the first ".mdb" part is taken as the file, and only while
-                        // DatabaseFile is still empty. A second assignment on the same instance
-                        // therefore keeps the old file.
-                        if (sConPart.ToUpper().EndsWith(".MDB") && string.IsNullOrEmpty(DatabaseFile))
-                            DatabaseFile = sConPart.Trim();
+                        // Only the first ".mdb" part of this string is taken as the file.
+                        if (sConPart.ToUpper().EndsWith(".MDB") && sFile == null)
+                            sFile = sConPart.Trim();
                         // Everything after the first '=' becomes the password, so the password
                         // itself may contain '='. A password containing ';' is split apart.
                         if (sConPart.ToUpper().StartsWith("PWD"))
                             Password = sConPart.Substring(sConPart.IndexOf("=", StringComparison.Ordinal) + 1);
                     }
+
+                    if (sFile != null)
+                        DatabaseFile = sFile;
 
                     // An input that matches none of the three forms changes nothing, not even
                     // TpDatabaseType.
