@@ -65,21 +65,24 @@ namespace TellaLin.Synchronize.ViewModels
                                      TpFault fault = null;
                                      // SecuredWebCall wraps the End call; when it fails, fault may
                                      // stay null and ValidUserProfiles keeps its old value.
-                                     this.SecuredWebCall(syncService, () => { this.ValidUserProfiles = syncService.EndGetUseableSyncUserProfiles(out fault, result); });
+                                     bool success = this.SecuredWebCall(syncService, () => { this.ValidUserProfiles = syncService.EndGetUseableSyncUserProfiles(out fault, result); });
 
                                      if (fault != null)
                                      {
                                          this.Error = fault.Message;
                                      }
-                                     else
+                                     else if (success)
                                      {
                                          // Default profile order: the current identity, then the
-                                         // logged-on user, then the first profile. First() throws
-                                         // when the server returns an empty list with no fault.
-                                         SyncUserProfileDto defaultUserProfile = this.ValidUserProfiles.FirstOrDefault(up => up.LogonName == TpSynchronizeServiceLocator.Authentication.Identity) ?? this.ValidUserProfiles.FirstOrDefault(up => up.LogonName == TpSynchronizeServiceLocator.Authentication.TpUser) ?? this.ValidUserProfiles.First();
+                                         // logged-on user, then the first profile. No profile is
+                                         // selected when the server returns an empty list.
+                                         SyncUserProfileDto defaultUserProfile = this.ValidUserProfiles.FirstOrDefault(up => up.LogonName == TpSynchronizeServiceLocator.Authentication.Identity) ?? this.ValidUserProfiles.FirstOrDefault(up => up.LogonName == TpSynchronizeServiceLocator.Authentication.TpUser) ?? this.ValidUserProfiles.FirstOrDefault();
                                          // Setting the profile from here, off the dispatcher,
                                          // triggers InitializeProjects through the setter.
-                                         this.SelectedUserProfile = defaultUserProfile;
+                                         if (defaultUserProfile != null)
+                                         {
+                                             this.SelectedUserProfile = defaultUserProfile;
+                                         }
                                      }
                                  }, null);
                      });
