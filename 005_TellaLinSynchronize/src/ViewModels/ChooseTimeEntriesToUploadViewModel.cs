@@ -79,9 +79,15 @@ namespace TellaLin.Synchronize.ViewModels
                         return;
                     }
 
+                    if (ValidUserProfiles == null || !ValidUserProfiles.Any())
+                    {
+                        SelectedSyncOption = SyncOptions.First();
+
+                        return;
+                    }
+
                     // Preference order is the current Identity, then the TpUser logon, then the
-                    // first profile. First() throws when the service returns an empty list without
-                    // a fault.
+                    // first profile. A missing or empty list leaves no profile selected.
                     var profile = ValidUserProfiles.FirstOrDefault(up => up.LogonName == TpSynchronizeServiceLocator.Authentication.Identity) ??
                                   ValidUserProfiles.FirstOrDefault(up => up.LogonName == TpSynchronizeServiceLocator.Authentication.TpUser) ?? ValidUserProfiles.First();
 
