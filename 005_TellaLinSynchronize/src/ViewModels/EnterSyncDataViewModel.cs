@@ -89,6 +89,7 @@ namespace TellaLin.Synchronize.ViewModels
                 // a request.
                 case SynchronizationMode.UploadTimeEntries:
                 case SynchronizationMode.UploadProjects:
+                    Connecting = false;
                     break;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -119,9 +120,11 @@ namespace TellaLin.Synchronize.ViewModels
                             TpFault fault = null;
 
                             // The result is assigned inside SecuredWebCall, so ValidUserProfiles
-                            // stays unchanged if the call does not complete.
-                            SecuredWebCall(syncService, () =>
-                                ValidUserProfiles = syncService.EndGetUseableSyncUserProfiles(out fault, result));
+                            // stays unchanged if the call does not complete; then nothing is
+                            // preselected.
+                            if (!SecuredWebCall(syncService, () =>
+                                ValidUserProfiles = syncService.EndGetUseableSyncUserProfiles(out fault, result)))
+                                return;
 
                             // On a fault the error is shown and no profile is preselected.
                             if (fault != null)
@@ -137,7 +140,7 @@ namespace TellaLin.Synchronize.ViewModels
                             // profile in the list.
                             if (upForSelection == null)
                                 upForSelection = ValidUserProfiles.FirstOrDefault(up => up.LogonName == TpSynchronizeServiceLocator.Authentication.TpUser)
-                                    ?? ValidUserProfiles.First();
+                                    ?? ValidUserProfiles.FirstOrDefault();
 
                             SelectedUserProfile = upForSelection;
 
@@ -266,6 +269,7 @@ namespace TellaLin.Synchronize.ViewModels
                 // The address is copied only when the selection actually changed and the profile
                 // has an address, so an empty profile address leaves the typed one in place.
                 if (SetPropertyValue(() => SelectedUserProfile, value)
+                    && value != null
                     && !string.IsNullOrEmpty(value.Email))
                 {
                     EMailAddress = value.Email;
