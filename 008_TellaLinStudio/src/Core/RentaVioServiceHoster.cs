@@ -116,26 +116,46 @@ namespace TellaLin.Studio.Core
     /// </summary>
     private static void RunServiceHost()
     {
-      IoC.TechLogService.LogInformation(typeof(RentaVioServiceHoster), "Starting TpAuthenticationService ...");
-      // Faulted is attached before Open, so a fault raised while opening is logged too.
-      ServiceHost authService = new ServiceHost(typeof(TpAuthenticationService), AuthenticationServiceBaseAddress);
-      authService.Faulted += OnFaultedState;
-      authService.Open();
+      ServiceHost authService = null;
+      ServiceHost timeEntryLoggingService = null;
+      ServiceHost timeEntryService = null;
+      ServiceHost customerService = null;
+      try
+      {
+        IoC.TechLogService.LogInformation(typeof(RentaVioServiceHoster), "Starting TpAuthenticationService ...");
+        // Faulted is attached before Open, so a fault raised while opening is logged too.
+        authService = new ServiceHost(typeof(TpAuthenticationService), AuthenticationServiceBaseAddress);
+        authService.Faulted += OnFaultedState;
+        authService.Open();
 
-      IoC.TechLogService.LogInformation(typeof(RentaVioServiceHoster), "Starting TimeEntryLoggingService ...");
-      ServiceHost timeEntryLoggingService = new ServiceHost(typeof(TimeEntryLoggingServiceImpl), TimeEntryLoggingServiceBaseAddress);
-      timeEntryLoggingService.Faulted += OnFaultedState;
-      timeEntryLoggingService.Open();
+        IoC.TechLogService.LogInformation(typeof(RentaVioServiceHoster), "Starting TimeEntryLoggingService ...");
+        timeEntryLoggingService = new ServiceHost(typeof(TimeEntryLoggingServiceImpl), TimeEntryLoggingServiceBaseAddress);
+        timeEntryLoggingService.Faulted += OnFaultedState;
+        timeEntryLoggingService.Open();
 
-      IoC.TechLogService.LogInformation(typeof(RentaVioServiceHoster), "Starting TimeEntryServicee ...");
-      ServiceHost timeEntryService = new ServiceHost(typeof(TimeEntryServiceImpl), TimeEntryServiceBaseAddress);
-      timeEntryService.Faulted += OnFaultedState;
-      timeEntryService.Open();
+        IoC.TechLogService.LogInformation(typeof(RentaVioServiceHoster), "Starting TimeEntryServicee ...");
+        timeEntryService = new ServiceHost(typeof(TimeEntryServiceImpl), TimeEntryServiceBaseAddress);
+        timeEntryService.Faulted += OnFaultedState;
+        timeEntryService.Open();
 
-      IoC.TechLogService.LogInformation(typeof(RentaVioServiceHoster), "Starting CusomerService ...");
-      ServiceHost customerService = new ServiceHost(typeof(CustomerServiceImpl), CustomerServiceBaseAddress);
-      customerService.Faulted += OnFaultedState;
-      customerService.Open();
+        IoC.TechLogService.LogInformation(typeof(RentaVioServiceHoster), "Starting CusomerService ...");
+        customerService = new ServiceHost(typeof(CustomerServiceImpl), CustomerServiceBaseAddress);
+        customerService.Faulted += OnFaultedState;
+        customerService.Open();
+      }
+      catch (Exception ex)
+      {
+        IoC.TechLogService.LogError(typeof(RentaVioServiceHoster), new object[]
+        {
+          "Starting services failed: " + ex.Message
+        });
+        AbortHost(authService);
+        AbortHost(timeEntryLoggingService);
+        AbortHost(timeEntryService);
+        AbortHost(customerService);
+        StartEvent.Set();
+        return;
+      }
 
       // Set only after all four Open calls return, so Start never releases its caller before every
       // endpoint is listening.
@@ -150,6 +170,15 @@ namespace TellaLin.Studio.Core
       timeEntryLoggingService.BeginClose(timeEntryLoggingService.EndClose, null);
       timeEntryService.BeginClose(timeEntryService.EndClose, null);
       customerService.BeginClose(customerService.EndClose, null);
+    }
+
+
+    private static void AbortHost(ServiceHost host)
+    {
+      if (host != null)
+      {
+        host.Abort();
+      }
     }
 
 
