@@ -67,17 +67,15 @@ namespace TellaLin.Core.Wcf.Client.Sanity
 				SanityCheck_ConfigurationService,
 			};
 
-			// One event is reused for all probes because they run strictly one at a time. A Set
-			// that arrives late from a timed-out probe stays signalled, so the next probe's wait
-			// can return at once, before that probe has reported.
-			var reset = new AutoResetEvent(false);
-
 			foreach (var check in sanityChecks)
 			{
 				// Fresh per iteration so a result from an earlier probe cannot be yielded again. A
 				// late callback still writes to its own iteration's variable, never to the current
 				// one.
 				SanityCheck localResult = null;
+				// Each probe gets its own event, so a Set that arrives late from a timed-out probe
+				// only signals that probe's event and cannot end the next wait.
+				var reset = new AutoResetEvent(false);
 
 				// The probe may finish synchronously on this thread, for example in the catch
 				// path, or later on a WCF callback thread. Both paths end in afterAction, which
