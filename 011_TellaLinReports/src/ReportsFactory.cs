@@ -23,7 +23,7 @@ namespace TellaLin.Reports
 		
 		static private void SetLocalization(string report, ref string original, string replacement)
 		{
-			string s = Reader.GetRegisteredString(report, replacement);
+			string s = System.Security.SecurityElement.Escape(Reader.GetRegisteredString(report, replacement));
 			original = original.Replace("#" + replacement + "#", s);
 		}
 
@@ -122,7 +122,7 @@ namespace TellaLin.Reports
 					iter.Current.SetValue(Localization.Singleton.Culture.Name);
 			}
 			// Placeholders are replaced in the serialized text, so translated strings are inserted
-			// as raw XML.
+			// with XML special characters escaped.
 			string text = document.InnerXml;
 			string[] placeHolder = ExtractPlaceholder(text);
 			foreach (string s in placeHolder)
