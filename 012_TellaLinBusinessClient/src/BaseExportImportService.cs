@@ -23,8 +23,8 @@ namespace TellaLin.Business.Client
         /// </summary>
         private readonly Regex csvImport = new Regex("((?<=^|;)(?<field>)(?=;|$)|(?<field>[^\";\\r\\n]+)|\"(?<field>([^\"]|\"\")*)\")(;|(?<rowbreak>\\r\\n|\\n|$))", RegexOptions.Compiled);
         /// <summary>
-        /// Trimming these from each match removes the field separator and surrounding quotes;
-        /// doubled quotes inside a value are not unescaped.
+        /// Trimming these from each header match removes the field separator and surrounding
+        /// quotes.
         /// </summary>
         private readonly char[] delimiters = new[] { ';', '"' };
 
@@ -133,7 +133,7 @@ namespace TellaLin.Business.Client
                 if (asCSV)
                 {
                     builder.Append("\"");
-                    builder.Append(value);
+                    builder.Append(value.Replace("\"", "\"\""));
                     builder.Append("\"");
                 }
                 else
@@ -293,8 +293,8 @@ namespace TellaLin.Business.Client
             {
                 var matches = csvImport.Matches(line);
                 // Each line is split with the same regex as the header, and its values are matched
-                // to columns by position.
-                return ImportFromLine(csvHeader, matches.Cast<Match>().Select(m => m.Value.Trim(delimiters)).ToList());
+                // to columns by position. A doubled quote in a quoted value stands for one quote.
+                return ImportFromLine(csvHeader, matches.Cast<Match>().Select(m => m.Groups["field"].Value.Replace("\"\"", "\"")).ToList());
             }));
         }
 
