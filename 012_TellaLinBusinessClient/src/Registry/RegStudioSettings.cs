@@ -168,6 +168,16 @@ namespace TellaLin.Business.Client.Registry
             SetInteger(key + "Style", (int)font.Style);
         }
 
+        private Color GetColor(string key, Color defaultColor)
+        {
+            string name = GetString(key, defaultColor.Name);
+            Color color = Color.FromName(name);
+            int argb;
+            if (!color.IsKnownColor && int.TryParse(name, System.Globalization.NumberStyles.HexNumber, null, out argb))
+                return Color.FromArgb(argb);
+            return color;
+        }
+
         /// <summary>
         /// Reads the settings in to the instance memory.
         /// </summary>
@@ -185,10 +195,10 @@ namespace TellaLin.Business.Client.Registry
             InfoFont = GetFont("InfoFont", "Verdana", 10, FontStyle.Bold);
             TextFont = GetFont("TextFont", "Verdana", 12, FontStyle.Regular);
 
-            TitleFontColor = Color.FromName(GetString("TitleFontColor", Color.Black.Name));
-            SubTitleFontColor = Color.FromName(GetString("SubTitleFontColor", Color.Black.Name));
-            InfoFontColor = Color.FromName(GetString("InfoFontColor", Color.Black.Name));
-            TextFontColor = Color.FromName(GetString("TextFontColor", Color.Black.Name));
+            TitleFontColor = GetColor("TitleFontColor", Color.Black);
+            SubTitleFontColor = GetColor("SubTitleFontColor", Color.Black);
+            InfoFontColor = GetColor("InfoFontColor", Color.Black);
+            TextFontColor = GetColor("TextFontColor", Color.Black);
 
             int width = GetInteger("RentaVioWindowWidth", 910);
             int height = GetInteger("RentaVioWindowHeight", 640);
