@@ -15,7 +15,7 @@ namespace TellaLin.Datafox.BusinessLayer {
         /// </summary>
         public static TpAuthentication CreateAuthentication() {
             const string key = "<SERVICE_USER_KEY>";
-            string serviceDateString = TimeHelper.Today.ToString(CultureInfo.InvariantCulture.DateTimeFormat.ShortDatePattern);
+            string serviceDateString = TimeHelper.Today.ToString(CultureInfo.InvariantCulture.DateTimeFormat.ShortDatePattern, CultureInfo.InvariantCulture);
 
             return new TpAuthentication {
                 TpUser = "datafox_serviceuser",
