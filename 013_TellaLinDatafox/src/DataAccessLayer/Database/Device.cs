@@ -52,7 +52,7 @@ namespace TellaLin.Datafox.DataAccessLayer.Database
         [PropertyName("COM_PORT"), DefaultValue(2)]
         public int ComPort { get; set; }
 
-        [PropertyName("BAUD"), DefaultValue(34800)]
+        [PropertyName("BAUD"), DefaultValue(38400)]
         public int BaudRate { get; set; }
 
         [PropertyName("REQUEST"), DefaultValue(ServiceRequest.None)]
