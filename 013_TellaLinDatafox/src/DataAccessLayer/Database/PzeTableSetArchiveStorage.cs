@@ -165,6 +165,8 @@ namespace TellaLin.Datafox.DataAccessLayer.Database
                     t.ProjectName.ToLower().Contains(search.SearchValue.ToLower()) || t.TaskName.ToLower().Contains(search.SearchValue.ToLower()) || t.TransponderId.Contains(search.SearchValue));
                 }
 
+                query = query.OrderByDescending(t => t.LoggedTime);
+
                 if (search.FirstRow > 0)
                 {
                     query = query.Skip(search.FirstRow);
