@@ -63,7 +63,8 @@ namespace TellaLin.Datafox.DataAccessLayer.Database
                         break;
                     // Keeps only badges linked to at least one of the listed terminals.
                     case ValidFor.ValidForSelected:
-                        var pzeMasterIds = searchFields.ValidPzeMasters.Select(pze => pze.Id).ToList();
+                        // No list is taken as an empty one: no badge is linked to a listed terminal.
+                        var pzeMasterIds = (searchFields.ValidPzeMasters ?? new List<IDevice>()).Select(pze => pze.Id).ToList();
 
                         transponders = context.TransponderValidDevices
                             .Join(transponders, 
