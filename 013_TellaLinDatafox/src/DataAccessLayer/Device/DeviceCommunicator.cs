@@ -458,7 +458,7 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
 
         public void RestartDevice(int channelId, ConnectionType connectionType)
         {
-            var connectionStatus = GetConnectionStatus(channelId, ConnectionType.IP);
+            var connectionStatus = GetConnectionStatus(channelId, connectionType);
             if (connectionStatus != ConnectionStatus.Opend)
                 throw new NoConnectionException();
 
