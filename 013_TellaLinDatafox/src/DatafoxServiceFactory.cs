@@ -84,13 +84,13 @@ namespace TellaLin.Datafox
             var metadata = host.Description.Behaviors.Find<ServiceMetadataBehavior>();
 
             // A metadata behavior that is already configured is kept as it is. Otherwise GET
-            // metadata is enabled for both HTTP and HTTPS.
+            // metadata is enabled for each of HTTP and HTTPS that has a base address.
             if (metadata == null)
             {
                 metadata = new ServiceMetadataBehavior
                 {
-                    HttpGetEnabled = true,
-                    HttpsGetEnabled = true
+                    HttpGetEnabled = baseAddresses.Any(uri => uri.Scheme == Uri.UriSchemeHttp),
+                    HttpsGetEnabled = baseAddresses.Any(uri => uri.Scheme == Uri.UriSchemeHttps)
                 };
                 host.Description.Behaviors.Add(metadata);
             }
