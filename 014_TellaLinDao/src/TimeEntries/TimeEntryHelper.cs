@@ -79,7 +79,7 @@ namespace TellaLin.Dao.TimeEntries
             var timeSpan = time.ToTimeSpan();
             // Hours:minutes, e.g. 1.5 gives "1:30". Minutes use their absolute value so a negative
             // time keeps its sign only on the hours.
-            result = (int)timeSpan.TotalHoursRounded() + ":" + Math.Abs(timeSpan.Minutes).ToString("00");
+            result = (int)timeSpan.TotalHours + ":" + Math.Abs(timeSpan.Minutes).ToString("00");
 
             break;
           }
