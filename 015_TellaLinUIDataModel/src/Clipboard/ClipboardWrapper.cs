@@ -3,6 +3,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using System.Text;
 
 namespace TellaLin.UIDataModel.Clipboard
 {
@@ -106,7 +107,7 @@ namespace TellaLin.UIDataModel.Clipboard
 
             int startHtmlIndex = template.IndexOf("StartHTML") + 10;
             // Offsets are found in the upper-cased dummy, so the search strings are upper case.
-            int distance = dummy.IndexOf("<HTML>");
+            int distance = Encoding.UTF8.GetByteCount(dummy.Substring(0, dummy.IndexOf("<HTML>")));
             // {0,-8:D} left-aligns the number into eight characters, for example 105 becomes "105"
             // followed by five spaces, which keeps the dummy offsets valid.
             string result = template.Insert(startHtmlIndex, string.Format("{0,-8:D}", distance));
@@ -114,15 +115,15 @@ namespace TellaLin.UIDataModel.Clipboard
             // Each later search runs on the result, so indices include the values already
             // inserted.
             int endHtmlIndex = result.IndexOf("EndHTML") + 8;
-            distance = dummy.Length;
+            distance = Encoding.UTF8.GetByteCount(dummy);
             result = result.Insert(endHtmlIndex, string.Format("{0,-8:D}", distance));
 
             int startFragmentIndex = result.IndexOf("StartFragment") + 14;
-            distance = dummy.IndexOf("<!--STARTFRAG");
+            distance = Encoding.UTF8.GetByteCount(dummy.Substring(0, dummy.IndexOf("<!--STARTFRAG")));
             result = result.Insert(startFragmentIndex, string.Format("{0,-8:D}", distance));
 
             int endFragmentIndex = result.IndexOf("EndFragment") + 12;
-            distance = dummy.IndexOf("<!--ENDFRAG");
+            distance = Encoding.UTF8.GetByteCount(dummy.Substring(0, dummy.IndexOf("<!--ENDFRAG")));
             result = result.Insert(endFragmentIndex, string.Format("{0,-8:D}", distance));
 
             return result;
