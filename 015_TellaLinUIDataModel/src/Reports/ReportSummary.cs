@@ -2133,15 +2133,14 @@ namespace TellaLin.UIDataModel.Reports
         {
             get
             {
-                // Uses the summary's flag, the same storage as IsPaidOvertimeCalculated, so both
-                // properties always hold the same value. DefaultOvertimeCutMode, by contrast,
-                // comes from the user.
-                return this.summary.IsPaidOvertimeCalculated;
+                // This default comes from the user, like DefaultOvertimeCutMode.
+                // IsPaidOvertimeCalculated, by contrast, comes from the monthly summary.
+                return this.user.DefaultIsPaidOvertimeCalculated;
             }
 
             set
             {
-                this.summary.IsPaidOvertimeCalculated = value;
+                this.user.DefaultIsPaidOvertimeCalculated = value;
             }
         }
 
