@@ -200,6 +200,10 @@ namespace TellaLin.Watcher.Core
                         Thread.Sleep(1000);
                     }
                 }
+                catch (TimeoutException e)
+                {
+                    IoC.TechLogService.LogError(typeof(TpWatcherServiceLocator), retryCount, "Timeout Exception", e.Message);
+                }
                 state = service.State;
             } while (state != CommunicationState.Opened && retryCount < 5);
             
