@@ -911,7 +911,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
 
 		public void CanExecuteEditProjectCommand(object sender, CanExecuteRoutedEventArgs eventArgs)
 		{
-			eventArgs.CanExecute = Authentication.Permissions.Contains("projects@manage"); //Situation to disable command
+			eventArgs.CanExecute = Authentication.Permissions.Contains("projects@manage") && (CurrentProject != null); //Situation to disable command
 		}
 
 		public void ExecuteEditProjectCommand(object sender, ExecutedRoutedEventArgs eventArgs)
