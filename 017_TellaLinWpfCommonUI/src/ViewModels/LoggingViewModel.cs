@@ -266,10 +266,13 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
             var projectId   = this.CurrentProject.Id;
             var taskId      = this.CurrentTask == null ? Guid.Empty : this.CurrentTask.Id;
             var customerId  = this.CurrentCustomer == null ? Guid.Empty : this.CurrentCustomer.Id;
-            // The typed description is sent only when resuming from a pause or when
-            // ForceDescription is set. Otherwise an empty description is sent. ForceDescription is
+            // The typed description is sent when resuming from a pause, when ForceDescription is
+            // set, or when it is a non-empty text that differs from the running entry's
+            // description. Otherwise an empty description is sent. ForceDescription is
             // reset right away, so it applies to one start only.
-            var description = this.IsPaused || this.ForceDescription ? this.CurrentDescription : string.Empty;
+            var runningEntry = this.ActiveTimeEntry;
+            var descriptionChanged = runningEntry != null && !string.IsNullOrEmpty(this.CurrentDescription) && this.CurrentDescription != runningEntry.Description;
+            var description = this.IsPaused || this.ForceDescription || descriptionChanged ? this.CurrentDescription : string.Empty;
             this.ForceDescription = false;
             this.IsLoading        = true;
             IoC.Kernel.Get<TimeEntryLoggingServiceDelegate>()(service => service.BeginStartWorkTimeLogging(this.Authentication,
