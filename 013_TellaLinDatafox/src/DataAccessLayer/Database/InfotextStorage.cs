@@ -78,7 +78,7 @@ namespace TellaLin.Datafox.DataAccessLayer.Database
 						infotextQuery = infotextQuery.Where(info => (int)info.Context == (int)ValidFor.ValidForAll);
 						break;
 					case ValidFor.ValidForSelected:
-						var userIds = infotextSearch.Users.Select(u => u.Id).ToList();
+						var userIds = (infotextSearch.Users ?? new List<ICoreUser>()).Select(u => u.Id).ToList();
 						infotextQuery = from info in infotextQuery
 										join u in dataContext.InfotextUsers
 											on info equals u.Parent
