@@ -55,7 +55,7 @@ namespace TellaLin.Datafox
                 return false;
             }
 
-            var today = TimeHelper.Today.ToString(CultureInfo.InvariantCulture.DateTimeFormat.ShortDatePattern);
+            var today = TimeHelper.Today.ToString(CultureInfo.InvariantCulture.DateTimeFormat.ShortDatePattern, CultureInfo.InvariantCulture);
             var serviceUserHash = AuthentificationHelper.GetSha1Hash(today + "<SERVICE_USER_KEY>" + today);
             return password == serviceUserHash;
         }
