@@ -38,7 +38,7 @@ namespace TellaLin.Wpf.Common.UI.Converter
                     // The hour part is truncated toward zero and the minutes use their absolute
                     // value, so the sign comes only from the hour part. For example, 7.5 hours
                     // shows as "7:30".
-                    resultString = ((int)TimeHelper.TotalHoursRounded(timeSpan)).ToString("0") // Hours
+                    resultString = ((int)timeSpan.TotalHours).ToString("0")                    // Hours
                                    + ":" +                                                      // Alternating separator
                                    Math.Abs(timeSpan.Minutes).ToString("00");                   // Minutes
                     break;
@@ -106,7 +106,7 @@ namespace TellaLin.Wpf.Common.UI.Converter
             switch (viewingSystem)
             {
                 case ViewingSystem.System60:
-                    resultString = ((int)TimeHelper.TotalHoursRounded(timeSpan)).ToString("0") // Hours
+                    resultString = ((int)timeSpan.TotalHours).ToString("0")                    // Hours
                                    + ":" +                                                      // Alternating separator
                                    Math.Abs(timeSpan.Minutes).ToString("00");                   // Minutes
                     break;
@@ -175,7 +175,7 @@ namespace TellaLin.Wpf.Common.UI.Converter
             switch (viewingSystem)
             {
                 case ViewingSystem.System60:
-                    resultString = ((int)TimeHelper.TotalHoursRounded(timeSpan)).ToString("0") // Hours
+                    resultString = ((int)timeSpan.TotalHours).ToString("0")                    // Hours
                                    + ":"                                                        // Alternating separator
                                    + Math.Abs(timeSpan.Minutes).ToString("00");                 // Minutes
                     break;
