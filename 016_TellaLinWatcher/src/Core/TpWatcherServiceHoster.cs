@@ -79,10 +79,26 @@ namespace TellaLin.Watcher.Core
         public static bool IsRunning { get; private set; }
 
         /// <summary>
-        /// Opens the hosts in order; if any Open throws, the thread dies before StartEvent is set
-        /// and Start blocks forever.
+        /// A host that fails to open, e.g. on an address already in use, is logged and Start is
+        /// released; the application runs on without the local services.
         /// </summary>
         private static void RunServiceHost()
+        {
+            try
+            {
+                OpenServiceHosts();
+            }
+            catch (Exception e)
+            {
+                IoC.TechLogService.LogException(typeof(TpWatcherServiceHoster), e);
+                StartEvent.Set();
+            }
+        }
+
+        /// <summary>
+        /// Opens the hosts in order.
+        /// </summary>
+        private static void OpenServiceHosts()
         {
             IoC.TechLogService.LogInformation(typeof (TpWatcherServiceHoster), "Starting TpAuthenticationService ...");
             ServiceHost hostAuthentication = new ServiceHost(typeof (TpAuthenticationService), AuthenticationServiceBaseAddress);
