@@ -2,11 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Windows.Forms;
 using PrilaVia.Model.PublicHolidays;
 using TellaLin.Business.Client;
 using TellaLin.ClientInterfaces.ImportService;
+using TellaLin.Core.Services.CustomerService.Dto;
 using TellaLin.Dao;
+using TellaLin.Enums.Settings;
 using TellaLin.Tests.Programs;
+using TellaLin.UIDataModel.Clipboard;
+using TellaLin.UIDataModel.Grids;
 using Xunit;
 
 namespace TellaLin.Tests.Client
@@ -68,6 +74,19 @@ namespace TellaLin.Tests.Client
             Assert.Equal(new DateTime(2023, 3, 1, 12, 30, 0), entry[0].LogoffTime);
             Assert.False(entry[0].IsVirtual);
             Assert.True(entry[1].IsVirtual);
+        }
+
+        [Fact]
+        public void ACopyAsCsvIsReadBackAsItWasCopied()
+        {
+            var service = ClientFactory.CustomerExportImportService;
+            var customer = new CustomerDto { CustomerRefNr = "K-1", CustomerName = "Huber \"am Markt\"" };
+
+            var data = service.CreateClipboardData(new[] { CustomerColumn.CustomerRefNr, CustomerColumn.CustomerName }, new[] { customer }, ViewingSystem.System60, ClipboardCommand.Copy);
+
+            var csv = Encoding.UTF8.GetString(((MemoryStream)data.GetData(DataFormats.CommaSeparatedValue)).ToArray());
+            var read = Assert.Single(service.ImportData(csv.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries)));
+            Assert.Equal(customer.CustomerName, read.CustomerName);
         }
 
         [Fact]

@@ -45,18 +45,18 @@ namespace TellaLin.Tests.Client
             data.SetData(typeof(Row), rows);
             data.SetData(DataFormats.Text, "A\tB");
             data.SetData(DataFormats.CommaSeparatedValue, "\"A\";\"B\"");
-            data.SetData(DataFormats.Html, "<TABLE><tr><td>A</td></tr></TABLE>");
+            data.SetData(DataFormats.Html, "<TABLE><tr><td>Bäcker</td></tr></TABLE>");
 
             Assert.Equal(ClipboardCommand.Move, data.GetData(typeof(ClipboardCommand)));
             Assert.Same(rows, data.GetData(typeof(Row)));
             Assert.Equal("A\tB", Read(data.GetData(DataFormats.Text)));
             Assert.Equal("\"A\";\"B\"", Read(data.GetData(DataFormats.CommaSeparatedValue)));
 
-            // The header of the HTML format gives the offsets of the document and of the fragment.
-            string html = Read(data.GetData(DataFormats.Html));
-            Assert.StartsWith("<html>", html.Substring(Offset(html, "StartHTML:")));
-            Assert.StartsWith("<!--StartFragment", html.Substring(Offset(html, "StartFragment:")));
-            Assert.StartsWith("<!--EndFragment", html.Substring(Offset(html, "EndFragment:")));
+            // The header of the HTML format gives the byte offsets of the document and of the fragment.
+            byte[] html = ((MemoryStream)data.GetData(DataFormats.Html)).ToArray();
+            Assert.StartsWith("<html>", From(html, Offset(html, "StartHTML:")));
+            Assert.StartsWith("<!--StartFragment", From(html, Offset(html, "StartFragment:")));
+            Assert.StartsWith("<!--EndFragment", From(html, Offset(html, "EndFragment:")));
             Assert.Equal(html.Length, Offset(html, "EndHTML:"));
         }
 
@@ -123,9 +123,15 @@ namespace TellaLin.Tests.Client
             return Encoding.UTF8.GetString(((MemoryStream)stream).ToArray());
         }
 
-        private static int Offset(string html, string key)
+        private static int Offset(byte[] html, string key)
         {
-            return int.Parse(html.Substring(html.IndexOf(key, StringComparison.Ordinal) + key.Length, 8).Trim());
+            string text = Encoding.UTF8.GetString(html);
+            return int.Parse(text.Substring(text.IndexOf(key, StringComparison.Ordinal) + key.Length, 8).Trim());
+        }
+
+        private static string From(byte[] html, int offset)
+        {
+            return Encoding.UTF8.GetString(html, offset, html.Length - offset);
         }
     }
 }

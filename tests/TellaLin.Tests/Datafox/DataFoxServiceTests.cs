@@ -12,6 +12,7 @@ using TellaLin.Dao.TimeEntries;
 using TellaLin.Dao.Users;
 using TellaLin.Datafox;
 using TellaLin.Datafox.BusinessLayer.Exceptions;
+using TellaLin.Datafox.BusinessLayer.Interfaces;
 using TellaLin.Datafox.DataAccessLayer;
 using TellaLin.Datafox.DataAccessLayer.Database;
 using TellaLin.Datafox.DataAccessLayer.Device;
@@ -100,6 +101,8 @@ namespace TellaLin.Tests.Datafox
             var transponders = Transponders();
             Assert.Equal(new[] { "anna 0000000000456", "carl 0000000000789" }, transponders.Select(t => t.User.LogonName + " " + t.TransponderId));
             Assert.Equal(annasTransponder.Id, transponders.First().Id);
+            // Badges of selected terminals, with no terminal given: none.
+            Assert.Empty(IoC.Kernel.Get<ITransponderStorage>().SearchForTransponder(db.Connection, new TransponderSearchStub { Context = ValidFor.ValidForSelected }));
         }
 
         [Fact]
@@ -145,6 +148,8 @@ namespace TellaLin.Tests.Datafox
             TpFault fault;
             var second = service.LoadArchivedTableSets(admin, out fault, 1, string.Empty).Single(r => r.LoggedTime == next);
             Assert.Equal(LoggingResult.TimeEntryClosedDueToMissingEnd, second.Result);
+            // A capped search keeps the newest records.
+            Assert.Equal(next, IoC.Kernel.Get<IDeviceLogService>().LoadArchiveTableSets(db.Connection, 1, 1, string.Empty).Single().LoggedTime);
         }
 
         [Fact]

@@ -15,6 +15,8 @@ namespace TellaLin.Tests.Model
             Assert.Equal(TpDatabaseType.Access, copy.TpDatabaseType);
             Assert.Equal("/tmp/x.mdb", copy.DatabaseFile);
             Assert.Equal("a=b", copy.Password);
+            copy.ConnectionString = "/tmp/y.mdb";
+            Assert.Equal("/tmp/y.mdb", copy.DatabaseFile);
         }
 
         [Fact]

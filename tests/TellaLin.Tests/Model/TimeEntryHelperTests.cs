@@ -1,5 +1,6 @@
 using System;
 using TellaLin.Dao.TimeEntries;
+using TellaLin.Enums.Settings;
 using TellaLin.Enums.TimeEntries;
 using Xunit;
 
@@ -19,6 +20,12 @@ namespace TellaLin.Tests.Model
 
             entry.BreakEndTime = new DateTime(2024, 3, 4, 12, 30, 0);
             Assert.Equal(TimeEntryLoggingState.WorkTimeLogging, entry.GetTimeEntryLoggingState());
+        }
+
+        [Fact]
+        public void HoursAndMinutesKeepTheWholeHours()
+        {
+            Assert.Equal("1:59 h", TimeEntryHelper.ToString(1.998, ViewingSystem.System60));
         }
     }
 }
