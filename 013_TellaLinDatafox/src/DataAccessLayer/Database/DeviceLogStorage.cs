@@ -4,6 +4,7 @@ using System.Linq;
 
 using PrilaVia.Utils;
 using PrilaVia.Utils.Logging;
+using PrilaVia.Execption;
 
 using TellaLin.Dao;
 using TellaLin.Common.DataAccess;
