@@ -3,7 +3,6 @@ using System.Drawing.Printing;
 using System.Windows;
 using System.Windows.Forms;
 using TellaLin.Interfaces.Core;
-using DatafoxCompEditList = TellaLin.UIDataModel.Grids.TimeSheetColumns;
 using TellaLin.Dao;
 using TellaLin.UIDataModel.Grids;
 using TellaLin.UIDataModel.Reports;
@@ -23,8 +22,8 @@ namespace TellaLin.ClientInterfaces.ConfigurationProvider
         /// The sort column and order come back together with the columns, so a layout and its sort
         /// are always restored as one unit.
         /// </summary>
-        void GetTimeSheetColumns(out DatafoxCompEditList columns, out TimeSheetColumn sortColumn, out int sortOrder);
-        void SetTimeSheetColumns(DatafoxCompEditList columns, TimeSheetColumn sortColumn, int sortOrder);
+        void GetTimeSheetColumns(out TimeSheetColumns columns, out TimeSheetColumn sortColumn, out int sortOrder);
+        void SetTimeSheetColumns(TimeSheetColumns columns, TimeSheetColumn sortColumn, int sortOrder);
 
         /// <summary>
         /// Windows Forms and WPF windows each have their own save and restore pair, because they
