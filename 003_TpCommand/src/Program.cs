@@ -397,7 +397,7 @@ namespace TpCommand
 
         private IParameter GetKnownParameter(string content)
         {
-            return (IParameter)KnownParameters[(object)content];
+            return KnownParameters[content];
         }
 
         private static void Main(string[] args)

@@ -329,9 +329,9 @@ namespace TellaLin.Core.Wcf.Client
                 // the lookup throws KeyNotFoundException. That exception is caught and logged
                 // below like any other failure.
                 var service = this.OpenService(() => IoC.Kernel.Get<T1>(ClientParameter[client]));
-                // The T1 : T constraint makes this cast always valid. serviceCall only sees the
+                // The T1 : T constraint lets the proxy pass as T, so serviceCall only sees the
                 // service contract interface.
-                serviceCall((T)service);
+                serviceCall(service);
             }
             catch (Exception ex)
             {
@@ -367,7 +367,7 @@ namespace TellaLin.Core.Wcf.Client
                 // by WcfCallbackServiceProvider. Otherwise the callback is not passed to the
                 // duplex client.
                 var service = this.OpenService<T1>(() => IoC.Kernel.Get<T1>(ClientParameter[client], new ConstructorArgument("callbackInstance", callback)));
-                serviceCall((T)service);
+                serviceCall(service);
             }
             catch (Exception ex)
             {
