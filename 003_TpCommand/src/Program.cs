@@ -57,10 +57,10 @@ namespace TpCommand
             AddArgument("encoding", SetEncoding, Unpack(reader.GetRegisteredString(this, Resources.Help_SetEncoding)));
             AddCommand("csvimport", ImportCsvFile, Unpack(reader.GetRegisteredString(this, Resources.Help_CsvImport)));
 
-            AddCommand("recalcAll", FixUpdate270, "Neuberechnen aller Mitarbeiterprofile");
+            AddCommand("recalcAll", RecalculateAllSummaries, "Neuberechnen aller Mitarbeiterprofile");
         }
 
-        private void FixUpdate270()
+        private void RecalculateAllSummaries()
         {
             ValidateConnection();
             if (!Thread.CurrentPrincipal.IsInRole("core@administrate"))
