@@ -180,7 +180,7 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
             };
 
             IEnumerable<IDevice> dbdevices = this.DeviceManager.SearchDevices(connection, search);
-            this.DeviceManager.DeleteDevices(connection, dbdevices.Select(device1 => device1.Id));
+            this.DeviceManager.DeleteDevices(connection, dbdevices.Select(dbDevice => dbDevice.Id));
 
             device = this.DeviceManager.SaveDevice(connection, device);
 
@@ -298,7 +298,7 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
                             // Stored records with the same IP are removed before saving, so the
                             // address maps to the newly read device only.
                             IEnumerable<IDevice> dbdevices = this.DeviceManager.SearchDevices(connection, search);
-                            this.DeviceManager.DeleteDevices(connection, dbdevices.Select(device1 => device1.Id));
+                            this.DeviceManager.DeleteDevices(connection, dbdevices.Select(dbDevice => dbDevice.Id));
 
                             device = this.DeviceManager.SaveDevice(connection, device);
 

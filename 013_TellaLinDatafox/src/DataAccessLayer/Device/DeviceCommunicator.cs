@@ -542,9 +542,9 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
 
             // Reached only when acknowledging a record fails. The records gathered in this call
             // are not returned; only the exception reaches the caller.
-            var errorMessage2 = new StringBuilder(255);
-            DFComDLL.DFCGetErrorText(channelId, actionCode, 0, errorMessage2, errorMessage2.Capacity);
-            throw new CommonDeviceException($"Could not quit record.\n\nResult:\n{errorMessage2}");
+            var quitErrorMessage = new StringBuilder(255);
+            DFComDLL.DFCGetErrorText(channelId, actionCode, 0, quitErrorMessage, quitErrorMessage.Capacity);
+            throw new CommonDeviceException($"Could not quit record.\n\nResult:\n{quitErrorMessage}");
         }
 
         public void SetSystemTime(int channelId)

@@ -5,7 +5,7 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
     public class EntranceState
     {
 
-        public static string EvaluateStateMessage(int state2)
+        public static string EvaluateStateMessage(int stateCode)
         {
             Func<int, string> func = (state) =>
             {
@@ -366,7 +366,7 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
                 }
             };
 
-            return string.Format("{0} ({1})", func(state2), state2);
+            return string.Format("{0} ({1})", func(stateCode), stateCode);
         }
     }
 }

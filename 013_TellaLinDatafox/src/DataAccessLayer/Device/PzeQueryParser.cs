@@ -41,12 +41,12 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
 
             try
             {
-                var checksum2 = GetCheckSum(queryString);
-                var checksum2AsString = checksum2.ToString(CultureInfo.InvariantCulture);
+                var checksum = GetCheckSum(queryString);
+                var checksumAsString = checksum.ToString(CultureInfo.InvariantCulture);
 
-                if (queryString["checksum"] != checksum2AsString)
+                if (queryString["checksum"] != checksumAsString)
                 {
-                    loggingService.LogError(GetType(), string.Format("Checksums did not match (hardware = {0}) != (expected = {1})", queryString["checksum"], checksum2AsString));
+                    loggingService.LogError(GetType(), string.Format("Checksums did not match (hardware = {0}) != (expected = {1})", queryString["checksum"], checksumAsString));
                     acceptSendRequest = false;
                     return null;
                 }
