@@ -247,7 +247,7 @@ namespace TellaLin.Datafox
             fault = this.ExecuteSafeCall(() =>
             {
                 var dbDevice = this.DeviceManagementService.LoadAllDevices(connection);
-                result = dbDevice.Select(log => DeviceMapping.ToDeviceDto(log)).ToList();
+                result = dbDevice.Select(device => DeviceMapping.ToDeviceDto(device)).ToList();
             });
             return result;
         }
@@ -326,7 +326,7 @@ namespace TellaLin.Datafox
             {
                 var dbDevice = this.DeviceManagementService.LoadAllDevices(connection);
                 result = dbDevice
-                    .Select(log => DeviceMapping.ToDeviceDto(log)).ToList();
+                    .Select(device => DeviceMapping.ToDeviceDto(device)).ToList();
             });
             return result;
         }
@@ -606,7 +606,7 @@ namespace TellaLin.Datafox
                 this.DeviceManagementService.SetServiceRequest(connection, ServiceRequest.UploadAll,
                     new[] { IpConnectionType.Active, IpConnectionType.SemiAutomatic });
                 var dbDevice = this.DeviceManagementService.LoadAllDevices(connection);
-                result = dbDevice.Select(log => DeviceMapping.ToDeviceDto(log)).ToList();
+                result = dbDevice.Select(device => DeviceMapping.ToDeviceDto(device)).ToList();
             });
             return result;
         }

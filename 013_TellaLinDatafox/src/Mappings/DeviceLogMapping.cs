@@ -29,11 +29,11 @@ namespace TellaLin.Datafox.Mappings
             isInitialized = true;
         }
 
-        public static DeviceLogDto ToDeviceLogDto(this IDeviceLog DeviceLog)
+        public static DeviceLogDto ToDeviceLogDto(this IDeviceLog deviceLog)
         {
             // Relies on the map registered by Init. Unlike the settings mapping, a null log goes
             // straight to the mapper.
-            return Mapper.Map<IDeviceLog, DeviceLogDto>(DeviceLog);
+            return Mapper.Map<IDeviceLog, DeviceLogDto>(deviceLog);
         }   
     }
 }

@@ -1177,25 +1177,25 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
                                  .OrderBy(account => account.TransponderId)
                                  .ToList();
 
-            foreach (var message in accountDtos)
+            foreach (var account in accountDtos)
             {
                 // Month balance and sick days are always added; overtime and leave days are added
                 // only when they have a value. For example, an account with no overtime, 3 leave
                 // days and 0 sick days adds three entries: month balance, leave days and sick
                 // days.
-                deviceBalances.Add(new Balance(message.TransponderId, "Monatssaldo: {0:0.##}", message.WorktimeInMonth));
+                deviceBalances.Add(new Balance(account.TransponderId, "Monatssaldo: {0:0.##}", account.WorktimeInMonth));
 
-                if (message.TotalOvertimeUntilToday.HasValue)
+                if (account.TotalOvertimeUntilToday.HasValue)
                 {
-                    deviceBalances.Add(new Balance(message.TransponderId, "Überstunden: {0:0.##}", message.TotalOvertimeUntilToday.Value));
+                    deviceBalances.Add(new Balance(account.TransponderId, "Überstunden: {0:0.##}", account.TotalOvertimeUntilToday.Value));
                 }
 
-                if (message.UnplannedLeaveDaysInYear.HasValue)
+                if (account.UnplannedLeaveDaysInYear.HasValue)
                 {
-                    deviceBalances.Add(new Balance(message.TransponderId, "Urlaubstage: {0:0.##}", message.UnplannedLeaveDaysInYear.Value));
+                    deviceBalances.Add(new Balance(account.TransponderId, "Urlaubstage: {0:0.##}", account.UnplannedLeaveDaysInYear.Value));
                 }
 
-                deviceBalances.Add(new Balance(message.TransponderId, "Krankheitstage: {0:0.##}", message.SickDaysInYear));
+                deviceBalances.Add(new Balance(account.TransponderId, "Krankheitstage: {0:0.##}", account.SickDaysInYear));
             }
 
             return deviceBalances;

@@ -155,15 +155,15 @@ namespace TellaLin.Datafox.DataAccessLayer.Database
         {
             using (var dao = new LinqProvider(connection))
             {
-                var deviceManager = dao.Devices;
+                var devices = dao.Devices;
                 // Starts at count + 1 and searches downward, then upward. For example, channels 1,
                 // 2 and 4 give count 3; 4 is taken, so 3 is returned.
-                var firstChannel = deviceManager.Count() + 1;
+                var firstChannel = devices.Count() + 1;
                 var freeChannel = firstChannel;
 
                 while (freeChannel > 0)
                 {
-                    if (deviceManager.FirstOrDefault(d => d.ChannelId == freeChannel) == null)
+                    if (devices.FirstOrDefault(d => d.ChannelId == freeChannel) == null)
                         return freeChannel;
 
                     freeChannel--;
@@ -175,7 +175,7 @@ namespace TellaLin.Datafox.DataAccessLayer.Database
 
                 while (freeChannel < 250)
                 {
-                    if (deviceManager.FirstOrDefault(d => d.ChannelId == freeChannel) == null)
+                    if (devices.FirstOrDefault(d => d.ChannelId == freeChannel) == null)
                         return freeChannel;
 
                     freeChannel++;

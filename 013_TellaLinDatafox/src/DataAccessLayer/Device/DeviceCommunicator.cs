@@ -41,9 +41,9 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
         /// </summary>
         internal ConnectionStatus GetConnectionStatus(int channelId, ConnectionType connectionType = ConnectionType.IP)
         {
-            var deviceType = connectionType == ConnectionType.IP ? DEVICE_ID : 1;
+            var deviceAddress = connectionType == ConnectionType.IP ? DEVICE_ID : 1;
 
-            var returnCode = DFComDLL.DFCCheckDevice(channelId, deviceType, out var result, 1);
+            var returnCode = DFComDLL.DFCCheckDevice(channelId, deviceAddress, out var result, 1);
 
             if (returnCode == 1 && result == 0)
                 return ConnectionStatus.Opend;
@@ -72,12 +72,12 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
             if (DFComDLL.DFCComOpenIV(channelId, 0, (int)connectionType, commString, commValue, timeout) == 0)
             {
                 // Anzeige der Fehlermeldung bei nichterfolgtem Verbindungsaufbau
-                var deviceType = connectionType == ConnectionType.IP ? DEVICE_ID : 1;
+                var deviceAddress = connectionType == ConnectionType.IP ? DEVICE_ID : 1;
                 // The open call yields no error code, so the device check is repeated to obtain
                 // one for the error text.
-                DFComDLL.DFCCheckDevice(channelId, deviceType, out var okCode, 1);
+                DFComDLL.DFCCheckDevice(channelId, deviceAddress, out var errorCode, 1);
                 var errorMsg = new System.Text.StringBuilder(255);
-                DFComDLL.DFCGetErrorText(channelId, okCode, 0, errorMsg, errorMsg.Capacity);
+                DFComDLL.DFCGetErrorText(channelId, errorCode, 0, errorMsg, errorMsg.Capacity);
                 throw new CommunicationException($"OpenConnection, Connection could not be established: {errorMsg}",
                     channelId, (int)connectionType, commString, commValue, timeout);
             }
@@ -91,13 +91,13 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
         {
             if (DFComDLL.DFCSetRecordAvailable(0) == 0)
                 throw new CommonDeviceException("DFCSetRecordAvailable");
-            if (DFComDLL.DFCStartActiveConnection("0.0.0.0", port, 0, timeOut, alivePing, maxConnections, 0, 0, out var okCode) == 0)
-                throw new ActiveModeException("StartActiveModeListener", port, timeOut, alivePing, maxConnections, okCode);
+            if (DFComDLL.DFCStartActiveConnection("0.0.0.0", port, 0, timeOut, alivePing, maxConnections, 0, 0, out var errorCode) == 0)
+                throw new ActiveModeException("StartActiveModeListener", port, timeOut, alivePing, maxConnections, errorCode);
         }
 
         public void StopActiveModeListener()
         {
-            if (DFComDLL.DFCStopActiveConnection(out var okCode) == 0)
+            if (DFComDLL.DFCStopActiveConnection(out var errorCode) == 0)
                 throw new Exception("StopActiveModeListener");
         }
 
@@ -231,8 +231,8 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
             if (!shortBusinessTripData.Any())
                 shortBusinessTripData.Add(new ShortBusinessTripData(Guid.Empty, "NN"));
 
-            var processedPersonnelDatas = shortBusinessTripData.Select(pData => $"{pData.TaskId}\t{pData.Description}").ToList();
-            UploadTableData(channelId, "Dienstgang", processedPersonnelDatas);
+            var processedShortBusinessTripData = shortBusinessTripData.Select(tripData => $"{tripData.TaskId}\t{tripData.Description}").ToList();
+            UploadTableData(channelId, "Dienstgang", processedShortBusinessTripData);
 
             // The global variables are written only after the table upload succeeded; if the
             // upload throws, they keep their previous values.
@@ -317,10 +317,9 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
             if (connectionStatus != ConnectionStatus.Opend)
                 throw new NoConnectionException();
 
-            var errorMessage = new StringBuilder(255);
+            var hardwareInfo = new StringBuilder(255);
             var buflen = 255;
-            // The buffer named errorMessage receives the hardware info text, not an error.
-            if (DFComDLL.DFCReadHardwareInfo(channelId, DEVICE_ID, errorMessage, ref buflen, 0, out int resultCode) == 0)
+            if (DFComDLL.DFCReadHardwareInfo(channelId, DEVICE_ID, hardwareInfo, ref buflen, 0, out int resultCode) == 0)
             {
                 var errorCodeMessage = new StringBuilder(255);
                 DFComDLL.DFCGetErrorText(channelId, resultCode, 0, errorCodeMessage, errorCodeMessage.Capacity);
@@ -329,7 +328,7 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
 
             // The text is newline-separated "key=value" lines. Keys are lower-cased and values
             // kept as sent. A line without '=' or a repeated key makes this throw.
-            var arguments = errorMessage.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
+            var arguments = hardwareInfo.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
                 .ToDictionary(v => v.ToLower().Substring(0, v.IndexOf('=')), v => v.Substring(v.IndexOf('=') + 1));
 
             int serialNrValue = 0;
@@ -463,9 +462,9 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
                 throw new NoConnectionException();
 
             // The reset addresses 254 for IP and 1 for serial links.
-            var deviceType = connectionType == ConnectionType.IP ? DEVICE_ID : 1;
+            var deviceAddress = connectionType == ConnectionType.IP ? DEVICE_ID : 1;
 
-            if (DFComDLL.DFCReset(channelId, deviceType, 1, out int resultCode) == 0)
+            if (DFComDLL.DFCReset(channelId, deviceAddress, 1, out int resultCode) == 0)
             {
                 var errorMessage = new StringBuilder(255);
                 DFComDLL.DFCGetErrorText(channelId, resultCode, 0, errorMessage, errorMessage.Capacity);
@@ -491,18 +490,18 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
             if (tables.Tables == null)
                 throw new DeviceNotConfiguredException();
 
-            int actionCode;
+            int errorCode;
             int okCode;
 
             do
             {
                 // Negative status means a read error, 0 means no more records, and a positive
                 // value means a record is in the buffer.
-                var deviceStatus = DFComDLL.DFCReadRecord(channelId, DEVICE_ID, buffer, out okCode, out actionCode);
+                var deviceStatus = DFComDLL.DFCReadRecord(channelId, DEVICE_ID, buffer, out okCode, out errorCode);
                 if (deviceStatus < 0) //error in reading record
                 {
                     var errorMessage = new StringBuilder(255);
-                    DFComDLL.DFCGetErrorText(channelId, actionCode, 0, errorMessage, errorMessage.Capacity);
+                    DFComDLL.DFCGetErrorText(channelId, errorCode, 0, errorMessage, errorMessage.Capacity);
                     throw new CommonDeviceException($"Could not read record.\n\nResult:\n{errorMessage}");
                 }
 
@@ -537,13 +536,13 @@ namespace TellaLin.Datafox.DataAccessLayer.Device
 
                 records.Add(nameValues);
             }
-            while (DFComDLL.DFCQuitRecord(channelId, DEVICE_ID, out actionCode) >= 0);
+            while (DFComDLL.DFCQuitRecord(channelId, DEVICE_ID, out errorCode) >= 0);
 
 
             // Reached only when acknowledging a record fails. The records gathered in this call
             // are not returned; only the exception reaches the caller.
             var quitErrorMessage = new StringBuilder(255);
-            DFComDLL.DFCGetErrorText(channelId, actionCode, 0, quitErrorMessage, quitErrorMessage.Capacity);
+            DFComDLL.DFCGetErrorText(channelId, errorCode, 0, quitErrorMessage, quitErrorMessage.Capacity);
             throw new CommonDeviceException($"Could not quit record.\n\nResult:\n{quitErrorMessage}");
         }
 
