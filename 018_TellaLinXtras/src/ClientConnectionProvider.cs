@@ -136,7 +136,7 @@ namespace TellaLin.Xtras
                 DoUpdates(connection, updateInfo, productLine);
 
                 //After updateing the database validate its integrity
-                return ValidateDatabaseThread(connection, updateInfo, productLine);
+                return ValidateDatabase(connection, updateInfo, productLine);
             }
             catch (Exception ex)
             {
@@ -219,7 +219,7 @@ namespace TellaLin.Xtras
             return updateServices;
         }
 
-        private TpFault ValidateDatabaseThread(ITellaLinConnection dbConnection, ModuleUpdateInformDelegate updateInfo, ProductLine productLine)
+        private TpFault ValidateDatabase(ITellaLinConnection dbConnection, ModuleUpdateInformDelegate updateInfo, ProductLine productLine)
         {
             string version = dbConnection.DatabaseVersion.ToString("G");
 
