@@ -53,9 +53,8 @@ namespace TellaLin.Datafox.DataAccessLayer
             if (transponders == null)
                 throw new ArgumentNullException("transponders", "Transponders should not be null");
             var infoList = new List<Infotext>();
-            foreach (var info1 in infotext)
+            foreach (var info in infotext)
             {
-                var info = info1;
                 // ValidForAll sends to every transponder. Otherwise only transponders whose UserId
                 // matches a listed user are used, ordered by id. A user with two transponders gets
                 // two copies, and a user listed twice gets duplicates.

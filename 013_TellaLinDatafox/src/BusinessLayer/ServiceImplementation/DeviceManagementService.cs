@@ -335,9 +335,7 @@ namespace TellaLin.Datafox.BusinessLayer.ServiceImplementation
                             throw new SocketException();
                         }
 
-                        TcpClient client = tcpClient;
-
-                        client.EndConnect(result);
+                        tcpClient.EndConnect(result);
                     }
                     finally
                     {

@@ -43,12 +43,10 @@ namespace TellaLin.Datafox.DataAccessLayer.Database
 
         public static DatafoxSettings DefaultSettings()
         {
-            var settings = new DatafoxSettings
+            return new DatafoxSettings
             {
                 RoundPrecisionInMinutes = 1
             };
-            
-            return settings;
         }
         #endregion
     }

@@ -170,9 +170,8 @@ namespace TellaLin.Datafox.DataAccessLayer.Database
 			TechLogService.LogMethodInvocation(GetType(), "LoadInfotext", infoTextId);
 			using (var provider = new LinqProvider(connection))
 			{
-				var loadedInfotext = provider.Infotexts.FirstOrDefault(i => i.Id == infoTextId);
 				// Returns null when no text has this id.
-				return loadedInfotext;
+				return provider.Infotexts.FirstOrDefault(i => i.Id == infoTextId);
 			}
 		}
 

@@ -245,10 +245,9 @@ namespace TellaLin.Datafox.DataAccessLayer.Database
                         User user = null;
                         users.TryGetValue(transponder.UserId, out user);
 
-                        var loadUser = user;
                         // A transponder whose user is not found still archives the record, under
                         // the name "unknown".
-                        User u = loadUser ?? new User { UserName = "unknown", LogonName = "unknown" };
+                        User u = user ?? new User { UserName = "unknown", LogonName = "unknown" };
                         ts.UserId = transponder.UserId;
                         ts.SaveAsName = UserStub.GetSaveAsName(u.UserName, u.LogonName);
 
