@@ -123,8 +123,8 @@ namespace TellaLin.UIDataModel.Reports
 
         public string LogonName
         {
-            get { return ((ICoreUser) user).LogonName; }
-            set { ((ICoreUser) user).LogonName = value; }
+            get { return user.LogonName; }
+            set { user.LogonName = value; }
         }
 
         public UserRights Rights
@@ -187,8 +187,8 @@ namespace TellaLin.UIDataModel.Reports
 
         public string UserName
         {
-            get { return ((ICoreUser) user).UserName; }
-            set { ((ICoreUser) user).UserName = value; }
+            get { return user.UserName; }
+            set { user.UserName = value; }
         }
 
         public string SaveAsName
@@ -735,14 +735,14 @@ namespace TellaLin.UIDataModel.Reports
 
         public Guid UserId
         {
-            get { return ((ITimeEntryEssentials) entry).UserId; }
-            set { ((ITimeEntryEssentials) entry).UserId = value; }
+            get { return entry.UserId; }
+            set { entry.UserId = value; }
         }
 
         public DateTime LogonTime
         {
-            get { return Strip(((ITimeEntryEssentials)entry).LogonTime); }
-            set { ((ITimeEntryEssentials) entry).LogonTime = value; }
+            get { return Strip(entry.LogonTime); }
+            set { entry.LogonTime = value; }
         }
 
         public bool IsImportant
@@ -765,8 +765,8 @@ namespace TellaLin.UIDataModel.Reports
 
         public DateTime LogoffTime
         {
-            get { return Strip(((ITimeEntryEssentials) entry).LogoffTime); }
-            set { ((ITimeEntryEssentials)entry).LogoffTime = value; }
+            get { return Strip(entry.LogoffTime); }
+            set { entry.LogoffTime = value; }
         }
 
         public double LogoffTime100
@@ -782,8 +782,8 @@ namespace TellaLin.UIDataModel.Reports
 
         public string Description
         {
-            get { return ((ITimeEntryEssentials) entry).Description; }
-            set { ((ITimeEntryEssentials) entry).Description = value; }
+            get { return entry.Description; }
+            set { entry.Description = value; }
         }
 
         bool ITask.IsDeleted
@@ -794,8 +794,8 @@ namespace TellaLin.UIDataModel.Reports
 
         public TimeEntryType Usage
         {
-            get { return ((ITimeEntryEssentials) entry).Usage; }
-            set { ((ITimeEntryEssentials) entry).Usage = value; }
+            get { return entry.Usage; }
+            set { entry.Usage = value; }
         }
 
         public double CostFactor
@@ -846,8 +846,8 @@ namespace TellaLin.UIDataModel.Reports
         
         public double BreakTime100
         {
-            get { return ((ITimeEntryEssentials)entry).BreakTime100; }
-            set { ((ITimeEntryEssentials)entry).BreakTime100 = value; }
+            get { return entry.BreakTime100; }
+            set { entry.BreakTime100 = value; }
         }
 
         public DateTime BreakTime
@@ -973,8 +973,8 @@ namespace TellaLin.UIDataModel.Reports
 
         public bool IsPaid
         {
-            get { return ((ITimeEntryEssentials)entry).IsPaid; }
-            set { ((ITimeEntryEssentials)entry).IsPaid = value; }
+            get { return entry.IsPaid; }
+            set { entry.IsPaid = value; }
         }
 
         public int Days
@@ -990,8 +990,8 @@ namespace TellaLin.UIDataModel.Reports
 
         public Guid ProjectId
         {
-            get { return ((ITimeEntryEssentials) entry).ProjectId; }
-            set { ((ITimeEntryEssentials) entry).ProjectId = value; }
+            get { return entry.ProjectId; }
+            set { entry.ProjectId = value; }
         }
 
         public Guid ParentProjectId
@@ -1014,8 +1014,8 @@ namespace TellaLin.UIDataModel.Reports
 
         public Guid TaskId
         {
-            get { return ((ITimeEntryEssentials) entry).TaskId; }
-            set { ((ITimeEntryEssentials) entry).TaskId = value; }
+            get { return entry.TaskId; }
+            set { entry.TaskId = value; }
         }
 
         public string TaskName
@@ -1357,12 +1357,11 @@ namespace TellaLin.UIDataModel.Reports
         }
 
         /// <summary>
-        /// Orders rows by logon time only; rows with the same logon time compare as equal. The
-        /// other entry must also be an ITimeEntryEssentials or the cast throws.
+        /// Orders rows by logon time only; rows with the same logon time compare as equal.
         /// </summary>
         public int CompareTo(ITimeEntry other)
         {
-            return LogonTime.CompareTo(((ITimeEntryEssentials) other).LogonTime);
+            return LogonTime.CompareTo(other.LogonTime);
         }       
     }
 }
