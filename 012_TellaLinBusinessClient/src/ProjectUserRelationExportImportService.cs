@@ -194,7 +194,7 @@ namespace TellaLin.Business.Client
             // Import uses a separate role from export; without it any price in the data is ignored
             // and PricePerHour stays unset.
             var withMonetary = Thread.CurrentPrincipal.IsInRole("projectsMonetary@import");
-            var projectTask = new ProjectUserRelationDto();
+            var userRelation = new ProjectUserRelationDto();
             for (var i = 0; i < length; i++)
             {
                 if (string.IsNullOrEmpty(valueArray[i]))
@@ -204,11 +204,11 @@ namespace TellaLin.Business.Client
                 switch (headerArray[i])
                 {
                     case ProjectUserRelationColumn.Project:
-                        projectTask.Project = valueArray[i];
+                        userRelation.Project = valueArray[i];
                         break;
 
                     case ProjectUserRelationColumn.SaveAsName:
-                        projectTask.SaveAsName = valueArray[i];
+                        userRelation.SaveAsName = valueArray[i];
                         break;
 
                     case ProjectUserRelationColumn.UserRights:
@@ -217,30 +217,30 @@ namespace TellaLin.Business.Client
                         break;
 
                     case ProjectUserRelationColumn.CustomerRefNr:
-                        projectTask.CustomerRefNr = valueArray[i];
+                        userRelation.CustomerRefNr = valueArray[i];
                         break;
 
                     case ProjectUserRelationColumn.CustomerName:
-                        projectTask.CustomerName = valueArray[i];
+                        userRelation.CustomerName = valueArray[i];
                         break;
 
                     case ProjectUserRelationColumn.ScheduledWork:
                         double maxTime;
                         // A cell that fails to parse in the current culture sets null rather than
                         // keeping a previous value.
-                        projectTask.MaxWorkingTime = double.TryParse(valueArray[i], out maxTime) ? maxTime : default(double?);
+                        userRelation.MaxWorkingTime = double.TryParse(valueArray[i], out maxTime) ? maxTime : default(double?);
                         break;
 
                     case ProjectUserRelationColumn.ChargingJourneyTime:
-                        double chartTime;
-                        projectTask.ChargingJourneyTime = double.TryParse(valueArray[i], out chartTime) ? chartTime : default(double?);
+                        double chargingJourneyTime;
+                        userRelation.ChargingJourneyTime = double.TryParse(valueArray[i], out chargingJourneyTime) ? chargingJourneyTime : default(double?);
                         break;
 
                     case ProjectUserRelationColumn.PricePerHour:
                         if (withMonetary)
                         {
                             double price;
-                            projectTask.PricePerHour = double.TryParse(valueArray[i], out price) ? price : default(double?);
+                            userRelation.PricePerHour = double.TryParse(valueArray[i], out price) ? price : default(double?);
                         }
                         break;
 
@@ -248,7 +248,7 @@ namespace TellaLin.Business.Client
                         throw new ArgumentOutOfRangeException();
                 }
             }
-            return projectTask;
+            return userRelation;
         }
     }
 }

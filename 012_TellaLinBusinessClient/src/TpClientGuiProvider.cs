@@ -479,7 +479,7 @@ namespace TellaLin.Business.Client
     /// </returns>
     public List<ReportElement> SearchReports()
     {
-      var pnlClientRegistry = IoC.Kernel.Get<IClientRegistry>();
+      var clientRegistry = IoC.Kernel.Get<IClientRegistry>();
 
       // Reads the "uipReports" section of the application configuration; a missing section leaves
       // this null and the loop fails.
@@ -496,12 +496,12 @@ namespace TellaLin.Business.Client
           hasAccess |= Thread.CurrentPrincipal.IsInRole(role);
         }
 
-        hasAccess &= element.ProductLines.Contains(pnlClientRegistry.ProductLine);
+        hasAccess &= element.ProductLines.Contains(clientRegistry.ProductLine);
         if (hasAccess)
         {
           // In time-tracking-only mode, reports named in the blocked list are removed even if
           // roles allow them.
-          if (pnlClientRegistry.IsFlaggedForJustTimeTracking)
+          if (clientRegistry.IsFlaggedForJustTimeTracking)
           {
             hasAccess &= !this.blockedReportsForJustTimeRecording.Contains(element.Key);
           }

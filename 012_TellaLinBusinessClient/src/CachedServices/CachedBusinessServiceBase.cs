@@ -34,11 +34,11 @@ namespace TellaLin.Business.Client.CachedServices
                 if (!string.IsNullOrEmpty(startUpPath)) return startUpPath;
                 // CodeBase is a file URI; stripping the scheme and turning the slashes around
                 // gives a Windows directory path.
-                var t = Path.GetDirectoryName(GetType().Assembly.CodeBase.Replace("file:///", "").Replace("/", "\\"));
+                var directory = Path.GetDirectoryName(GetType().Assembly.CodeBase.Replace("file:///", "").Replace("/", "\\"));
                 // A trailing \bin is cut off, so the path points to the folder above the binaries.
                 // Four characters is the length of "\bin".
-                if (t.EndsWith("\\bin")) t = t.Substring(0, t.Length - 4);
-                var path = new Uri(t);
+                if (directory.EndsWith("\\bin")) directory = directory.Substring(0, directory.Length - 4);
+                var path = new Uri(directory);
                 // Computed once and then reused; an empty result would be computed again on the
                 // next call.
                 startUpPath = path.LocalPath;

@@ -107,17 +107,17 @@ namespace TellaLin.Business.Client.CachedServices
         public IRegTpClientSettings LoadRegTpClientSettings()
         {
             if (Cache.Contains(CLIENT_SETTINGS)) return (IRegTpClientSettings) Cache.Get(CLIENT_SETTINGS);
-            var connection = Service.LoadRegTpClientSettings();
+            var settings = Service.LoadRegTpClientSettings();
             // Caches the settings object itself, so callers changing it without saving also change
             // what later readers get until it expires.
-            Cache.Insert(CLIENT_SETTINGS, connection, Cache.NoAbsoluteExpiration, EXPIRATION_FOR_CONNECTION);
-            return connection;
+            Cache.Insert(CLIENT_SETTINGS, settings, Cache.NoAbsoluteExpiration, EXPIRATION_FOR_CONNECTION);
+            return settings;
         }
 
         public void SaveRegTpClientSettings(IRegTpClientSettings settings)
         {
             Service.SaveRegTpClientSettings(settings);
-            // Invalidates after saving; the variable above named connection holds settings.
+            // Invalidates after saving.
             Cache.Remove(CLIENT_SETTINGS);
         }
 
