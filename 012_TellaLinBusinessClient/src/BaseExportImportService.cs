@@ -41,21 +41,21 @@ namespace TellaLin.Business.Client
         /// <summary>
         /// Exports the given object to a single line.
         /// </summary>
-        /// <param name="teColumns">The columns.</param>
-        /// <param name="te">The object.</param>
+        /// <param name="columns">The columns.</param>
+        /// <param name="item">The object.</param>
         /// <param name="viewingSystem">The viewing system.</param>
         /// <returns>The objects as list of strings.</returns>
-        public abstract List<string> ExportToLine(IEnumerable<TEnum> teColumns, TObject te, ViewingSystem viewingSystem);
+        public abstract List<string> ExportToLine(IEnumerable<TEnum> columns, TObject item, ViewingSystem viewingSystem);
 
         /// <summary>
         /// Exports the header to a single line.
         /// </summary>
-        /// <param name="teColumns">The header columns.</param>
+        /// <param name="columns">The header columns.</param>
         /// <returns>The header as list of strings.</returns>
-        protected List<string> ExportHeaderToLine(IEnumerable<TEnum> teColumns)
+        protected List<string> ExportHeaderToLine(IEnumerable<TEnum> columns)
         {
             var list = new List<string>();
-            foreach (var column in teColumns)
+            foreach (var column in columns)
             {
                 list.Add(GetHeaderValue(column));
             }
@@ -66,12 +66,12 @@ namespace TellaLin.Business.Client
         /// <summary>
         /// Exports the header to a single line as text.
         /// </summary>
-        /// <param name="teColumns">The columns.</param>
+        /// <param name="columns">The columns.</param>
         /// <param name="asCSV">True to separate the values by semicolons, otherwise by tabs.</param>
         /// <returns>The header as string.</returns>
-        protected string ExportHeaderToText(IEnumerable<TEnum> teColumns, bool asCSV)
+        protected string ExportHeaderToText(IEnumerable<TEnum> columns, bool asCSV)
         {
-            var list = ExportHeaderToLine(teColumns);
+            var list = ExportHeaderToLine(columns);
             var builder = new StringBuilder();
             var first = true;
             foreach (var header in list)
@@ -91,11 +91,11 @@ namespace TellaLin.Business.Client
         /// <summary>
         /// Exports the header to a single line as html.
         /// </summary>
-        /// <param name="teColumns">The header columns.</param>
+        /// <param name="columns">The header columns.</param>
         /// <returns>The header as string.</returns>
-        protected string ExportHeaderToHtml(IEnumerable<TEnum> teColumns)
+        protected string ExportHeaderToHtml(IEnumerable<TEnum> columns)
         {
-            var list = ExportHeaderToLine(teColumns);
+            var list = ExportHeaderToLine(columns);
             var builder = new StringBuilder();
             builder.Append("<tr>");
             foreach (var value in list)
@@ -111,14 +111,14 @@ namespace TellaLin.Business.Client
         /// <summary>
         /// Exports the given object to a single line as text.
         /// </summary>
-        /// <param name="teColumns">The columns.</param>
-        /// <param name="te">The object.</param>
+        /// <param name="columns">The columns.</param>
+        /// <param name="item">The object.</param>
         /// <param name="viewingSystem">The viewing system.</param>
         /// <param name="asCSV">True to write quoted values separated by semicolons, otherwise values separated by tabs.</param>
         /// <returns>The objects as string.</returns>
-        protected string ExportToText(IEnumerable<TEnum> teColumns, TObject te, ViewingSystem viewingSystem, bool asCSV)
+        protected string ExportToText(IEnumerable<TEnum> columns, TObject item, ViewingSystem viewingSystem, bool asCSV)
         {
-            var list = ExportToLine(teColumns, te, viewingSystem);
+            var list = ExportToLine(columns, item, viewingSystem);
             var builder = new StringBuilder();
             for (var i = 0; i < list.Count; i++)
             {
@@ -148,13 +148,13 @@ namespace TellaLin.Business.Client
         /// <summary>
         /// Exports the given object to a single line as html.
         /// </summary>
-        /// <param name="teColumns">The columns.</param>
-        /// <param name="te">The object.</param>
+        /// <param name="columns">The columns.</param>
+        /// <param name="item">The object.</param>
         /// <param name="viewingSystem">The viewing system.</param>
         /// <returns>The objects as string.</returns>
-        protected string ExportToHtml(IEnumerable<TEnum> teColumns, TObject te, ViewingSystem viewingSystem)
+        protected string ExportToHtml(IEnumerable<TEnum> columns, TObject item, ViewingSystem viewingSystem)
         {
-            var list = ExportToLine(teColumns, te, viewingSystem);
+            var list = ExportToLine(columns, item, viewingSystem);
             var builder = new StringBuilder();
             builder.Append("<tr>");
             foreach (var value in list)
@@ -182,33 +182,33 @@ namespace TellaLin.Business.Client
         /// <summary>
         /// Creates the clipboard data with the given header values and objects.
         /// </summary>
-        /// <param name="teColumns">The columns.</param>
-        /// <param name="lte">The objects.</param>
+        /// <param name="columns">The columns.</param>
+        /// <param name="items">The objects.</param>
         /// <param name="viewingSystem">The viewing system.</param>
         /// <param name="command">The clipboard command.</param>
         /// <returns>
         /// The created data object.
         /// </returns>
-        public virtual IDataObject CreateClipboardData(IEnumerable<TEnum> teColumns, IEnumerable<TObject> lte, ViewingSystem viewingSystem, ClipboardCommand command)
+        public virtual IDataObject CreateClipboardData(IEnumerable<TEnum> columns, IEnumerable<TObject> items, ViewingSystem viewingSystem, ClipboardCommand command)
         {
             var data = new ClipboardWrapper<TObject>();
             // The typed objects are stored alongside the text formats so a paste inside the
             // application can use them directly instead of reparsing text.
             data.SetData(typeof(ClipboardCommand), command);
-            data.SetData(typeof(TObject), lte);
+            data.SetData(typeof(TObject), items);
             var csvBuilder = new StringBuilder();
             var textBuilder = new StringBuilder();
             var htmlBuilder = new StringBuilder();
             htmlBuilder.Append("<TABLE>");
             // Header and rows use the same column sequence so the positions line up on import.
-            csvBuilder.AppendLine(ExportHeaderToText(teColumns, true));
-            textBuilder.AppendLine(ExportHeaderToText(teColumns, false));
-            htmlBuilder.AppendLine(ExportHeaderToHtml(teColumns));
-            foreach (var te in lte)
+            csvBuilder.AppendLine(ExportHeaderToText(columns, true));
+            textBuilder.AppendLine(ExportHeaderToText(columns, false));
+            htmlBuilder.AppendLine(ExportHeaderToHtml(columns));
+            foreach (var item in items)
             {
-                csvBuilder.AppendLine(ExportToText(teColumns, te, viewingSystem, true));
-                textBuilder.AppendLine(ExportToText(teColumns, te, viewingSystem, false));
-                htmlBuilder.AppendLine(ExportToHtml(teColumns, te, viewingSystem));
+                csvBuilder.AppendLine(ExportToText(columns, item, viewingSystem, true));
+                textBuilder.AppendLine(ExportToText(columns, item, viewingSystem, false));
+                htmlBuilder.AppendLine(ExportToHtml(columns, item, viewingSystem));
             }
             htmlBuilder.Append("</TABLE>");
             data.SetData(DataFormats.Text, textBuilder.ToString());

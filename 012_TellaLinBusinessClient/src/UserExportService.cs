@@ -40,15 +40,15 @@ namespace TellaLin.Business.Client
         /// <summary>
         /// Exports an user to a string line (delimited by a certain deliminator)
         /// </summary>
-        /// <param name="customerColumns">The user columns to be exported, in specific order!</param>
+        /// <param name="userColumns">The user columns to be exported, in specific order!</param>
         /// <param name="user">The user which should be exported</param>
         /// <param name="viewingSystem">The viewing system (not used)</param>
         /// <returns>The user line delimited as list</returns>
-        public override List<string> ExportToLine(IEnumerable<UserColumn> customerColumns, IUser user, ViewingSystem viewingSystem)
+        public override List<string> ExportToLine(IEnumerable<UserColumn> userColumns, IUser user, ViewingSystem viewingSystem)
         {
-            if (customerColumns == null)
+            if (userColumns == null)
             {
-                throw new ArgumentNullException("customerColumns");
+                throw new ArgumentNullException("userColumns");
             }
 
             if (user == null)
@@ -58,7 +58,7 @@ namespace TellaLin.Business.Client
 
             List<string> lines = new List<string>();
 
-            foreach (UserColumn column in customerColumns)
+            foreach (UserColumn column in userColumns)
             {
                 // This switch has no default case, so a column not listed here adds no value at
                 // all, and every later value moves one position left of its header.
