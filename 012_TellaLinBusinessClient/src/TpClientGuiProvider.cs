@@ -286,9 +286,7 @@ namespace TellaLin.Business.Client
     /// </returns>
     public IRegTpClientSettings LoadRegTpClientSettings()
     {
-      var returnValue = new RegTpClientSettings();
-
-      return returnValue;
+      return new RegTpClientSettings();
     }
 
     /// <summary>
@@ -311,9 +309,7 @@ namespace TellaLin.Business.Client
     /// </returns>
     public IRegRentaVioSettings LoadRegRentaVioSettings()
     {
-      var returnValue = new RegStudioSettings();
-
-      return returnValue;
+      return new RegStudioSettings();
     }
 
     /// <summary>
@@ -336,9 +332,7 @@ namespace TellaLin.Business.Client
     /// </returns>
     public IRegProxySettings LoadRegProxySettings()
     {
-      var returnValue = new RegProxySettings();
-
-      return returnValue;
+      return new RegProxySettings();
     }
 
     /// <summary>
@@ -362,9 +356,7 @@ namespace TellaLin.Business.Client
     /// </returns>
     public IRegWatcherSettings LoadRegWatcherSettings()
     {
-      var returnValue = new RegWatcherSettings();
-
-      return returnValue;
+      return new RegWatcherSettings();
     }
 
     /// <summary>
