@@ -228,7 +228,7 @@ namespace TellaLin.Business.Client
       var settings = new RegDatabaseEntries();
 
       return
-        settings.Connections.Select(connection => new TellaLinConnection { ConnectionString = connection, DatabaseVersion = 2.91 }).
+        settings.Connections.Select(connection => new TellaLinConnection { ConnectionString = connection, DatabaseVersion = TpConst.DATABASE_VERSION }).
           Cast<ITellaLinConnection>().ToList();
     }
 
@@ -268,7 +268,7 @@ namespace TellaLin.Business.Client
       var returnValue = new TellaLinConnection
                           {
                             ConnectionString = settings.Connection,
-                            DatabaseVersion = 2.91
+                            DatabaseVersion = TpConst.DATABASE_VERSION
                           };
 
       // Only whether a connection string exists is logged, masked as "***", so credentials in it
