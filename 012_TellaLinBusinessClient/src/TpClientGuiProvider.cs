@@ -475,7 +475,7 @@ namespace TellaLin.Business.Client
 
       // Reads the "uipReports" section of the application configuration; a missing section leaves
       // this null and the loop fails.
-      var reportsSection = (ReportsSection)ConfigurationManager.GetSection("uipReports");
+      var reportsSection = (ReportsSection)ConfigurationManager.GetSection(ReportsSection.Section);
       var reportElements = new List<ReportElement>();
 
       foreach (ReportElement element in reportsSection.Reports)

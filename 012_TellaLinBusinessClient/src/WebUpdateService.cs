@@ -50,7 +50,7 @@ namespace TellaLin.Business.Client
 
             LogService.LogMethodInvocation(GetType(), "CheckForNewerVersion");
 
-            var configSection = ConfigurationManager.GetSection("uipWebUpdate") as WebUpdateSection;
+            var configSection = ConfigurationManager.GetSection(WebUpdateSection.Section) as WebUpdateSection;
             if (configSection == null)
             {
                 LogService.LogInformation(GetType(), "No WebUpdate Section found in configuration file");
@@ -215,7 +215,7 @@ namespace TellaLin.Business.Client
 
         public WebUpdateInfo GetWebUpdateInfo(WebUpdateCheckEnum webUpdateCheckEnum)
         {
-            var configSection = ConfigurationManager.GetSection("uipWebUpdate") as WebUpdateSection;
+            var configSection = ConfigurationManager.GetSection(WebUpdateSection.Section) as WebUpdateSection;
             if (configSection == null)
             {
                 LogService.LogInformation(GetType(), "No WebUpdate Section found in configuration file");

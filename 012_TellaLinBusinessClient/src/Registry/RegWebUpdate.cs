@@ -131,7 +131,7 @@ namespace TellaLin.Business.Client.Registry
             lastWebUpdateCheck = new DateTime(GetLong("LastWebUpdateCheck", DateTime.MinValue.Ticks));
             if (string.IsNullOrEmpty(GetString("WebUpdateCheck")))
             {
-                var appSettings = ConfigurationManager.GetSection("uipAppSettings") as AppSettings;
+                var appSettings = ConfigurationManager.GetSection(AppSettings.Section) as AppSettings;
 
                 if (appSettings == null)
                 {
