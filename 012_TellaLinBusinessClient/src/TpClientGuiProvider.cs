@@ -228,7 +228,7 @@ namespace TellaLin.Business.Client
       var settings = new RegDatabaseEntries();
 
       return
-        settings.Connections.Select(connection => new TellaLinConnection { ConnectionString = connection, DatabaseVersion = 2.91 }).
+        settings.Connections.Select(connection => new TellaLinConnection { ConnectionString = connection, DatabaseVersion = TpConst.DATABASE_VERSION }).
           Cast<ITellaLinConnection>().ToList();
     }
 
@@ -268,7 +268,7 @@ namespace TellaLin.Business.Client
       var returnValue = new TellaLinConnection
                           {
                             ConnectionString = settings.Connection,
-                            DatabaseVersion = 2.91
+                            DatabaseVersion = TpConst.DATABASE_VERSION
                           };
 
       // Only whether a connection string exists is logged, masked as "***", so credentials in it
@@ -286,9 +286,7 @@ namespace TellaLin.Business.Client
     /// </returns>
     public IRegTpClientSettings LoadRegTpClientSettings()
     {
-      var returnValue = new RegTpClientSettings();
-
-      return returnValue;
+      return new RegTpClientSettings();
     }
 
     /// <summary>
@@ -311,9 +309,7 @@ namespace TellaLin.Business.Client
     /// </returns>
     public IRegRentaVioSettings LoadRegRentaVioSettings()
     {
-      var returnValue = new RegStudioSettings();
-
-      return returnValue;
+      return new RegStudioSettings();
     }
 
     /// <summary>
@@ -336,9 +332,7 @@ namespace TellaLin.Business.Client
     /// </returns>
     public IRegProxySettings LoadRegProxySettings()
     {
-      var returnValue = new RegProxySettings();
-
-      return returnValue;
+      return new RegProxySettings();
     }
 
     /// <summary>
@@ -362,9 +356,7 @@ namespace TellaLin.Business.Client
     /// </returns>
     public IRegWatcherSettings LoadRegWatcherSettings()
     {
-      var returnValue = new RegWatcherSettings();
-
-      return returnValue;
+      return new RegWatcherSettings();
     }
 
     /// <summary>
@@ -479,11 +471,11 @@ namespace TellaLin.Business.Client
     /// </returns>
     public List<ReportElement> SearchReports()
     {
-      var pnlClientRegistry = IoC.Kernel.Get<IClientRegistry>();
+      var clientRegistry = IoC.Kernel.Get<IClientRegistry>();
 
       // Reads the "uipReports" section of the application configuration; a missing section leaves
       // this null and the loop fails.
-      var reportsSection = (ReportsSection)ConfigurationManager.GetSection("uipReports");
+      var reportsSection = (ReportsSection)ConfigurationManager.GetSection(ReportsSection.Section);
       var reportElements = new List<ReportElement>();
 
       foreach (ReportElement element in reportsSection.Reports)
@@ -496,12 +488,12 @@ namespace TellaLin.Business.Client
           hasAccess |= Thread.CurrentPrincipal.IsInRole(role);
         }
 
-        hasAccess &= element.ProductLines.Contains(pnlClientRegistry.ProductLine);
+        hasAccess &= element.ProductLines.Contains(clientRegistry.ProductLine);
         if (hasAccess)
         {
           // In time-tracking-only mode, reports named in the blocked list are removed even if
           // roles allow them.
-          if (pnlClientRegistry.IsFlaggedForJustTimeTracking)
+          if (clientRegistry.IsFlaggedForJustTimeTracking)
           {
             hasAccess &= !this.blockedReportsForJustTimeRecording.Contains(element.Key);
           }
