@@ -30,7 +30,7 @@ namespace TellaLin.Synchronize.Mappings
 
             // write tasks to TP-CLOUD
             Mapper.CreateMap<global::TellaLin.Core.Services.ProjectService.Dto.TaskDto, TaskDto>()
-                .ForMember(dto => dto.Id, opt => opt.MapFrom(src => ((global::TellaLin.Core.Services.Core.Dto.EntityDto)src).Id)) // cast to EntityDto then get Id
+                .ForMember(dto => dto.Id, opt => opt.MapFrom(src => src.Id))
                 .ForMember(dto => dto.TaskName, opt => opt.MapFrom(src => src.TaskDescription))
                 .ForMember(dto => dto.IsDeleted, opt => opt.MapFrom(src => src.IsDeleted))
                 .ForMember(dto => dto.ExtensionData, opt => opt.Ignore())

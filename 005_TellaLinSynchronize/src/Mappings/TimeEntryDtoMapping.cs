@@ -1,5 +1,4 @@
 using PrilaVia.Utils.Mapping;
-using TellaLin.Core.Services.Core.Dto;
 using TellaLin.Core.Services.TimeEntryService.Dto;
 using TellaLin.Enums.TimeEntries;
 using TellaLin.Synchronize.TpCloudSyncService;
@@ -36,7 +35,7 @@ namespace TellaLin.Synchronize.Mappings
                 .ForMember(dto => dto.IsImportant, opt => opt.Ignore())
                 .ForMember(dto => dto.IsOnSite, opt => opt.Ignore())
                 .ForMember(dto => dto.LogoffTime, opt => opt.MapFrom(src => src.LogoffTime))
-                .ForMember(dto => dto.LogonName, opt => opt.UseValue((string) null))
+                .ForMember(dto => dto.LogonName, opt => opt.UseValue(null))
                 .ForMember(dto => dto.LogonTime, opt => opt.MapFrom(src => src.LogonTime))
                 .ForMember(dto => dto.CustomerId, opt => opt.Ignore())
                 .ForMember(dto => dto.ProjectId, opt => opt.MapFrom(src => src.ProjectId))
@@ -54,7 +53,7 @@ namespace TellaLin.Synchronize.Mappings
                 .ForMember(dto => dto.BreakTime, opt => opt.MapFrom(src => src.BreakTime))
                 .ForMember(dto => dto.Description, opt => opt.MapFrom(src => src.Description))
                 .ForMember(dto => dto.HasBeenPaid, opt => opt.MapFrom(src => src.HasBeenPaid))
-                .ForMember(dto => dto.Id, opt => opt.MapFrom(src => ((EntityDto) src).Id))
+                .ForMember(dto => dto.Id, opt => opt.MapFrom(src => src.Id))
                 .ForMember(dto => dto.LogoffTime, opt => opt.MapFrom(src => src.LogoffTime))
                 .ForMember(dto => dto.LogonName, opt => opt.MapFrom(src => src.LogonName))
                 .ForMember(dto => dto.LogonTime, opt => opt.MapFrom(src => src.LogonTime))

@@ -127,7 +127,7 @@ namespace TellaLin.Watcher.ViewModels {
                             // Broadcast with a 100 ms timeout and AbortIfHung, so a hung window
                             // cannot block this call for long. The result handle is ignored.
                             NativeMethods.SendMessageTimeout(
-                                (IntPtr) NativeMethods.HWND.Broadcast,
+                                NativeMethods.HWND.Broadcast,
                                 NativeTpMessages.WM_SHOWME,
                                 IntPtr.Zero,
                                 IntPtr.Zero,

@@ -304,11 +304,11 @@ namespace TellaLin.Watcher.Views
                 case PinStyle.Hover:
                     if (Hidden)
                     {
-                        OnSlideIn(sender, (System.EventArgs) e);
+                        OnSlideIn(sender, e);
                     }
                     else
                     {
-                        OnSlideOut(sender, (System.EventArgs) e);
+                        OnSlideOut(sender, e);
                     }
                     break;
 
