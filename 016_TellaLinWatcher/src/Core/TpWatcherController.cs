@@ -117,9 +117,9 @@ namespace TellaLin.Watcher.Core
 
         public void Handle(UpdateClientContextEvent message)
         {
-            // 0xFFFF is the broadcast handle, so every top-level window gets the message; hung
-            // windows are skipped and each waits at most 100 ms.
-            NativeMethods.SendMessageTimeout(new IntPtr(0xFFFF), NativeTpMessages.WM_UPDATE_CLIENT_CONTEXT, IntPtr.Zero, IntPtr.Zero, NativeMethods.SendMessageTimeoutFlags.AbortIfHung, 100, out IntPtr _);
+            // The broadcast handle sends the message to every top-level window; hung windows are
+            // skipped and each waits at most 100 ms.
+            NativeMethods.SendMessageTimeout(NativeMethods.HWND.Broadcast, NativeTpMessages.WM_UPDATE_CLIENT_CONTEXT, IntPtr.Zero, IntPtr.Zero, NativeMethods.SendMessageTimeoutFlags.AbortIfHung, 100, out IntPtr _);
         }
 
         public void Handle(NavigateToStartupUserProfile message)
