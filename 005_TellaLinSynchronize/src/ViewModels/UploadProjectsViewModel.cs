@@ -67,7 +67,7 @@ namespace TellaLin.Synchronize.ViewModels
                     System.Threading.Thread.CurrentThread.CurrentUICulture.Name,
                     message.Email,
                     message.UserName,
-                    "TpDesktopClient",
+                    TpSynchronizeServiceLocator.APP_ID,
                     projectsToUpload,
                     tasksToUpload,
                     async =>

@@ -68,7 +68,7 @@ namespace TellaLin.Synchronize.ViewModels
                     System.Threading.Thread.CurrentThread.CurrentUICulture.Name,
                     message.Email,
                     message.UserName,
-                    "TpDesktopClient",
+                    TpSynchronizeServiceLocator.APP_ID,
                     timeEntriesToUpload,
                     projectsToUpload,
                     tasksToUpload,
