@@ -87,7 +87,7 @@ namespace TellaLin.Synchronize.ViewModels
                 InitializationData.CommonTasks.Select(t => TaskDtoMapping.ToTaskDto(t)).ToList()) { TargetIdentity = InitializationData.TargetIdentity });
         }
         #endregion
-        #region Step 5 Properties
+        #region Pulled projects properties
 
         public int ProjectCount
         {
