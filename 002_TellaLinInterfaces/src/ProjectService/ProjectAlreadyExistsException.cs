@@ -18,8 +18,8 @@ namespace TellaLin.Interfaces.ProjectService
         /// <summary>
         /// <see cref="LocalizedException"/>
         /// </summary>
-        public ProjectAlreadyExistsException(String logonName)
-            : base(typeof(ProjectAlreadyExistsException), MESSAGE, logonName)
+        public ProjectAlreadyExistsException(String projectName)
+            : base(typeof(ProjectAlreadyExistsException), MESSAGE, projectName)
         {
 
         }
