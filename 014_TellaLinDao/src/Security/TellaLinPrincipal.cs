@@ -11,7 +11,6 @@ using TellaLin.Dao.Security;
 using TellaLin.Dao.Users;
 using TellaLin.Enums.Users;
 using TellaLin.Module.Infrastructure.DatabaseProvider;
-using TellaLin.Dao.Core;
 
 namespace TellaLin.Dao.Security
 {

@@ -12,7 +12,6 @@ using TellaLin.Dao.Users;
 using TellaLin.Enums.Core;
 using TellaLin.Enums.TimeEntries;
 using TellaLin.Module.Infrastructure.DatabaseProvider;
-using TellaLin.Dao.Core;
 
 namespace TellaLin.Dao.TimeEntries
 {

@@ -6,7 +6,6 @@ using TellaLin.Dao.Projects;
 using TellaLin.Dao.Users;
 using TellaLin.Enums.TimeEntries;
 using TellaLin.Module.Infrastructure.DatabaseProvider;
-using TellaLin.Dao.Core;
 
 namespace TellaLin.Dao.TimeEntries
     {
