@@ -164,7 +164,7 @@ namespace TellaLin.Studio.ViewModels
           {
             TpFault fault = null;
             List<string> permissions = null;
-            var protectionPassed = this.SecuredWebCall(
+            var success = this.SecuredWebCall(
               service,
               () => permissions = service.EndValidateAuthentication(out fault, async));
 
@@ -178,13 +178,13 @@ namespace TellaLin.Studio.ViewModels
             if (hasPasswordMissingFault)
               fault = null;
 
-            var errorLevel = this.EvaluateFault(
-              protectionPassed,
+            var noFault = this.EvaluateFault(
+              success,
               fault,
               new DynamicCommand(sender => this.EvaluatePasswordProtection()),
               this.Authentication);
 
-            if (errorLevel)
+            if (noFault)
             {
               if (hasPasswordMissingFault)
               {
@@ -277,7 +277,7 @@ namespace TellaLin.Studio.ViewModels
           TpFault fault = null;
           LoggingContextDto context = null;
 
-          var protectionPassed = this.SecuredWebCall(
+          var success = this.SecuredWebCall(
             service,
             () => context = service.EndGetLoggingContext(out fault, async));
 
@@ -285,8 +285,8 @@ namespace TellaLin.Studio.ViewModels
           // idle countdown.
           this.ResetCountDown();
 
-          var unhandledFault = this.EvaluateFault(protectionPassed, fault, this.UpdateContextCommand, this.Authentication);
-          if (unhandledFault)
+          var noFault = this.EvaluateFault(success, fault, this.UpdateContextCommand, this.Authentication);
+          if (noFault)
           {
             // Collections bound to the view are replaced on the UI thread. The finally block marks
             // the view loaded and connected even if the mapping throws.

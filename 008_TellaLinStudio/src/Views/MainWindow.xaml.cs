@@ -16,16 +16,16 @@ namespace TellaLin.Studio.Views
             Kernel.Instance.Controller.SetRootFrame(this.ContentFrame);
 
             // StartEvent holds one of these two types; the cast for the other yields null.
-            var e1 = RentaVioKernel.StartEvent as NavigateToStartView;
-            var e2 = RentaVioKernel.StartEvent as NavigateToTellaLinStudioView;
-            if (e1 != null)
+            var startViewEvent = RentaVioKernel.StartEvent as NavigateToStartView;
+            var studioViewEvent = RentaVioKernel.StartEvent as NavigateToTellaLinStudioView;
+            if (startViewEvent != null)
             {
-                Kernel.Instance.EventAggregator.PublishMessage(e1);
+                Kernel.Instance.EventAggregator.PublishMessage(startViewEvent);
             }
 
-            if (e2 != null)
+            if (studioViewEvent != null)
             {
-                Kernel.Instance.EventAggregator.PublishMessage(e2);
+                Kernel.Instance.EventAggregator.PublishMessage(studioViewEvent);
             }
         }
     }
