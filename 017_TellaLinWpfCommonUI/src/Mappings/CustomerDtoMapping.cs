@@ -16,20 +16,17 @@ namespace TellaLin.Wpf.Common.UI.Mappings
         public static void Init()
         {
             Mapper.CreateMap<CustomerDto, CustomerItem>()
-                .ForMember(dto => dto.Id, opt => opt.MapFrom(src => src.Id))
-                .ForMember(dto => dto.CustomerName, opt => opt.MapFrom(src => src.CustomerName))
-                .ForMember(dto => dto.CustomerRefNr, opt => opt.MapFrom(src => src.CustomerRefNr))
-                .ForMember(dto => dto.IsDeleted, opt => opt.MapFrom(src => src.IsCustomerDeleted))
-                .ForMember(dto => dto.Customer, opt => opt.MapFrom(src => src))
+                .ForMember(item => item.Id, opt => opt.MapFrom(src => src.Id))
+                .ForMember(item => item.CustomerName, opt => opt.MapFrom(src => src.CustomerName))
+                .ForMember(item => item.CustomerRefNr, opt => opt.MapFrom(src => src.CustomerRefNr))
+                .ForMember(item => item.IsDeleted, opt => opt.MapFrom(src => src.IsCustomerDeleted))
+                .ForMember(item => item.Customer, opt => opt.MapFrom(src => src))
                 .IgnoreUnmappedProperties().AssertConfigurationIsValid();
         }
 
-        /// <summary>
-        /// The parameter holds a customer despite its name.
-        /// </summary>
-        public static CustomerItem ToCustomerItem(this CustomerDto project)
+        public static CustomerItem ToCustomerItem(this CustomerDto customer)
         {
-            return Mapper.Map<CustomerDto, CustomerItem>(project);
+            return Mapper.Map<CustomerDto, CustomerItem>(customer);
         }
     }
 }
