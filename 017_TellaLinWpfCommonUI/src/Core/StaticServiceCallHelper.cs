@@ -23,19 +23,19 @@ namespace TellaLin.Wpf.Common.UI.Core
         /// rather than closed in that case. A non-channel object is passed through without any
         /// close or abort.
         /// </summary>
-        public static bool SecuredWebCall(object communicationObject, Action T)
+        public static bool SecuredWebCall(object communicationObject, Action action)
         {
-            var communicationObject1 = communicationObject as ICommunicationObject;
+            var channel = communicationObject as ICommunicationObject;
             try
             {
-                T();
+                action();
                 // Close sits inside the try so a faulted channel whose Close throws is also
                 // aborted and reported.
-                communicationObject1?.Close();
+                channel?.Close();
             }
             catch (Exception ex)
             {
-                communicationObject1?.Abort();
+                channel?.Abort();
                 ReportServiceCallError(ex);
                 Error = CoreStrings.Error_WebService;
                 return false;

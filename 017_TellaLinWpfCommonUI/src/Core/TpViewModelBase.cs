@@ -378,12 +378,12 @@ namespace TellaLin.Wpf.Common.UI.Core
         /// is aborted instead, since a faulted WCF channel cannot be closed cleanly. Returns false
         /// and sets a generic error.
         /// </summary>
-        protected bool SecuredWebCall(object communicationObject, Action T)
+        protected bool SecuredWebCall(object communicationObject, Action action)
         {
             var webObject = communicationObject as ICommunicationObject;
             try
             {
-                T();
+                action();
 
                 if (webObject != null)
                 {

@@ -191,9 +191,9 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
                 {
                     TpFault fault = null;
 
-                    bool e = SecuredWebCall(service,() => { fault = service.EndSaveLoggingSettings(@async); });
+                    bool success = SecuredWebCall(service,() => { fault = service.EndSaveLoggingSettings(@async); });
 
-                    if (EvaluateFault(e, fault, SaveCommand, Authentication))
+                    if (EvaluateFault(success, fault, SaveCommand, Authentication))
                     {
                         // Going back happens before UpdateLoggingSettingsEvent is published, so
                         // listeners receive the settings the server accepted, which are the same

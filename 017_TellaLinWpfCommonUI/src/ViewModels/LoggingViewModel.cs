@@ -873,12 +873,12 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
                     var activeTimeEntryWrapper = this.DailyEntries.FirstOrDefault(te => te.Entity == this.ActiveTimeEntry);
                     if (activeTimeEntryWrapper != null)
                     {
-                        var formatted1 = this.timeConverter.Convert(activeTimeEntryWrapper.WorkingTime, typeof (string), null, Thread.CurrentThread.CurrentUICulture);
+                        var rowText = this.timeConverter.Convert(activeTimeEntryWrapper.WorkingTime, typeof (string), null, Thread.CurrentThread.CurrentUICulture);
                         var workTime = this.WorkTime.HasValue ? this.WorkTime.Value.TotalHoursRounded() : 0;
-                        var formatted2 = this.timeConverter.Convert(workTime, typeof (string), null, Thread.CurrentThread.CurrentUICulture);
+                        var workTimeText = this.timeConverter.Convert(workTime, typeof (string), null, Thread.CurrentThread.CurrentUICulture);
                         // The comparison uses the displayed strings, so the list is touched only
                         // when the visible value would change, not on every tick.
-                        if (!(Equals(formatted1, formatted2)))
+                        if (!(Equals(rowText, workTimeText)))
                         {
                             // check if activeTimeEntryWrapper is overlapping any other time entry
                             if (this.DailyEntries.Except(new[]
