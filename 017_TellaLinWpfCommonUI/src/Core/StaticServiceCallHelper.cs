@@ -90,8 +90,7 @@ namespace TellaLin.Wpf.Common.UI.Core
 		            var authenticationFault = fault as TpAuthenticationFault;
 		            if (authenticationFault != null)
 		            {
-			            var authFault = authenticationFault;
-			            Error = HandleAuthenticationFault(authFault);
+			            Error = HandleAuthenticationFault(authenticationFault);
 		            }
 		            else
 		            {
