@@ -6,6 +6,7 @@ using PrilaVia.Utils.IoC;
 using Ninject;
 using TellaLin.Core.Services.AuthenticationService.Dto;
 using TellaLin.Core.Services.TimeEntryLoggingService.Dto;
+using TellaLin.Enums.Projects;
 using TellaLin.Wpf.Common.UI.Configuration;
 using TellaLin.Wpf.Common.UI.Entities;
 
@@ -28,7 +29,7 @@ namespace TellaLin.Wpf.Common.UI.NavigationEvents
             {
                 // Any project named "NN" is removed before the rebuilt one is added, so the two
                 // never appear together.
-                var unknown = this.Projects.FirstOrDefault(p => p.Name == "NN");
+                var unknown = this.Projects.FirstOrDefault(p => p.Name == ProjectDefaults.DEFAULT_PROJECT);
                 if (unknown != null)
                 {
                     this.Projects.Remove(unknown);

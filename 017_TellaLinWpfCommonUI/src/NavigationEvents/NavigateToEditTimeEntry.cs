@@ -6,6 +6,7 @@ using PrilaVia.Utils.IoC;
 using Ninject;
 using TellaLin.Core.Services.AuthenticationService.Dto;
 using TellaLin.Core.Services.TimeEntryService.Dto;
+using TellaLin.Enums.Projects;
 using TellaLin.Wpf.Common.UI.Configuration;
 using TellaLin.Wpf.Common.UI.Entities;
 
@@ -28,7 +29,7 @@ namespace TellaLin.Wpf.Common.UI.NavigationEvents
             {
                 // Any project named "NN" is removed before the rebuilt one is added, so the two
                 // never appear together.
-                var unknownProject = this.Projects.FirstOrDefault(p => p.Name == "NN");
+                var unknownProject = this.Projects.FirstOrDefault(p => p.Name == ProjectDefaults.DEFAULT_PROJECT);
                 if (unknownProject != null)
                 {
                     this.Projects.Remove(unknownProject);

@@ -19,6 +19,7 @@ using TellaLin.Core.Services.TimeEntryService.Dto;
 using TellaLin.Core.Wcf.Client;
 using TellaLin.Core.Wcf.Client.TimeEntryLoggingService;
 using TellaLin.Core.Wcf.Client.TimeEntryService;
+using TellaLin.Enums.Projects;
 using TellaLin.Enums.TimeEntries;
 using TellaLin.Metro.Wpf.Events;
 using TellaLin.Metro.Wpf.EventAggregation;
@@ -305,7 +306,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
 				Dispatch(delegate
 				{
 					//Remove fake project
-					var fakeProject = Projects.FirstOrDefault(p => p.Name == "NN");
+					var fakeProject = Projects.FirstOrDefault(p => p.Name == ProjectDefaults.DEFAULT_PROJECT);
 					if (fakeProject != null)
 					{
 						Projects.Remove(fakeProject);
