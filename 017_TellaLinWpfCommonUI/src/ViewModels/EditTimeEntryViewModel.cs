@@ -294,7 +294,7 @@ namespace TellaLin.Wpf.Common.UI.ViewModels
 					Id = projectId,
 					Name = projectName,
 					// IF we should EVER create supplementary projects for searched projects that were not found at load time, 
-					// this fix must be corrected. We can't clear the supplementary flag here (UB51415)...
+					// this fix must be corrected. We can't clear the supplementary flag here...
 					IsSupplementary = true
 				};
 
