@@ -50,8 +50,7 @@ namespace TellaLin.Studio.ViewModels
 
         public override void Initialize()
         {
-            // The order here does not matter for loading: the current mode is looked up by value,
-            // with Sizeable expected as 0 and FullScreen as 1.
+            // The order here does not matter for loading: the current mode is looked up by value.
             WindowModeItems = new List<Resource<WindowMode>>
             {
                 new Resource<WindowMode>(StartStrings.Sizeable, WindowMode.Sizeable),
@@ -288,7 +287,7 @@ namespace TellaLin.Studio.ViewModels
 
                         // ...populate view models, other properties:
                         CurrentWindowMode = WindowModeItems.Single(wmi =>
-                                (int) wmi.Value == (studioSettings.RentaVioWindowFullScreen ? 1 : 0));
+                                wmi.Value == (studioSettings.RentaVioWindowFullScreen ? WindowMode.FullScreen : WindowMode.Sizeable));
                         PasswordProtected = !string.IsNullOrEmpty(studioSettings.PasswordForClosing);
                         // An empty saved title falls back to the resource text, so the screen
                         // never shows an empty title.
