@@ -121,7 +121,7 @@ namespace TellaLin.Core.Wcf.Client
 
     public static class StaticServiceCallHelper
     {
-        public static bool SecuredWebCall(object service, out string error, Action T)
+        public static bool SecuredWebCall(object service, out string error, Action action)
         {
             var communicationObject = service as ICommunicationObject;
             error = string.Empty;
@@ -129,7 +129,7 @@ namespace TellaLin.Core.Wcf.Client
             {
                 try
                 {
-                    T();
+                    action();
                 }
                 catch (Exception ex)
                 {
@@ -142,7 +142,7 @@ namespace TellaLin.Core.Wcf.Client
             {
                 try
                 {
-                    T();
+                    action();
                     communicationObject.Close();
                 }
                 catch (Exception ex)
