@@ -42,6 +42,7 @@ namespace TellaLin.Tests.CoreServices
             TpFault fault;
             List<TimeEntryDto> today;
             var start = TimeHelper.Now().AddHours(-3);
+            start = start < TimeHelper.Today ? TimeHelper.Today : start;
             var active = service.StartWorkTimeLogging(out fault, out today, anna, alphaId, null, null, "work", start);
             Assert.Null(fault);
             Assert.Equal("Alpha", active.ProjectName);
@@ -51,11 +52,12 @@ namespace TellaLin.Tests.CoreServices
             service.StartWorkTimeLogging(out fault, out today, anna, alphaId, null, null, "work", null);
             TimeSpan? committed;
             Assert.Null(service.EndLogging(out fault, out committed, out today, anna, null));
+            var passed = TimeHelper.Now() - start;
             Assert.Null(fault);
 
             var entry = Assert.Single(today);
             Assert.Equal("Alpha", entry.ProjectName);
-            Assert.Equal(3d, committed.Value.TotalHours, 1);
+            Assert.Equal(passed.TotalHours, committed.Value.TotalHours, 0.05);
             Assert.Null(service.GetActiveTimeEntry(out fault, anna));
 
             var context = service.GetLoggingContext(out fault, anna);
