@@ -195,9 +195,8 @@ namespace TellaLin.Business.Client
                         result.FaxNumber = values[counter];
                         break;
                     case CustomerColumn.Notes:
-                        // Notes are written out unchanged on export, yet here ", " still turns
-                        // into line breaks.
-                        result.Notes = values[counter].Replace(", ", "\n");
+                        // Notes are written out unchanged on export and read back as they are.
+                        result.Notes = values[counter];
                         break;
                     case CustomerColumn.IsCustomerDeleted:
                         // Compared in upper case, so the match does not depend on letter case.

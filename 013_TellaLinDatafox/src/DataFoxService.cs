@@ -491,8 +491,7 @@ namespace TellaLin.Datafox
                 foreach (var user in transponderList)
                 {
                     // Lower-cases the caller's DTOs in place, and a null name becomes empty.
-                    // Stored logon names are not lower-cased here, so the joins below match them
-                    // only if they are already lower case.
+                    // The joins below match stored logon names ignoring case.
                     user.User.LogonName = user.User.LogonName != null ? user.User.LogonName.ToLowerInvariant() : string.Empty;
                 }
 
@@ -501,7 +500,7 @@ namespace TellaLin.Datafox
                 var noTransponderIdList = transponderList.Where(t => string.IsNullOrWhiteSpace(t.TransponderId)).ToList();
 
                 var deleteTransponderIds = allTransponder.Join(noTransponderIdList,
-                        e => e.User.LogonName, d => d.User.LogonName, (e, d) => e.Id).ToList();
+                        e => e.User.LogonName, d => d.User.LogonName, (e, d) => e.Id, StringComparer.OrdinalIgnoreCase).ToList();
                 // Deletion runs before the save below, as a separate call.
                 TransponderService.DeleteTransponder(connection, deleteTransponderIds);
 
@@ -513,13 +512,13 @@ namespace TellaLin.Datafox
                         {
                             e.TransponderId = d.TransponderId;
                             return e;
-                        })
+                        }, StringComparer.OrdinalIgnoreCase)
                     .ToList();
                 // What remains are entries with an id whose logon name matches no stored
                 // transponder; these are inserted as new.
                 var insertTransponder = transponderList
                     .Except(noTransponderIdList)
-                    .Except(allTransponder.Join(transponderIdList, e => e.User.LogonName, d => d.User.LogonName, (e, d) => d))
+                    .Except(allTransponder.Join(transponderIdList, e => e.User.LogonName, d => d.User.LogonName, (e, d) => d, StringComparer.OrdinalIgnoreCase))
                     .Select(t => TransponderMapping.ToTransponder(t))
                     .ToList();
 

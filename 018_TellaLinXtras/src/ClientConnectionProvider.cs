@@ -9,6 +9,7 @@ using TellaLin.Dao;
 using TellaLin.Dao.Users;
 using TellaLin.Enums.Core;
 using TellaLin.Enums.Users;
+using TellaLin.Interfaces.DatabaseProvider;
 using TellaLin.Interfaces.UserService;
 using TellaLin.Module.Infrastructure.Configuration;
 using TellaLin.Module.Infrastructure.Core;
@@ -102,7 +103,7 @@ namespace TellaLin.Xtras
                     DatabaseProvider.IsDatabaseAvailable(connection);
                     exists = true;
                 }
-                catch (Exception)
+                catch (DatabaseNotAvailableException)
                 {
                     exists = false;
                 }

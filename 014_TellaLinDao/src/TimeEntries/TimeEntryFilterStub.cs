@@ -299,6 +299,9 @@ namespace TellaLin.Dao.TimeEntries
             target.FilterCustomers = from.FilterCustomers;
             target.FilteredCustomers = from.FilteredCustomers;
 
+            target.FilterUsers = from.FilterUsers;
+            target.FilteredUsers = from.FilteredUsers;
+
             target.ShowWorkingTime = from.ShowWorkingTime;
             target.ShowBreaks = from.ShowBreaks;
             target.ShowMissingdays = from.ShowMissingdays;

@@ -124,8 +124,7 @@ namespace TellaLin.Wpf.Common.UI.Converter
             value = value ?? string.Empty;
             if (string.IsNullOrWhiteSpace(value.ToString()))
             {
-                // This branch returns a boxed int, while the other paths return double.
-                return 0;
+                return 0d;
             }
 
             if (double.TryParse(value.ToString(), NumberStyles.Number, culture.NumberFormat, out double doubleValue))

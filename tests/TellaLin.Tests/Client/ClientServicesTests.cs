@@ -80,13 +80,14 @@ namespace TellaLin.Tests.Client
         public void ACopyAsCsvIsReadBackAsItWasCopied()
         {
             var service = ClientFactory.CustomerExportImportService;
-            var customer = new CustomerDto { CustomerRefNr = "K-1", CustomerName = "Huber \"am Markt\"" };
+            var customer = new CustomerDto { CustomerRefNr = "K-1", CustomerName = "Huber \"am Markt\"", Notes = "Anruf, Montag" };
 
-            var data = service.CreateClipboardData(new[] { CustomerColumn.CustomerRefNr, CustomerColumn.CustomerName }, new[] { customer }, ViewingSystem.System60, ClipboardCommand.Copy);
+            var data = service.CreateClipboardData(new[] { CustomerColumn.CustomerRefNr, CustomerColumn.CustomerName, CustomerColumn.Notes }, new[] { customer }, ViewingSystem.System60, ClipboardCommand.Copy);
 
             var csv = Encoding.UTF8.GetString(((MemoryStream)data.GetData(DataFormats.CommaSeparatedValue)).ToArray());
             var read = Assert.Single(service.ImportData(csv.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries)));
             Assert.Equal(customer.CustomerName, read.CustomerName);
+            Assert.Equal(customer.Notes, read.Notes);
         }
 
         [Fact]

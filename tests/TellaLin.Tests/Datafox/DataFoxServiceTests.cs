@@ -81,8 +81,8 @@ namespace TellaLin.Tests.Datafox
         [Fact]
         public void TransponderIdsArePaddedAndImportSyncsByLogonName()
         {
-            var anna = db.CreateUser("anna", UserRights.Edit);
-            var ben = db.CreateUser("ben", UserRights.Edit);
+            var anna = db.CreateUser("Anna", UserRights.Edit);
+            var ben = db.CreateUser("Ben", UserRights.Edit);
             db.CreateUser("carl", UserRights.Edit);
             Save(anna, "123");
             Save(ben, "55");
@@ -99,7 +99,7 @@ namespace TellaLin.Tests.Datafox
             Assert.Null(fault);
 
             var transponders = Transponders();
-            Assert.Equal(new[] { "anna 0000000000456", "carl 0000000000789" }, transponders.Select(t => t.User.LogonName + " " + t.TransponderId));
+            Assert.Equal(new[] { "Anna 0000000000456", "carl 0000000000789" }, transponders.Select(t => t.User.LogonName + " " + t.TransponderId));
             Assert.Equal(annasTransponder.Id, transponders.First().Id);
             // Badges of selected terminals, with no terminal given: none.
             Assert.Empty(IoC.Kernel.Get<ITransponderStorage>().SearchForTransponder(db.Connection, new TransponderSearchStub { Context = ValidFor.ValidForSelected }));

@@ -1,6 +1,7 @@
 using System;
 using PrilaVia.Utils;
 using TellaLin.Dao.TimeEntries;
+using TellaLin.Dao.Users;
 using TellaLin.Enums.TimeEntries;
 using Xunit;
 
@@ -18,9 +19,9 @@ namespace TellaLin.Tests.Model
         }
 
         [Fact]
-        public void CopyKeepsAUserDefinedRange()
+        public void CopyKeepsAUserDefinedRangeAndTheChosenUsers()
         {
-            var from = new TimeEntryFilterStub { TimeFrame = TimeEntrySearchTimeFrame.UserDefined };
+            var from = new TimeEntryFilterStub { TimeFrame = TimeEntrySearchTimeFrame.UserDefined, FilterUsers = true, FilteredUsers = new[] { new UserStub { LogonName = "anna" } } };
             from.LogonTime = new DateTime(2024, 1, 1);
             from.LogoffTime = new DateTime(2024, 1, 31);
             var target = new TimeEntryFilterStub();
@@ -28,6 +29,8 @@ namespace TellaLin.Tests.Model
             Assert.Equal(TimeEntrySearchTimeFrame.UserDefined, target.TimeFrame);
             Assert.Equal(new DateTime(2024, 1, 1), target.LogonTime);
             Assert.Equal(new DateTime(2024, 1, 31), target.LogoffTime);
+            Assert.True(target.FilterUsers);
+            Assert.Equal("anna", Assert.Single(target.FilteredUsers).LogonName);
         }
     }
 }

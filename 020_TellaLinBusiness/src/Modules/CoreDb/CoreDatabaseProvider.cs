@@ -51,8 +51,9 @@ namespace TellaLin.Business.Modules.CoreDb
         #endregion
 
         /// <summary>
-        /// Throws a <see cref="DatabaseNotAvailableException"/> when the database can't be opened. A
-        /// database file that does not exist is not created here.
+        /// Throws a <see cref="DatabaseNotAvailableException"/> when the database file is not there, and
+        /// the error itself when an existing database can't be opened. A database file that does not
+        /// exist is not created here.
         /// </summary>
         public void IsDatabaseAvailable(ITellaLinConnection connection)
         {
@@ -74,7 +75,7 @@ namespace TellaLin.Business.Modules.CoreDb
             catch (Exception ex)
             {
                 TechLogService.LogException(GetType(), ex);
-                throw new DatabaseNotAvailableException(connection.DisplayName);
+                throw;
             }
         }
 
